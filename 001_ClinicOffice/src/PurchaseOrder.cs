@@ -1,0 +1,259 @@
+using System;
+using System.Runtime.CompilerServices;
+
+using System.Data;
+using System.Data.Common;
+
+namespace ClinicOffice
+{
+    /// <summary>Record of the purchase order table</summary>
+    public class PurchaseOrder : cDBBaseRec
+    {
+        /// <summary>Default constructor</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public PurchaseOrder()
+        {
+        }
+
+        /// <summary>Constructor by id</summary>
+        /// <remarks>
+        /// The optional parameter can be passed to immidiatly load a record. 
+        /// Keep in mind that this Load method will not throw an exception if
+        /// the record was not found. It will exist quietly with a False return indicator.
+        /// </remarks>
+        /// <param name="id">Record id to load after initialization</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public  PurchaseOrder(long id)
+        {
+            // -- Using the special constructor can also avoid the 
+            // -- overhead of the PopulateRowDefaults method.
+            LoadById(id);
+        }
+
+        /// <summary>Constructor from default DB Row </summary>
+        /// <remarks>
+        /// The optional parameter can be used to initialize this object from an existing table Row
+        /// instead of polling the database. It is important that the source for this dynamic binding
+        /// be the exact version as the internal Row this class is programmed for. A cast exception 
+        /// will result otherwise.
+        /// </remarks>
+        /// <param name="Row">DataRow from the same table layout</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public  PurchaseOrder(DataRow Row)
+        {
+            // -- Using the special constructor can also avoid the 
+            // -- overhead of the PopulateRowDefaults method.
+            if(Row == null) {
+                // A null row is refused here, so an instance built this way always has a row to
+                // index. The plain Exception type means callers can only catch it as
+                // System.Exception.
+                throw new Exception("PurchaseOrder(Row) null row parameter");
+            }
+            // The row's columns are not checked here. A row from another layout fails only when a
+            // property first reads or writes a column it lacks or holds as another type.
+            this.Row = Row;
+        }
+
+
+        /// <summary>Populate default values</summary>
+        /// <remarks>This method is only called by the default constructor</remarks>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void PopulateRowDefaults()
+        {
+            // -- This method is only called when creating a brand
+            // -- new instance from the default constructor.
+            afterPopulateRowDefaults();
+        }
+
+        // -- Column wrapper properties
+        public Int32? ponum {
+            // NoInlining keeps each accessor as its own call, so a failed column lookup shows this
+            // property in the stack trace.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                // ponum is Int32?, not Int64? like the id columns, so values above 2147483647 do
+                // not fit. The column is looked up by its string name, so renaming it breaks this
+                // at run time.
+                return eosFacet_getField<Int32?>(Row["ponum"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["ponum"] = eosFacet_setField<Int32?>(value);
+            }
+        }
+        public DateTime? datetime {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<DateTime?>(Row["datetime"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["datetime"] = eosFacet_setField<DateTime?>(value);
+            }
+        }
+        /// <summary>
+        /// Int64? matches the long taken by the id constructors. Pass .Value only after HasValue is
+        /// checked, since a null throws InvalidOperationException.
+        /// </summary>
+        public Int64? supplier_per_id {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int64?>(Row["supplier_per_id"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["supplier_per_id"] = eosFacet_setField<Int64?>(value);
+            }
+        }
+        public Int64? clinic_id {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int64?>(Row["clinic_id"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["clinic_id"] = eosFacet_setField<Int64?>(value);
+            }
+        }
+        /// <summary>
+        /// The money columns are decimal, which is base 10: 0.10m + 0.20m is exactly 0.30m, where
+        /// the same double sum is 0.30000000000000004.
+        /// </summary>
+        public decimal? nettotal {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<decimal?>(Row["nettotal"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["nettotal"] = eosFacet_setField<decimal?>(value);
+            }
+        }
+        public decimal? taxtotal {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<decimal?>(Row["taxtotal"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["taxtotal"] = eosFacet_setField<decimal?>(value);
+            }
+        }
+        /// <summary>
+        /// nettotal, taxtotal and total are independent columns. Setting one never updates the
+        /// others, so a caller that changes one decides whether the rest follow.
+        /// </summary>
+        public decimal? total {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<decimal?>(Row["total"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["total"] = eosFacet_setField<decimal?>(value);
+            }
+        }
+        public string reference {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<string>(Row["reference"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["reference"] = eosFacet_setField<string>(value);
+            }
+        }
+        public string address {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<string>(Row["address"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["address"] = eosFacet_setField<string>(value);
+            }
+        }
+        public string notes {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<string>(Row["notes"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["notes"] = eosFacet_setField<string>(value);
+            }
+        }
+        /// <summary>
+        /// bool? has three states. Test delivered == true rather than delivered.Value, because
+        /// .Value throws when the column is null.
+        /// </summary>
+        public bool? delivered {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<bool?>(Row["delivered"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["delivered"] = eosFacet_setField<bool?>(value);
+            }
+        }
+        /// <summary>
+        /// printed is read and written apart from delivered; neither setter touches the other
+        /// column.
+        /// </summary>
+        public bool? printed {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<bool?>(Row["printed"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["printed"] = eosFacet_setField<bool?>(value);
+            }
+        }
+        /// <summary>
+        /// No accessor here fills the audit columns as a side effect of another; each holds only
+        /// what was loaded or assigned to it.
+        /// </summary>
+        public Int64? updatedby_staff_id {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int64?>(Row["updatedby_staff_id"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["updatedby_staff_id"] = eosFacet_setField<Int64?>(value);
+            }
+        }
+        public DateTime? updatedon {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<DateTime?>(Row["updatedon"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["updatedon"] = eosFacet_setField<DateTime?>(value);
+            }
+        }
+        public Int64? createdby_staff_id {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int64?>(Row["createdby_staff_id"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["createdby_staff_id"] = eosFacet_setField<Int64?>(value);
+            }
+        }
+        public DateTime? createdon {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<DateTime?>(Row["createdon"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["createdon"] = eosFacet_setField<DateTime?>(value);
+            }
+        }
+    }
+}

@@ -1,0 +1,224 @@
+using System;
+using System.Runtime.CompilerServices;
+
+using System.Data;
+using System.Data.Common;
+
+namespace ClinicOffice
+{
+    /// <summary>Record of the recall table</summary>
+    public class cRecall : cDBBaseRec
+    {
+        /// <summary>Default constructor</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public cRecall()
+        {
+        }
+
+        /// <summary>Constructor by id</summary>
+        /// <remarks>
+        /// The optional parameter can be passed to immidiatly load a record. 
+        /// Keep in mind that this Load method will not throw an exception if
+        /// the record was not found. It will exist quietly with a False return indicator.
+        /// </remarks>
+        /// <param name="id">Record id to load after initialization</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public  cRecall(long id)
+        {
+            // -- Using the special constructor can also avoid the 
+            // -- overhead of the PopulateRowDefaults method.
+            LoadById(id);
+        }
+
+        /// <summary>Constructor from default DB Row </summary>
+        /// <remarks>
+        /// The optional parameter can be used to initialize this object from an existing table Row
+        /// instead of polling the database. It is important that the source for this dynamic binding
+        /// be the exact version as the internal Row this class is programmed for. A cast exception 
+        /// will result otherwise.
+        /// </remarks>
+        /// <param name="Row">DataRow from the same table layout</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public  cRecall(DataRow Row)
+        {
+            // -- Using the special constructor can also avoid the 
+            // -- overhead of the PopulateRowDefaults method.
+            if(Row == null) {
+                // A null row is refused here, so an instance built this way always has a row to
+                // index. The plain Exception type means callers can only catch it as
+                // System.Exception.
+                throw new Exception("cRecall(Row) null row parameter");
+            }
+            // The row's columns are not checked here. A row from another layout fails only when a
+            // property first reads or writes a column it lacks or holds as another type.
+            this.Row = Row;
+        }
+
+
+        /// <summary>Populate default values</summary>
+        /// <remarks>This method is only called by the default constructor</remarks>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void PopulateRowDefaults()
+        {
+            // -- This method is only called when creating a brand
+            // -- new instance from the default constructor.
+            afterPopulateRowDefaults();
+        }
+
+        // -- Column wrapper properties
+        public Int64? clinic_id {
+            // NoInlining keeps each accessor as its own call, so a failed column lookup shows this
+            // property in the stack trace.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                // The column is looked up by its string name on every access. Renaming the column
+                // breaks this property at run time, not at compile time.
+                return eosFacet_getField<Int64?>(Row["clinic_id"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["clinic_id"] = eosFacet_setField<Int64?>(value);
+            }
+        }
+        public Int64? per_id {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int64?>(Row["per_id"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["per_id"] = eosFacet_setField<Int64?>(value);
+            }
+        }
+        /// <summary>
+        /// Each id column is Int64?, matching the long taken by the id constructors. Check HasValue
+        /// before passing .Value on.
+        /// </summary>
+        public Int64? staff_id {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int64?>(Row["staff_id"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["staff_id"] = eosFacet_setField<Int64?>(value);
+            }
+        }
+        public Int64? apptype_id {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int64?>(Row["apptype_id"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["apptype_id"] = eosFacet_setField<Int64?>(value);
+            }
+        }
+        /// <summary>
+        /// When either recalldate or remindersent is null, comparing them with &lt; or &gt; gives
+        /// false, not an exception. Check HasValue first if null must be told apart from "not
+        /// earlier".
+        /// </summary>
+        public DateTime? recalldate {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<DateTime?>(Row["recalldate"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["recalldate"] = eosFacet_setField<DateTime?>(value);
+            }
+        }
+        /// <summary>
+        /// duration is Int32? while remindertype is Int16?. Each setter takes exactly its own
+        /// nullable type, so an int passed to remindertype needs a cast.
+        /// </summary>
+        public Int32? duration {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int32?>(Row["duration"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["duration"] = eosFacet_setField<Int32?>(value);
+            }
+        }
+        public DateTime? remindersent {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<DateTime?>(Row["remindersent"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["remindersent"] = eosFacet_setField<DateTime?>(value);
+            }
+        }
+        /// <summary>
+        /// Int16? holds -32768 to 32767; (short)40000 wraps to -25536 in an unchecked context.
+        /// </summary>
+        public Int16? remindertype {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int16?>(Row["remindertype"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["remindertype"] = eosFacet_setField<Int16?>(value);
+            }
+        }
+        public string notes {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<string>(Row["notes"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["notes"] = eosFacet_setField<string>(value);
+            }
+        }
+        /// <summary>
+        /// No accessor here fills the audit columns as a side effect of another; each holds only
+        /// what was loaded or assigned to it.
+        /// </summary>
+        public Int64? updatedby_staff_id {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int64?>(Row["updatedby_staff_id"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["updatedby_staff_id"] = eosFacet_setField<Int64?>(value);
+            }
+        }
+        public DateTime? updatedon {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<DateTime?>(Row["updatedon"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["updatedon"] = eosFacet_setField<DateTime?>(value);
+            }
+        }
+        public Int64? createdby_staff_id {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<Int64?>(Row["createdby_staff_id"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["createdby_staff_id"] = eosFacet_setField<Int64?>(value);
+            }
+        }
+        public DateTime? createdon {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return eosFacet_getField<DateTime?>(Row["createdon"]);
+            } 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                Row["createdon"] = eosFacet_setField<DateTime?>(value);
+            }
+        }
+    }
+}
