@@ -1,0 +1,11 @@
+using System;
+
+namespace PSExc
+{
+	public class ErrorException : Exception
+	{
+		public ErrorException( string Message ) : base( Message )
+		{
+		}
+	}
+}
