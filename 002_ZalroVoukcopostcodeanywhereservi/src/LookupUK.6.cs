@@ -64,13 +64,13 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         private void OnDistance2OperationCompleted(object arg) {
             // If nobody has subscribed, the result is silently dropped. Subscribe to
             // Distance2Completed before starting the call.
-            if ((this.Distance2Completed != null)) {
+            if ((this.Distance2CompletedEvent != null)) {
                 // The framework always passes InvokeCompletedEventArgs here, so this cast is the
                 // expected shape, not a guess.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are passed along unchanged. Reading Result on the wrapped
                 // args when Error is set rethrows that error, so check Error first.
-                this.Distance2Completed(this, new Distance2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Distance2CompletedEvent(this, new Distance2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -122,9 +122,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// of completion.
         /// </summary>
         private void OnDistance2_DataSetOperationCompleted(object arg) {
-            if ((this.Distance2_DataSetCompleted != null)) {
+            if ((this.Distance2_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Distance2_DataSetCompleted(this, new Distance2_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Distance2_DataSetCompletedEvent(this, new Distance2_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -168,9 +168,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// subscriber.
         /// </summary>
         private void OnBatchPostcodeChangesOperationCompleted(object arg) {
-            if ((this.BatchPostcodeChangesCompleted != null)) {
+            if ((this.BatchPostcodeChangesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BatchPostcodeChangesCompleted(this, new BatchPostcodeChangesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BatchPostcodeChangesCompletedEvent(this, new BatchPostcodeChangesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -204,9 +204,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnBatchPostcodeChanges_DataSetOperationCompleted(object arg) {
-            if ((this.BatchPostcodeChanges_DataSetCompleted != null)) {
+            if ((this.BatchPostcodeChanges_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BatchPostcodeChanges_DataSetCompleted(this, new BatchPostcodeChanges_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BatchPostcodeChanges_DataSetCompletedEvent(this, new BatchPostcodeChanges_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -254,9 +254,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnFetchAddress3OperationCompleted(object arg) {
-            if ((this.FetchAddress3Completed != null)) {
+            if ((this.FetchAddress3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FetchAddress3Completed(this, new FetchAddress3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FetchAddress3CompletedEvent(this, new FetchAddress3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -304,9 +304,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnFastAddress3OperationCompleted(object arg) {
-            if ((this.FastAddress3Completed != null)) {
+            if ((this.FastAddress3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FastAddress3Completed(this, new FastAddress3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FastAddress3CompletedEvent(this, new FastAddress3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,9 +341,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnBrowseOperationCompleted(object arg) {
-            if ((this.BrowseCompleted != null)) {
+            if ((this.BrowseCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BrowseCompleted(this, new BrowseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BrowseCompletedEvent(this, new BrowseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -371,9 +371,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnBrowse_DataSetOperationCompleted(object arg) {
-            if ((this.Browse_DataSetCompleted != null)) {
+            if ((this.Browse_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Browse_DataSetCompleted(this, new Browse_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Browse_DataSetCompletedEvent(this, new Browse_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -411,9 +411,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByAreaOperationCompleted(object arg) {
-            if ((this.ByAreaCompleted != null)) {
+            if ((this.ByAreaCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByAreaCompleted(this, new ByAreaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByAreaCompletedEvent(this, new ByAreaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -443,9 +443,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByArea_DataSetOperationCompleted(object arg) {
-            if ((this.ByArea_DataSetCompleted != null)) {
+            if ((this.ByArea_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByArea_DataSetCompleted(this, new ByArea_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByArea_DataSetCompletedEvent(this, new ByArea_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -482,9 +482,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByPostcodeOperationCompleted(object arg) {
-            if ((this.ByPostcodeCompleted != null)) {
+            if ((this.ByPostcodeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByPostcodeCompleted(this, new ByPostcodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByPostcodeCompletedEvent(this, new ByPostcodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -514,9 +514,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByPostcode_DataSetOperationCompleted(object arg) {
-            if ((this.ByPostcode_DataSetCompleted != null)) {
+            if ((this.ByPostcode_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByPostcode_DataSetCompleted(this, new ByPostcode_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByPostcode_DataSetCompletedEvent(this, new ByPostcode_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -558,9 +558,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByPostcode_CombinedOperationCompleted(object arg) {
-            if ((this.ByPostcode_CombinedCompleted != null)) {
+            if ((this.ByPostcode_CombinedCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByPostcode_CombinedCompleted(this, new ByPostcode_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByPostcode_CombinedCompletedEvent(this, new ByPostcode_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -599,9 +599,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByPostcodeFilteredOperationCompleted(object arg) {
-            if ((this.ByPostcodeFilteredCompleted != null)) {
+            if ((this.aq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByPostcodeFilteredCompleted(this, new ByPostcodeFilteredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aq(this, new ByPostcodeFilteredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -641,9 +641,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// are discarded.
         /// </summary>
         private void OnByPostcodeFiltered_DataSetOperationCompleted(object arg) {
-            if ((this.ByPostcodeFiltered_DataSetCompleted != null)) {
+            if ((this.ar != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByPostcodeFiltered_DataSetCompleted(this, new ByPostcodeFiltered_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ar(this, new ByPostcodeFiltered_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -11,13 +11,13 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// With no subscriber the result, and any error, is dropped without notice.
         /// </summary>
         private void OnByBuilding_DatasetOperationCompleted(object arg) {
-            if ((this.ByBuilding_DatasetCompleted != null)) {
+            if ((this.bg != null)) {
                 // The base class always passes InvokeCompletedEventArgs here. Results holds the
                 // decoded return values, and Error is set instead when the call fails.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are passed through unchanged, so handlers must
                 // check Error and Cancelled before reading the result.
-                this.ByBuilding_DatasetCompleted(this, new ByBuilding_DatasetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bg(this, new ByBuilding_DatasetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -81,9 +81,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// call finishes, the result is lost.
         /// </summary>
         private void OnByBuilding_CombinedOperationCompleted(object arg) {
-            if ((this.ByBuilding_CombinedCompleted != null)) {
+            if ((this.bh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByBuilding_CombinedCompleted(this, new ByBuilding_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bh(this, new ByBuilding_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -124,9 +124,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByStreetKeyOperationCompleted(object arg) {
-            if ((this.ByStreetKeyCompleted != null)) {
+            if ((this.bi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByStreetKeyCompleted(this, new ByStreetKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bi(this, new ByStreetKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -161,9 +161,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByStreetKey_DataSetOperationCompleted(object arg) {
-            if ((this.ByStreetKey_DataSetCompleted != null)) {
+            if ((this.bj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByStreetKey_DataSetCompleted(this, new ByStreetKey_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bj(this, new ByStreetKey_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -203,9 +203,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByStreetKey_CombinedOperationCompleted(object arg) {
-            if ((this.ByStreetKey_CombinedCompleted != null)) {
+            if ((this.bk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByStreetKey_CombinedCompleted(this, new ByStreetKey_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bk(this, new ByStreetKey_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -239,9 +239,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByLocalityKeyOperationCompleted(object arg) {
-            if ((this.ByLocalityKeyCompleted != null)) {
+            if ((this.bl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByLocalityKeyCompleted(this, new ByLocalityKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bl(this, new ByLocalityKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +274,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByLocalityKey_DataSetOperationCompleted(object arg) {
-            if ((this.ByLocalityKey_DataSetCompleted != null)) {
+            if ((this.bm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByLocalityKey_DataSetCompleted(this, new ByLocalityKey_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bm(this, new ByLocalityKey_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +310,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByLocationOperationCompleted(object arg) {
-            if ((this.ByLocationCompleted != null)) {
+            if ((this.bn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByLocationCompleted(this, new ByLocationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bn(this, new ByLocationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -345,9 +345,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByLocation_DataSetOperationCompleted(object arg) {
-            if ((this.ByLocation_DataSetCompleted != null)) {
+            if ((this.bo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByLocation_DataSetCompleted(this, new ByLocation_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bo(this, new ByLocation_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -383,9 +383,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnLocation2OperationCompleted(object arg) {
-            if ((this.Location2Completed != null)) {
+            if ((this.bp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Location2Completed(this, new Location2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bp(this, new Location2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -418,9 +418,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnLocationOperationCompleted(object arg) {
-            if ((this.LocationCompleted != null)) {
+            if ((this.bq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.LocationCompleted(this, new LocationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bq(this, new LocationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -453,9 +453,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnLocation_DataSetOperationCompleted(object arg) {
-            if ((this.Location_DataSetCompleted != null)) {
+            if ((this.br != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Location_DataSetCompleted(this, new Location_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.br(this, new Location_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -489,9 +489,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByFreeTextOperationCompleted(object arg) {
-            if ((this.ByFreeTextCompleted != null)) {
+            if ((this.bs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByFreeTextCompleted(this, new ByFreeTextCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bs(this, new ByFreeTextCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -524,9 +524,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByFreeText_DataSetOperationCompleted(object arg) {
-            if ((this.ByFreeText_DataSetCompleted != null)) {
+            if ((this.bt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByFreeText_DataSetCompleted(this, new ByFreeText_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bt(this, new ByFreeText_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -563,9 +563,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByFreeText_CombinedOperationCompleted(object arg) {
-            if ((this.ByFreeText_CombinedCompleted != null)) {
+            if ((this.bu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByFreeText_CombinedCompleted(this, new ByFreeText_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bu(this, new ByFreeText_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -618,9 +618,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// to touch controls from the event handler.
         /// </summary>
         private void OnFetchAddress_SimpleOperationCompleted(object arg) {
-            if ((this.FetchAddress_SimpleCompleted != null)) {
+            if ((this.bv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FetchAddress_SimpleCompleted(this, new FetchAddress_SimpleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bv(this, new FetchAddress_SimpleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -32,12 +32,12 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// With no subscriber, the result and any error are dropped without notice.
         /// </summary>
         private void OnStatisticsByStreetKeyOperationCompleted(object arg) {
-            if ((this.StatisticsByStreetKeyCompleted != null)) {
+            if ((this.StatisticsByStreetKeyCompletedEvent != null)) {
                 // The argument is always the InvokeCompletedEventArgs built by the base class.
                 // Results holds the deserialized return values, and it is meaningful only when
                 // Error is null and Cancelled is false.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.StatisticsByStreetKeyCompleted(this, new StatisticsByStreetKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StatisticsByStreetKeyCompletedEvent(this, new StatisticsByStreetKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -81,9 +81,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnStatisticsByStreetKey_DataSetOperationCompleted(object arg) {
-            if ((this.StatisticsByStreetKey_DataSetCompleted != null)) {
+            if ((this.StatisticsByStreetKey_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.StatisticsByStreetKey_DataSetCompleted(this, new StatisticsByStreetKey_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StatisticsByStreetKey_DataSetCompletedEvent(this, new StatisticsByStreetKey_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -137,9 +137,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// UserState unchanged so callers can match the completion to the call that started it.
         /// </summary>
         private void OnNearestOutcodesOperationCompleted(object arg) {
-            if ((this.NearestOutcodesCompleted != null)) {
+            if ((this.NearestOutcodesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NearestOutcodesCompleted(this, new NearestOutcodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NearestOutcodesCompletedEvent(this, new NearestOutcodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -185,9 +185,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnNearestOutcodes_DataSetOperationCompleted(object arg) {
-            if ((this.NearestOutcodes_DataSetCompleted != null)) {
+            if ((this.NearestOutcodes_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NearestOutcodes_DataSetCompleted(this, new NearestOutcodes_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NearestOutcodes_DataSetCompletedEvent(this, new NearestOutcodes_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -229,9 +229,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnNearestSectorsOperationCompleted(object arg) {
-            if ((this.NearestSectorsCompleted != null)) {
+            if ((this.NearestSectorsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NearestSectorsCompleted(this, new NearestSectorsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NearestSectorsCompletedEvent(this, new NearestSectorsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -273,9 +273,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnNearestSectors_DataSetOperationCompleted(object arg) {
-            if ((this.NearestSectors_DataSetCompleted != null)) {
+            if ((this.NearestSectors_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NearestSectors_DataSetCompleted(this, new NearestSectors_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NearestSectors_DataSetCompletedEvent(this, new NearestSectors_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -308,9 +308,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByPoBoxOperationCompleted(object arg) {
-            if ((this.ByPoBoxCompleted != null)) {
+            if ((this.ByPoBoxCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByPoBoxCompleted(this, new ByPoBoxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByPoBoxCompletedEvent(this, new ByPoBoxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -342,9 +342,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByPoBox_DataSetOperationCompleted(object arg) {
-            if ((this.ByPoBox_DataSetCompleted != null)) {
+            if ((this.ByPoBox_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ByPoBox_DataSetCompleted(this, new ByPoBox_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByPoBox_DataSetCompletedEvent(this, new ByPoBox_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -380,9 +380,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnGeocodePostcodeOperationCompleted(object arg) {
-            if ((this.GeocodePostcodeCompleted != null)) {
+            if ((this.GeocodePostcodeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GeocodePostcodeCompleted(this, new GeocodePostcodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GeocodePostcodeCompletedEvent(this, new GeocodePostcodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -416,9 +416,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnGeocodePostcode_DataSetOperationCompleted(object arg) {
-            if ((this.GeocodePostcode_DataSetCompleted != null)) {
+            if ((this.GeocodePostcode_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GeocodePostcode_DataSetCompleted(this, new GeocodePostcode_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GeocodePostcode_DataSetCompletedEvent(this, new GeocodePostcode_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -450,9 +450,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnGeocodeAddressIdOperationCompleted(object arg) {
-            if ((this.GeocodeAddressIdCompleted != null)) {
+            if ((this.GeocodeAddressIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GeocodeAddressIdCompleted(this, new GeocodeAddressIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GeocodeAddressIdCompletedEvent(this, new GeocodeAddressIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -484,9 +484,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnGeocodeAddressId_DataSetOperationCompleted(object arg) {
-            if ((this.GeocodeAddressId_DataSetCompleted != null)) {
+            if ((this.GeocodeAddressId_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GeocodeAddressId_DataSetCompleted(this, new GeocodeAddressId_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GeocodeAddressId_DataSetCompletedEvent(this, new GeocodeAddressId_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -518,9 +518,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnGeocodeAddressOperationCompleted(object arg) {
-            if ((this.GeocodeAddressCompleted != null)) {
+            if ((this.GeocodeAddressCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GeocodeAddressCompleted(this, new GeocodeAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GeocodeAddressCompletedEvent(this, new GeocodeAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -552,9 +552,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnGeocodeAddress_DataSetOperationCompleted(object arg) {
-            if ((this.GeocodeAddress_DataSetCompleted != null)) {
+            if ((this.GeocodeAddress_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GeocodeAddress_DataSetCompleted(this, new GeocodeAddress_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GeocodeAddress_DataSetCompletedEvent(this, new GeocodeAddress_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
