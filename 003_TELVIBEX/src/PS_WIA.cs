@@ -74,7 +74,7 @@ namespace TELVIBEX
 				m_wiaDevices = null;
 			}
 
-			if (m_wiaManager != null)
+			if (m_wiaManager != null && System.Runtime.InteropServices.Marshal.IsComObject(m_wiaManager)) // a plain object where COM classes cannot be created (Mono)
 			{
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_wiaManager);
 				m_wiaManager = null;
@@ -309,7 +309,7 @@ namespace TELVIBEX
 
 		private string GetDevTypeName(WiaDevType value)
 		{
-			switch (value)
+			switch (value & WiaDevType.Mask)
 			{
 				case WiaDevType.Scanner:
 				{
