@@ -1,18 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraGrid;
-using DevExpress.Data;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.Utils;
-using DevExpress.Utils.Menu;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Menu;
-using DevExpress.Data.Filtering;
 
 namespace DraraTix
 {
