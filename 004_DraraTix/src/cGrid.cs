@@ -10,7 +10,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 
 namespace DraraTix
