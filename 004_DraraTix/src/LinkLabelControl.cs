@@ -63,23 +63,29 @@ namespace DraraTix
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			const TextFormatFlags flags = TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix;
 			linkBounds.Clear();
-			int x = 0, y = 0, lineHeight = Font.Height;
-			foreach (KeyValuePair<string, LinkBlock> piece in pieces)
+			float x = 0, y = 0;
+			using (StringFormat format = new StringFormat(StringFormat.GenericTypographic))
 			{
-				string[] lines = piece.Key.Split('\n');
-				for (int i = 0; i < lines.Length; i++)
+				format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
+				foreach (KeyValuePair<string, LinkBlock> piece in pieces)
 				{
-					if (i > 0) { x = 0; y += lineHeight; }
-					if (lines[i] == "") continue;
+					string[] lines = piece.Key.Split('\n');
 					Font font = piece.Value == null ? Font : new Font(Font, FontStyle.Underline);
-					Size size = TextRenderer.MeasureText(e.Graphics, lines[i], font, Size.Empty, flags);
-					if (x > 0 && x + size.Width > Width) { x = 0; y += lineHeight; }
 					Color color = piece.Value == null ? ForeColor : piece.Value.IsVisitedLink ? Color.Purple : Color.Blue;
-					TextRenderer.DrawText(e.Graphics, lines[i], font, new Point(x, y), color, flags);
-					if (piece.Value != null) { linkBounds[piece.Value] = new Rectangle(x, y, size.Width, size.Height); font.Dispose(); }
-					x += size.Width;
+					for (int i = 0; i < lines.Length; i++)
+					{
+						if (i > 0) { x = 0; y += Font.Height; }
+						if (lines[i] == "") continue;
+						SizeF size = e.Graphics.MeasureString(lines[i], font, PointF.Empty, format);
+						// A piece that does not fit on the line goes on the next one.
+						if (x > 0 && x + size.Width > Width) { x = 0; y += Font.Height; }
+						using (Brush brush = new SolidBrush(color))
+							e.Graphics.DrawString(lines[i], font, brush, x, y, format);
+						if (piece.Value != null) linkBounds[piece.Value] = Rectangle.Ceiling(new RectangleF(x, y, size.Width, size.Height));
+						x += size.Width;
+					}
+					if (piece.Value != null) font.Dispose();
 				}
 			}
 		}

@@ -20,6 +20,7 @@ namespace DevExpress.XtraEditors
 			LookAndFeel = new UserLookAndFeel(this);
 			LookAndFeel.StyleChanged += OnLookAndFeelChanged;
 			AutoSize = true;
+			BackColor = Color.Transparent;
 		}
 
 		public UserLookAndFeel LookAndFeel { get; }
