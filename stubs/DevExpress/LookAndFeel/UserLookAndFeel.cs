@@ -12,23 +12,17 @@ namespace DevExpress.LookAndFeel
 
 	public class UserLookAndFeel : ISkinProvider
 	{
-		static readonly UserLookAndFeel defaultLookAndFeel = new UserLookAndFeel(null) { useDefault = false };
+		static readonly UserLookAndFeel defaultLookAndFeel = new UserLookAndFeel() { useDefault = false };
 
 		LookAndFeelStyle style = LookAndFeelStyle.Skin;
 		bool useDefault = true;
-		string skinName = "DevExpress Style";
-
-		public UserLookAndFeel(object owner) { Owner = owner; }
 
 		public static UserLookAndFeel Default { get { return defaultLookAndFeel; } }
-
-		public object Owner { get; }
 
 		public event EventHandler StyleChanged;
 
 		public LookAndFeelStyle Style { get { return style; } set { if (style != value) { style = value; OnStyleChanged(); } } }
 		public bool UseDefaultLookAndFeel { get { return useDefault; } set { if (useDefault != value) { useDefault = value; OnStyleChanged(); } } }
-		public string SkinName { get { return ActiveLookAndFeel.skinName; } set { skinName = value; OnStyleChanged(); } }
 
 		public UserLookAndFeel ActiveLookAndFeel { get { return useDefault ? Default : this; } }
 		public ActiveLookAndFeelStyle ActiveStyle { get { return (ActiveLookAndFeelStyle)ActiveLookAndFeel.style; } }

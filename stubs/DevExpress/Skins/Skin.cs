@@ -7,7 +7,6 @@ namespace DevExpress.Skins
 {
 	public interface ISkinProvider
 	{
-		string SkinName { get; }
 	}
 
 	public class SkinColor { public Color BackColor { get; set; } }

@@ -31,8 +31,6 @@ namespace DevExpress.Utils
 	{
 		public bool UseBackColor { get; set; }
 		public bool UseBorderColor { get; set; }
-		public bool UseForeColor { get; set; }
-		public bool UseFont { get; set; }
 	}
 
 	public class AppearanceObject
@@ -47,8 +45,8 @@ namespace DevExpress.Utils
 		public AppearanceOptions Options { get; } = new AppearanceOptions();
 		public TextOptions TextOptions { get; } = new TextOptions();
 
-		public Font Font { get { return font ?? DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
-		public Color ForeColor { get { return foreColor; } set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); } }
+		public Font Font { get { return font ?? DefaultFont; } set { font = value; OnChanged(); } }
+		public Color ForeColor { get { return foreColor; } set { foreColor = value; OnChanged(); } }
 		public Color BackColor { get { return backColor; } set { backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); } }
 		public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
 		public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = !value.IsEmpty; OnChanged(); } }

@@ -17,7 +17,7 @@ namespace DevExpress.XtraEditors
 
 		public LabelControl()
 		{
-			LookAndFeel = new UserLookAndFeel(this);
+			LookAndFeel = new UserLookAndFeel();
 			LookAndFeel.StyleChanged += OnLookAndFeelChanged;
 			AutoSize = true;
 			BackColor = Color.Transparent;

@@ -20,7 +20,7 @@ namespace DevExpress.XtraEditors
 		public PanelControl()
 		{
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
-			LookAndFeel = new UserLookAndFeel(this);
+			LookAndFeel = new UserLookAndFeel();
 			LookAndFeel.StyleChanged += OnLookAndFeelChanged;
 			Appearance.Changed += delegate { Invalidate(); };
 		}

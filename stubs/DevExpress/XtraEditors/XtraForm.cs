@@ -10,13 +10,13 @@ namespace DevExpress.XtraEditors
 	{
 		public UserLookAndFeel LookAndFeel { get; }
 
-		public XtraForm() { LookAndFeel = new UserLookAndFeel(this); }
+		public XtraForm() { LookAndFeel = new UserLookAndFeel(); }
 	}
 
 	public class StyleController : Component
 	{
 		public UserLookAndFeel LookAndFeel { get; }
 
-		public StyleController() { LookAndFeel = new UserLookAndFeel(this); }
+		public StyleController() { LookAndFeel = new UserLookAndFeel(); }
 	}
 }

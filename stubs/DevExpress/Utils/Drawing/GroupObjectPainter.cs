@@ -34,9 +34,7 @@ namespace DevExpress.Utils.Drawing
 
 	public class GroupObjectPainter : ObjectPainter
 	{
-		public GroupObjectPainter(IPanelControlOwner owner) { Owner = owner; }
-
-		public IPanelControlOwner Owner { get; }
+		public GroupObjectPainter(IPanelControlOwner owner) { }
 
 		protected virtual Color CaptionBackColor { get { return Color.FromArgb(221, 236, 254); } }
 
