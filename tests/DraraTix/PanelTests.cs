@@ -44,7 +44,7 @@ namespace Tests.DraraTixTests
 		}
 
 		[Fact]
-		public void CaptionBar_and_GroupPanel_draw_a_32_pixel_caption_with_themed_text()
+		public void CaptionBar_GroupPanel_and_CaptionLabel_use_a_32_pixel_caption_and_themed_14_point_text()
 		{
 			CaptionBar bar = new CaptionBar { Text = "Visits & Reminders", GrayText = true };
 			Assert.Equal( "Visits && Reminders", bar.Text );
@@ -60,6 +60,10 @@ namespace Tests.DraraTixTests
 			group.LookAndFeel.UseDefaultLookAndFeel = false;
 			group.LookAndFeel.Style = LookAndFeelStyle.Flat;
 			Assert.Equal( 36, group.DisplayRectangle.Top );
+
+			CaptionLabel label = new CaptionLabel { GrayText = true };
+			Assert.Equal( 14, label.Font.Size );
+			Assert.Equal( SystemColors.GrayText, label.ForeColor );
 		}
 
 		[Fact]

@@ -32,6 +32,26 @@ namespace Tests.DraraTixTests
 		}
 
 		[Fact]
+		public void An_animated_toast_slides_in_and_ends_exactly_on_its_slot()
+		{
+			Rectangle work = Screen.GetWorkingArea( Rectangle.Empty );
+			cToastManager mgr = new cToastManager { ToastSlideType = cToastManager.eToastSlideType.BottomSide };
+			frmToastText a = new frmToastText( "first", "A" ) { ID = 3 };
+			mgr.ShowToast( a );
+			Assert.True( a.Sliding );
+			DateTime end = DateTime.Now.AddSeconds( 30 );
+			while ( a.Sliding && DateTime.Now < end )
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep( 1 );
+			}
+			Assert.False( a.Sliding );
+			Assert.Equal( new Point( work.Right - a.Width, work.Bottom - a.Height ), a.Location );
+			Assert.Equal( 1.0, a.Opacity );
+			mgr.CloseAllToasts();
+		}
+
+		[Fact]
 		public void Toasts_past_MaxToasts_wait_behind_the_queue_box_until_a_slot_frees()
 		{
 			cToastManager mgr = new cToastManager { DisableAnimation = true, MaxToasts = 1, ToastSlideType = cToastManager.eToastSlideType.TopDown };
