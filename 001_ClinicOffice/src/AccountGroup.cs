@@ -7,6 +7,7 @@ namespace ClinicOffice
 {
     public class AccountGroup : cDBBaseRec
     {
+        public static string table = "accgrp";
         public AccountGroup() : base(  ) { }
         public AccountGroup(long id) : base(id) { }
         public AccountGroup(DataRow Row) : base(Row) { }

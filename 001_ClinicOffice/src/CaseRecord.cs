@@ -12,6 +12,7 @@ namespace ClinicOffice
 	/// </summary>
 	public class CaseRecord : cDBBaseRec
 	{
+		public static string table = "cas";
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public CaseRecord( )
 		{ }

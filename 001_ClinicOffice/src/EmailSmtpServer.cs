@@ -1,11 +1,11 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Devart.Data.PostgreSql;
 using System.Data.Common;
 
 namespace ClinicOffice {
 public class EmailSmtpServer : cDBBaseRec {
+	public static string table = "emailsmtp";
 	
 	public string Name { get { return _row["name"].GetStr(); } set { _row["name"] = value; } }
 	

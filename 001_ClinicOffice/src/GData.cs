@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using Devart.Data.PostgreSql;
-using Elevate.ElevateDB.Data;
 
 namespace ClinicOffice
 {

@@ -2,17 +2,10 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
-using System.ServiceProcess;
 
-using CyreVel;
 
-using Devart.Data;
-using Devart.Data.PostgreSql;
 
-using EDB = Elevate.ElevateDB;
-using Elevate.ElevateDB.Data;
 
-using CyreVel.Tasks;
 
 
 namespace ClinicOffice

@@ -8,7 +8,7 @@ using ClinicOffice.AppCode;
 
 namespace ClinicOffice
 {
-    public class cDBBaseRec 
+    public partial class cDBBaseRec 
     {
         // CLASS ROLE: 
         // This is the base class for most table records.  
@@ -68,7 +68,24 @@ namespace ClinicOffice
         public cDBBaseRec()
         {
             CalcTableName(null);
+            Initialize();
         }
+
+        public cDBBaseRec(string TableNameOverride)
+        {
+            CalcTableName(TableNameOverride);
+            Initialize();
+        }
+
+        public cDBBaseRec(string TableNameOverride, long src_id) : this(src_id, TableNameOverride) { }
+
+        public cDBBaseRec(string TableNameOverride, DataRow Row) : this(Row, TableNameOverride) { }
+
+        public cDBBaseRec(DataTable Table) : this(Table.TableName) { }
+
+        public cDBBaseRec(DataTable Table, long src_id) : this(src_id, Table.TableName) { }
+
+        public cDBBaseRec(DataTable Table, DataRow Row) : this(Row, Table.TableName) { }
 
         public cDBBaseRec(long src_id)
         {
@@ -99,7 +116,7 @@ namespace ClinicOffice
 
         /// <summary>
         /// A public static field named table on the runtime type wins, and an override is then
-        /// refused. With neither, TableName stays null.
+        /// refused. With neither, the class name gives it: cActlog -> actlog.
         /// </summary>
         private void CalcTableName(string TableNameOverride)
         {
@@ -110,7 +127,7 @@ namespace ClinicOffice
             if (TableNameOverride != null && fi != null)
                 throw new Exception("Table name cannot be overriden when base work table has been defined as a field");
 
-            this.m_tableName = TableNameOverride;
+            this.m_tableName = TableNameOverride ?? System.Text.RegularExpressions.Regex.Replace(mytype.Name, "^c(?=[A-Z])", "").ToLower();
 
             if (fi != null)
                 m_tableName = (string)fi.GetValue(null);			// null parameter is for the "this" param.  well actually nothing, since static but .. irrelevant
@@ -120,6 +137,33 @@ namespace ClinicOffice
         // override this and set any way-desired defaults (other than what might get set in the DB schema)
         // It is called automatically when creating a new record NOT loading an existing one
         protected virtual void PopulateRowDefaults() { }
+
+        // a new record: an empty row added to a table of the record's columns, then the defaults
+        protected void Initialize()
+        {
+            if (m_row != null || TableName == null)
+                return;
+
+            cConnHelper connhelp = new cConnHelper();
+
+            try
+            {
+                connhelp.Open();
+
+                m_table = connhelp.CreateAttachDataset("SELECT * FROM " + this.TableName + " where id = 0", TableName).Tables[0];
+                m_schemaTable = m_table.Clone();
+                m_row = m_table.NewRow();
+                m_table.Rows.Add(m_row);
+            }
+            finally
+            {
+                connhelp.Close();
+                connhelp.Dispose();
+            }
+
+            RowToProps();
+            this.PopulateRowDefaults();
+        }
 
         public void Load(long load_id)
         {
@@ -145,6 +189,7 @@ namespace ClinicOffice
 
                 m_schemaTable = ds.Tables[0].Clone();
                 m_row = ds.Tables[0].Rows[0];
+                RowToProps();
             }
             catch (System.Exception ex)
             {
@@ -166,6 +211,7 @@ namespace ClinicOffice
             m_table = SrcRow.Table;
             m_row = SrcRow;
             m_schemaTable = m_table.Clone();
+            RowToProps();
         }
 
         // a convenience function for external callers, which simplifies the signature
@@ -183,6 +229,8 @@ namespace ClinicOffice
         public void Save(bool ReloadAfterSave)
         {
             bool bNeedToSetIdentityFieldAfterInsert = false;
+
+            PropsToRow();
 
             if (this.id == 0 && !ReloadAfterSave )
                 throw new Exception("id is zero in Save, but ReloadAfterSave is false");
@@ -251,7 +299,9 @@ namespace ClinicOffice
         // change)
         public void New()
         {
+            Initialize();
             m_row = m_schemaTable.NewRow();
+            RowToProps();
             this.PopulateRowDefaults();
         }
 
@@ -267,6 +317,9 @@ namespace ClinicOffice
             // copied back over.
             if (m_row.RowState == DataRowState.Deleted)
                 m_row.RejectChanges();					// protect ourselves to some extent
+
+            if (m_row.RowState == DataRowState.Detached)
+                m_row.Table.Rows.Add(m_row);			// a row from New()
 
             if ( ! ( m_row.RowState == DataRowState.Unchanged || m_row.RowState == DataRowState.Added ) )
                 throw new Exception("Attempted to save a row that is not in unchanged or added state, indicating a critical error has occurred at the database layer");
@@ -327,12 +380,14 @@ namespace ClinicOffice
             if (m_schemaTable.Rows.Count == 0)
             {
                 m_row.RejectChanges();
+                RowToProps();
                 return;
             }
 
             _CopyRow(0, m_schemaTable.Columns.Count - 1);
 
             Modified = false;
+            RowToProps();
         }
 
         // copy the columns FromIdx to ToIdx of the backed up row into the work row
@@ -371,9 +426,20 @@ namespace ClinicOffice
                 if ((m_row.RowState == DataRowState.Added))
                     throw new Exception("Attempted to retrieve the old version from a row that has been marked as added.  This should never happen.");
 
-                // Rows.Find needs a primary key on the table and returns null when no row has this
-                // id.
-                return m_row.Table.Rows.Find(this.id);
+                // the row as last saved: the backup of the last Save, else the values as loaded
+                DataTable old = m_schemaTable.Clone();
+                if (m_schemaTable.Rows.Count > 0)
+                    old.ImportRow(m_schemaTable.Rows[0]);
+                else
+                {
+                    PropsToRow();
+                    DataRow r = old.NewRow();
+                    foreach (DataColumn c in old.Columns)
+                        r[c.Ordinal] = m_row[c.Ordinal, m_row.HasVersion(DataRowVersion.Original) ? DataRowVersion.Original : DataRowVersion.Current];
+                    old.Rows.Add(r);
+                }
+                old.AcceptChanges();
+                return old.Rows[0];
             }
         }
 
@@ -390,6 +456,7 @@ namespace ClinicOffice
         {
             get
             {
+                PropsToRow();
                 // Added and Detached rows count as modified. Deleted rows do not.
                 return m_row.RowState != DataRowState.Unchanged && m_row.RowState != DataRowState.Deleted;
             }
@@ -422,6 +489,8 @@ namespace ClinicOffice
         {
 			if ( m_row == null )
 				return null;
+
+            PropsToRow();
 
             // Only a Modified row carries both Current and Original versions, so every other state
             // gives null, not an empty list. Edits that were set back to the same values give an
@@ -529,6 +598,7 @@ namespace ClinicOffice
         public void SaveToXML(string FileName)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
+            PropsToRow();
 
             // OldVersion throws for an Added row, so a never-saved record cannot be exported.
             DataRow[] rows = { m_row, OldVersion.Row };
@@ -651,14 +721,16 @@ namespace ClinicOffice
         {
             // The created stamps are set only once, while createdon is still empty. Both stamps
             // use local time and the first column of the current staff row.
+            PropsToRow();
             if ( this.CreatedOn == null || this.CreatedOn == "" )
             { 
                 Row["createdon"] = DateTime.Now;
-                Row["createdby_staff_id"] = CStaff.CurrentSTAFF.Row[0];
+                Row["createdby_staff_id"] = cStaff.CurrentSTAFF.Row[0];
             }
 
             Row["updatedon"] = DateTime.Now;
-            Row["updatedby_staff_id"] = CStaff.CurrentSTAFF.Row[0];
+            Row["updatedby_staff_id"] = cStaff.CurrentSTAFF.Row[0];
+            RowToProps();
         }
 
         /// <summary>
@@ -737,7 +809,7 @@ namespace ClinicOffice
                 throw new Exception(err);
             }
 
-            cPerson per = new cPerson(PerList.INLINE_OK, new int[] { cSpecTblCacheID.DefaultInstance.GENDER }, (int)clientPerID);
+            Person per = new Person((long)clientPerID);
 
             UpdatedOnDT = Convert.ToDateTime(per.updatedon);
             updatedby_staff_id = (long)per.updatedby_staff_id;
@@ -753,6 +825,56 @@ namespace ClinicOffice
         public bool IsDBConflict(out DateTime UpdatedOnDT, out long updatedby_staff_id)
         {
             return IsOutOfDate(out UpdatedOnDT, out updatedby_staff_id);
+        }
+
+
+        // Some classes declare their columns as auto-properties, which keep the values in their own
+        // backing fields: these carry the values between those properties and the row.
+        private Dictionary<string, object> m_propVals = new Dictionary<string, object>();
+
+        private List<PropertyInfo> AutoProps()
+        {
+            List<PropertyInfo> props = new List<PropertyInfo>();
+
+            for (Type t = this.GetType(); t != typeof(cDBBaseRec); t = t.BaseType)
+                foreach (PropertyInfo p in t.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                    if (t.GetField("<" + p.Name + ">k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance) != null && m_row.Table.Columns.Contains(p.Name))
+                        props.Add(p);
+
+            return props;
+        }
+
+        private void RowToProps()
+        {
+            if (m_row == null || m_row.RowState == DataRowState.Deleted)
+                return;
+
+            foreach (PropertyInfo p in AutoProps())
+            {
+                object v = m_row[p.Name];
+                Type pt = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+
+                v = Convert.IsDBNull(v) ? null : (pt == typeof(object) ? v : Convert.ChangeType(v, pt));
+                p.SetValue(this, v, null);
+                m_propVals[p.Name] = v;
+            }
+        }
+
+        private void PropsToRow()
+        {
+            if (m_row == null || m_row.RowState == DataRowState.Deleted)
+                return;
+
+            foreach (PropertyInfo p in AutoProps())
+            {
+                object v = p.GetValue(this, null), old;
+
+                if (m_propVals.TryGetValue(p.Name, out old) && Object.Equals(v, old))
+                    continue;
+
+                m_row[p.Name] = v ?? DBNull.Value;
+                m_propVals[p.Name] = v;
+            }
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Devart.Data.PostgreSql;
 using System.Data.Common;
 
 namespace ClinicOffice {

@@ -10,8 +10,8 @@ namespace ClinicOffice
     public class cReport : cDBBaseRec
     {
         public cReport() { }
-        public cReport(long id) { }
-        public cReport(DataRow Row) { }
+        public cReport(long id) : base(id) { }
+        public cReport(DataRow Row) : base(Row) { }
         protected override void PopulateRowDefaults() { }
 
         public string name { get; set; }

@@ -6,8 +6,8 @@ namespace ClinicOffice
     public class cReportcat : cDBBaseRec
     {
         public cReportcat() { }
-        public cReportcat(long id) { }
-        public cReportcat(DataRow Row) { }
+        public cReportcat(long id) : base(id) { }
+        public cReportcat(DataRow Row) : base(Row) { }
         protected override void PopulateRowDefaults() { }
 
         public string name { get; set; }

@@ -6,8 +6,8 @@ namespace ClinicOffice
     public class cRoom : cDBBaseRec
     {
         public cRoom() { }
-        public cRoom(long id) { }
-        public cRoom(DataRow Row) { }
+        public cRoom(long id) : base(id) { }
+        public cRoom(DataRow Row) : base(Row) { }
         protected override void PopulateRowDefaults() { }
 
         public string name { get; set; }

@@ -6,8 +6,8 @@ namespace ClinicOffice
     public class cScript : cDBBaseRec
     {
         public cScript() { }
-        public cScript(long id) { }
-        public cScript(DataRow Row) { }
+        public cScript(long id) : base(id) { }
+        public cScript(DataRow Row) : base(Row) { }
         protected override void PopulateRowDefaults() { }
 
         /// <summary>

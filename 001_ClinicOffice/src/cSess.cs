@@ -6,8 +6,8 @@ namespace ClinicOffice
     public class cSess : cDBBaseRec
     {
         public cSess() { }
-        public cSess(long id) { }
-        public cSess(DataRow Row) { }
+        public cSess(long id) : base(id) { }
+        public cSess(DataRow Row) : base(Row) { }
         protected override void PopulateRowDefaults() { }
 
         /// <summary>

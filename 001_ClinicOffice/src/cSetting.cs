@@ -6,8 +6,8 @@ namespace ClinicOffice
     public class cSetting : cDBBaseRec
     {
         public cSetting() { }
-        public cSetting(long id) { }
-        public cSetting(DataRow Row) { }
+        public cSetting(long id) : base(id) { }
+        public cSetting(DataRow Row) : base(Row) { }
         protected override void PopulateRowDefaults() { }
 
         /// <summary>

@@ -6,8 +6,8 @@ namespace ClinicOffice
     public class cSms : cDBBaseRec
     {
         public cSms() { }
-        public cSms(long id) { }
-        public cSms(DataRow Row) { }
+        public cSms(long id) : base(id) { }
+        public cSms(DataRow Row) : base(Row) { }
         protected override void PopulateRowDefaults() { }
 
         public string name { get; set; }
