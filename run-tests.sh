@@ -9,7 +9,7 @@ dotnet build ClinicSuite.slnx -nologo -v q
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 rc=0
-xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -xml tests/bin/results.xml || rc=$?
+xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml || rc=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as E
 a = E.parse("tests/bin/results.xml").getroot().find("assembly")

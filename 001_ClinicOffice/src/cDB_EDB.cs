@@ -39,6 +39,12 @@ namespace ClinicOffice
 			set { m_host = value; }
 		}
 
+		public int Port
+		{
+			get { return m_port; }
+			set { m_port = value; }
+		}
+
 		public string DatabaseFolder
 		{
 			get { return m_databaseFolder; }
@@ -53,6 +59,8 @@ namespace ClinicOffice
 
 		public EdbDatabase()
 		{
+			m_cachedCons = new cConnCache(this);
+			m_adjustSQL = new cAdjustSQL_EDB(this);
 		}
 
 		/// <summary>
@@ -206,11 +214,10 @@ namespace ClinicOffice
 		private EDBConnection getCon()
 		{
 			// Create managed EDB connection or get one from the cache
+			// The connection string is built lazily on first use.
+			if (m_connectionStr.Equals("")) UpdateConnectionStr();
 			if (m_cachedCons == null)
 			{
-				// The connection string is built lazily on first use, and only on this uncached
-				// path.
-				if (m_connectionStr.Equals("")) UpdateConnectionStr();
 				return createCSCon();
 			}	else
 				return m_cachedCons.FindEDBConnection(System.Threading.Thread.CurrentThread.ManagedThreadId, m_connectionStr);
@@ -247,7 +254,7 @@ namespace ClinicOffice
 		{
 			bool freeConnection = false;
 			EDBConnection con = new EDBConnection();
-			con.ConnectionString = m_connectionStr;
+			con.ConnectionString = getConStr();
 			try
 			{
 				EDBConnection.CreateDatabase(getConStr());
@@ -305,8 +312,7 @@ namespace ClinicOffice
 
 			try
 			{
-				// Creation is refused while the designer copy exists under LOCALDB. The File.Copy
-				// below writes to that same path.
+				// Creation is refused while the designer copy exists under LOCALDB.
 				if (File.Exists(DesignerDBFolder + @"\" + EDB_LOCAL_DBNAME))
 				{
 					cWindowManager.ShowCriticalMessage("You cannot create a database when EDB's source database is open. Please close any EDB processes and try again.");
@@ -314,18 +320,19 @@ namespace ClinicOffice
 				}
 
 				Directory.CreateDirectory(NewDBFolder);
-				File.Copy(NewDBFolder + @"\" + EDB_LOCAL_DBNAME, DesignerDBFolder + @"\" + EDB_LOCAL_DBNAME,true);
+				File.Copy(DBFolder + @"\" + EDB_LOCAL_DBNAME, NewDBFolder + @"\" + EDB_LOCAL_DBNAME,true);
 
 				// Create the empty ConfigDB
-				DropDatabase(DBName, false);
 				// A second instance aimed at the new database name runs the config script. Script
 				// errors are thrown, not collected, because ThrowExceptions is true.
 				db = new EdbDatabase();
 				db.DatabaseName = DBName;
 				db.EDBMode = EDBMode;
 				db.Host = Host;
+				db.Port = Port;
 				db.DatabaseFolder = DatabaseFolder;
-				db.ExecSQLFile("CO_EDB_CONFIG.SQL", false, true, null);
+				db.CreateEDBDatabase(DBName, DBFolder);
+				db.ExecSQLFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CO_EDB_CONFIG.SQL"), false, true, null);
 
 				return true;
 			}
@@ -370,7 +377,7 @@ namespace ClinicOffice
 
 		public override void TestConnection()
 		{
-			getCon().Dispose();
+			m_cachedCons.FreeCon(getCon());
 		}
 
 		public override void CleanUp()
@@ -544,7 +551,7 @@ namespace ClinicOffice
 			if (((EDBDataAdapter)sender).SelectCommand != null)
 			{
 				EDBConnection con = ((EDBDataAdapter)sender).SelectCommand.Connection;
-				m_cachedCons.FreeCon(con);
+				if (m_cachedCons != null) m_cachedCons.FreeCon(con);
 			}
 		}
 
@@ -554,7 +561,7 @@ namespace ClinicOffice
 		}
 
 		/// <summary>
-		/// Every query uses its own connection, and none of them is handed back to the cache here.
+		/// Every query uses its own connection, handed back to the cache after the query.
 		/// </summary>
 		public override object[] GetMultiQuery(string[] SQLs)
 		{
@@ -566,9 +573,16 @@ namespace ClinicOffice
 
 				DataTable tbl = new DataTable();
 				EDBDataAdapter adp = new EDBDataAdapter(SQL, getCon());
-				adp.Fill(tbl);
-				cRunSQL RS = new cRunSQL(null, false);
-				res[i] = RS.RunSQLVar(adp);
+				try
+				{
+					adp.Fill(tbl);
+					cRunSQL RS = new cRunSQL(null, false);
+					res[i] = RS.RunSQLVar(adp);
+				}
+				finally
+				{
+					if (m_cachedCons != null) m_cachedCons.FreeCon(adp.SelectCommand.Connection);
+				}
 				i++;
 			}
 			return res;
@@ -613,7 +627,7 @@ namespace ClinicOffice
 			}
 			finally
 			{
-				m_cachedCons.FreeCon(cmd.Connection);
+				if (m_cachedCons != null) m_cachedCons.FreeCon(cmd.Connection);
 			}
 		}
 
@@ -637,13 +651,26 @@ namespace ClinicOffice
 			}
 			finally
 			{
-				m_cachedCons.FreeCon(cmd.Connection);
+				if (m_cachedCons != null) m_cachedCons.FreeCon(cmd.Connection);
 			}
 		}
 
 		#endregion
 
 		#region DB Schema Retrieval Methods
+
+		private DataTable getSchema(string Collection, string[] Restrictions = null)
+		{
+			EDBConnection con = getCon();
+			try
+			{
+				return con.GetSchema(Collection, Restrictions);
+			}
+			finally
+			{
+				if (m_cachedCons != null) m_cachedCons.FreeCon(con);
+			}
+		}
 
 		/// <summary>
 		/// These always report true or an empty message, regardless of the exception passed in.
@@ -672,7 +699,7 @@ namespace ClinicOffice
 			List<string> res = new List<string>();
 			try
 			{
-				DataTable dt = getCon().GetSchema("Tables");
+				DataTable dt = getSchema("Tables");
 				foreach (DataRow row in dt.Rows)
 				{
 					if (!row["TABLE_NAME"].Equals("__ED_DEFINITIONDIFF"))
@@ -698,7 +725,7 @@ namespace ClinicOffice
 		public override List<string> GetViewList()
 		{
 			List<string> res = new List<string>();
-			foreach (DataRow row in getCon().GetSchema("Views").Rows)
+			foreach (DataRow row in getSchema("Views").Rows)
 			{
 				res.Add(row["VIEW_NAME"].ToString());
 			}
@@ -712,7 +739,7 @@ namespace ClinicOffice
 		/// </summary>
 		public override string GetViewDefinition(string ViewName)
 		{
-			return getCon().GetSchema("Views").Rows.Find(ViewName)["VIEW_DEFINITION"].ToString();
+			return getSchema("Views").Rows.Find(ViewName)["VIEW_DEFINITION"].ToString();
 		}
 
 		/// <summary>
@@ -721,7 +748,7 @@ namespace ClinicOffice
 		public override Dictionary<string, string> GetAllViewDefinitions()
 		{
 			Dictionary<string, string> dict = new Dictionary<string, string>();
-			foreach (DataRow row in getCon().GetSchema("Views").Rows)
+			foreach (DataRow row in getSchema("Views").Rows)
 			{
 				dict.Add(row["VIEW_NAME"].ToString(), row["VIEW_DEFINITION"].ToString());
 			}
@@ -735,18 +762,18 @@ namespace ClinicOffice
 
 		public override DataTable GetTableSchema(string TableName)
 		{
-			DataTable tbl = getCon().GetSchema("Columns", new string[] { "", "", TableName });
+			DataTable tbl = getSchema("Columns", new string[] { "", "", TableName });
 			return tbl;
 		}
 
 		public override DataTable GetIndexSchema(string TableName)
 		{
-			return getCon().GetSchema("Indexes", new string[] { "", "", TableName });
+			return getSchema("Indexes", new string[] { "", "", TableName });
 		}
 
 		public override DataTable GetConstraintSchema(string TableName)
 		{
-			return getCon().GetSchema("Constraints", new string[] { "", "", TableName });
+			return getSchema("Constraints", new string[] { "", "", TableName });
 		}
 
 		#endregion
@@ -793,7 +820,7 @@ namespace ClinicOffice
 		public override void CopyFormTable(string SrcTable, string NewTableName)
 		{
 			// Get the schema for the copy-source
-			DataTable tbl = getCon().GetSchema("Columns", new string[] { "", "", SrcTable });
+			DataTable tbl = getSchema("Columns", new string[] { "", "", SrcTable });
 			string SQLFields = GetFormTableSQL(SrcTable, tbl);
 
 			bool createdTable = false;
@@ -826,7 +853,7 @@ namespace ClinicOffice
 		/// <summary>
 		/// Builds a column list from a Columns schema table. CHAR types keep their precision, e.g.
 		/// VARCHAR with precision 100 becomes "VARCHAR(100)". DATE and TEXT are kept as they are,
-		/// and INT widens to BIGINT. Any other type gives just the column name with no type.
+		/// and INT widens to BIGINT. Any other type is kept as it is.
 		/// </summary>
 		public static string GetFormTableSQL(string SrcTable, DataTable tblSchema)
 		{
@@ -855,6 +882,8 @@ namespace ClinicOffice
 				{
 					ColumnDef += "BIGINT";
 				}
+				else
+					ColumnDef += PrecisionType;
 
 				SQL += PendComma + ColumnDef;
 				PendComma = ",";

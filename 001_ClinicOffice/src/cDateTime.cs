@@ -1,0 +1,20 @@
+using System;
+
+namespace ClinicOffice
+{
+	public static class cDateTime
+	{
+		[Flags]
+		public enum eDaysOfWeek
+		{
+			None = 0,
+			Sunday = 1,
+			Monday = 2,
+			Tuesday = 4,
+			Wednesday = 8,
+			Thursday = 16,
+			Friday = 32,
+			Saturday = 64,
+		}
+	}
+}
