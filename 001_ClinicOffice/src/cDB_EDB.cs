@@ -323,6 +323,8 @@ namespace ClinicOffice
 				File.Copy(DBFolder + @"\" + EDB_LOCAL_DBNAME, NewDBFolder + @"\" + EDB_LOCAL_DBNAME,true);
 
 				// Create the empty ConfigDB
+				if (GetLocalCSDatabases().Contains(DBName))
+					DropDatabase(DBName, false);
 				// A second instance aimed at the new database name runs the config script. Script
 				// errors are thrown, not collected, because ThrowExceptions is true.
 				db = new EdbDatabase();

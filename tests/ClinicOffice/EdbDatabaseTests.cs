@@ -24,8 +24,6 @@ namespace Tests.ClinicOffice
 			Directory.CreateDirectory(Folder);
 			File.WriteAllText(Folder + @"\" + EdbDatabase.EDB_LOCAL_DBNAME, "");
 			DB = NewDB(EdbDatabase.eEDBMode.FileShare);
-			if (DB.GetLocalCSDatabases().Contains(Name))
-				DB.DropDatabase(Name, false);
 			Assert.True(DB.CreateDatabase(Name, Folder));
 		}
 
@@ -181,6 +179,12 @@ namespace Tests.ClinicOffice
 			Assert.Equal(F.Folder, DB.GetLocalCSDatabasesAndPaths()[EdbTestDatabase.Name]);
 			Assert.True(DB.CreateDatabase("edbtest_f2", F.Folder));
 			Assert.Contains("edbtest_f2", DB.GetLocalCSDatabases());
+			// Creating it again starts it afresh.
+			EdbDatabase db2 = F.NewDB(EdbDatabase.eEDBMode.FileShare);
+			db2.DatabaseName = "edbtest_f2";
+			db2.ExecSQL("create table f_old (id integer)");
+			Assert.True(DB.CreateDatabase("edbtest_f2", F.Folder));
+			Assert.DoesNotContain("f_old", db2.GetTableList());
 			Assert.DoesNotContain(EdbDatabase.EDB_LOCAL_DBNAME, DB.GetLocalCSDatabases());
 			DB.DropDatabase("edbtest_f2", false);
 			Assert.DoesNotContain("edbtest_f2", DB.GetLocalCSDatabases());
