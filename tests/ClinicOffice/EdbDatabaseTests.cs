@@ -42,6 +42,8 @@ namespace Tests.ClinicOffice
 		}
 	}
 
+	// In the collection of the other database tests: they all share the local config database.
+	[Collection("CurrentDB")]
 	public class EdbDatabaseTests : IClassFixture<EdbTestDatabase>
 	{
 		private readonly EdbTestDatabase F;
