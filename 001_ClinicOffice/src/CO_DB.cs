@@ -5,11 +5,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 
-using Devart.Data.PostgreSql;
-
-using CyreVel.ExceptionManagement;
-using CyreVel.Logging;
-
 namespace ClinicOffice
 {
     /// <summary>

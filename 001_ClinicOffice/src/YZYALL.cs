@@ -190,10 +190,8 @@ public class cCredit : cDBBaseRec
 	public System.Nullable<long> clinic_id {
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("clinic_id", true); }
-	    // The reference target here is written as table.column, unlike the bare table names given
-	    // for the person, staff and room references in this class.
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		set { this.SetValueReference("clinic_id", value, "clinic.clinic_id"); }
+		set { this.SetValueReference("clinic_id", value, "clinic"); }
 	}
 	
 	public System.Nullable<long> room_id {
@@ -325,13 +323,13 @@ public class cCreditline : cDBBaseRec
 	}
 	
 	/// <summary>
-	/// The reference target is credit.credit_id, which is the table wrapped by cCredit.
+	/// The reference target is credit, the table wrapped by cCredit.
 	/// </summary>
 	public System.Nullable<long> credit_id {
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("credit_id", true); }
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		set { this.SetValueReference("credit_id", value, "credit.credit_id"); }
+		set { this.SetValueReference("credit_id", value, "credit"); }
 	}
 	
 	public System.Nullable<long> item_id {
@@ -489,13 +487,13 @@ public class cCustom_app_fields : cDBBaseRec
 	}
 	
 	/// <summary>
-	/// The reference target is appointment.app_id, given in table.column form.
+	/// The reference target is the app table.
 	/// </summary>
 	public System.Nullable<long> app_id {
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("app_id", true); }
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		set { this.SetValueReference("app_id", value, "appointment.app_id"); }
+		set { this.SetValueReference("app_id", value, "app"); }
 	}
 	
 	public System.Nullable<long> updatedby_staff_id {
@@ -600,14 +598,14 @@ public class cCustom_app_fields_design : cDBBaseRec
 	}
 	
 	/// <summary>
-	/// The reference target is customforms_list.formlist_id, the same target used by
+	/// The reference target is the formlist table, the same target used by
 	/// cCustom_case_fields_design.
 	/// </summary>
 	public System.Nullable<long> formlist_id {
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("formlist_id", true); }
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		set { this.SetValueReference("formlist_id", value, "customforms_list.formlist_id"); }
+		set { this.SetValueReference("formlist_id", value, "formlist"); }
 	}
 	
 	public string notes {
@@ -822,7 +820,7 @@ public class cCustom_case_fields_design : cDBBaseRec
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("formlist_id", true); }
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		set { this.SetValueReference("formlist_id", value, "customforms_list.formlist_id"); }
+		set { this.SetValueReference("formlist_id", value, "formlist"); }
 	}
 	
 	public string notes {

@@ -6,7 +6,7 @@ namespace ClinicOffice
 	/// <summary>
 	/// In the app, an instance of cStaff represents a row in the stafftable
 	/// </summary>
-	public class cStaff : cDBBaseRec
+	public partial class cStaff : cDBBaseRec
 	{
 		#region properties
 

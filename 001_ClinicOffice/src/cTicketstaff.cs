@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using DataSet = ClinicOffice.cRecDataSet;
 
 namespace ClinicOffice
 {

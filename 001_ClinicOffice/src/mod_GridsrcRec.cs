@@ -1,13 +1,10 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using Devart.Data.PostgreSql;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
-using System.ServiceProcess;
 using System.Runtime.CompilerServices; 
-using ZipWiz; 
 
 namespace ClinicOffice
 {
@@ -475,8 +472,7 @@ namespace ClinicOffice
             clinic_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             staff_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             xdate = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
-            // This uses the same call as the DateTime fields; only the type argument differs.
-            isworking = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(Boolean));
+            isworking = Utils.cRB(modDataBase.cDbEmptyFieldByte, typeof(Boolean));
             start1 = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
             finish1 = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
             start2 = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
@@ -984,7 +980,7 @@ namespace ClinicOffice
             customerref = Utils.cRS(modDataBase.cDbEmptyFieldByte, typeof(String));
             address = Utils.cRS(modDataBase.cDbEmptyFieldByte, typeof(String));
             notes = Utils.cRS(modDataBase.cDbEmptyFieldByte, typeof(String));
-            printed = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(Boolean));
+            printed = Utils.cRB(modDataBase.cDbEmptyFieldByte, typeof(Boolean));
             updatedby_staff_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             updatedon = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
             createdby_staff_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
