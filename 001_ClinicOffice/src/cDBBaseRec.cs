@@ -44,7 +44,7 @@ namespace ClinicOffice
 
         private DataTable m_table;
         private DataRow m_row;
-        public DataRow Row { get { return m_row; } }
+        public DataRow Row { get { return m_row; } set { LoadFromRow(value); } }
 
         private Object m_tag;
 
