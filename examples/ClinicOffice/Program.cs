@@ -46,6 +46,8 @@ namespace ClinicOfficeExample
 			db.FillTable(tbl, "select * from form1old", false);
 			Console.WriteLine("Rows in form1old: " + tbl.Rows.Count + ", remarks: " + tbl.Rows[0]["remarks"]);
 
+			Records.Run();
+
 			db.DropDatabase(dbName, false);
 			Console.WriteLine("Dropped; databases: " + String.Join(", ", db.GetLocalCSDatabases()));
 		}

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using ClinicOffice;
+using Xunit;
+
+namespace Tests.ClinicOffice
+{
+	// A database made by CreateDatabase (so holding the tables of CO_EDB_CONFIG.SQL), set as the current one.
+	public class RecordTestDatabase : IDisposable
+	{
+		public const string Name = "g1test";
+		public readonly string Folder = Path.Combine(Path.GetTempPath(), "g1test_" + Guid.NewGuid().ToString("N"));
+		public readonly EdbDatabase DB = new EdbDatabase();
+
+		public RecordTestDatabase()
+		{
+			Directory.CreateDirectory(Folder);
+			File.WriteAllText(Folder + @"\" + EdbDatabase.EDB_LOCAL_DBNAME, "");
+			DB.EDBMode = EdbDatabase.eEDBMode.FileShare;
+			DB.DatabaseFolder = Folder;
+			DB.DatabaseName = Name;
+			if (DB.GetLocalCSDatabases().Contains(Name))
+				DB.DropDatabase(Name, false);
+			Assert.True(DB.CreateDatabase(Name, Folder));
+			DatabaseBase.CurrentDB = DB;
+		}
+
+		public void Dispose()
+		{
+			DB.DropDatabase(Name, false);
+		}
+	}
+
+	// The record tests share DatabaseBase.CurrentDB, so they run one at a time.
+	[CollectionDefinition("CurrentDB")]
+	public class CurrentDBCollection : ICollectionFixture<RecordTestDatabase> { }
+
+	[Collection("CurrentDB")]
+	public class RecordTests
+	{
+		public RecordTests(RecordTestDatabase Fixture)
+		{
+			DatabaseBase.CurrentDB = Fixture.DB;
+		}
+
+		// new record -> set -> Save (insert) -> load by id -> change -> Save (update) -> reload -> Delete
+		private static void Job<T>(Func<T> New, Func<long, T> Load, Action<T, string> Set, Func<T, string> Get) where T : cDBBaseRec
+		{
+			T rec = New();
+			Set(rec, "first");
+			rec.Save();
+			Assert.True(rec.id > 0);
+			Assert.False(rec.Modified);
+
+			T loaded = Load(rec.id);
+			Assert.Equal("first", Get(loaded));
+			Set(loaded, "second");
+			Assert.True(loaded.Modified);
+			loaded.Save();
+			Assert.Equal("second", Get(Load(rec.id)));
+
+			loaded.Delete();
+			Assert.True(loaded.IsDeleted);
+			Assert.ThrowsAny<Exception>(() => Load(rec.id));
+		}
+
+		[Fact]
+		public void Job_through_Row_properties()
+		{
+			Job(() => new cActlogtype(), id => new cActlogtype(id), (r, v) => r.name = v, r => r.name);
+		}
+
+		[Fact]
+		public void Job_through_auto_properties_with_the_table_passed_and_from_the_class_name()
+		{
+			Job(() => new cOccupation(), id => new cOccupation(id), (r, v) => r.name = v, r => r.name);
+			Job(() => new cReport(), id => new cReport(id), (r, v) => r.sqlsource = v, r => r.sqlsource);
+		}
+
+		[Fact]
+		public void Job_through_DataItem_with_a_table_field()
+		{
+			Job(() => new CaseRecord(), id => new CaseRecord(id), (r, v) => r.notes = v, r => r.notes);
+		}
+
+		[Fact]
+		public void Job_through__Row()
+		{
+			Job(() => new cEmailacc(), id => new cEmailacc(id), (r, v) => r.username = v, r => r.username);
+		}
+
+		[Fact]
+		public void Job_through__row_and_its_extensions()
+		{
+			Job(() => new EmailSmtpServer(), id => new EmailSmtpServer(id), (r, v) => { r.server = v; r.Port = null; }, r => r.server);
+		}
+
+		[Fact]
+		public void Job_through_SharedCreator_tables_and_column_getters()
+		{
+			Job(() => new cFlag(), id => new cFlag(id), (r, v) => r.notes = v, r => r.notes);
+
+			cFilestore f = new cFilestore();
+			f.data = new byte[] { 1, 2, 3 };
+			f.iscompressed = true;
+			f.Save();
+			cFilestore back = new cFilestore(f.id);
+			Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])back.data);
+			Assert.True(back.iscompressed);
+		}
+
+		[Fact]
+		public void A_new_record_gets_its_class_defaults_and_the_others_stay_null()
+		{
+			cActlog log = new cActlog();
+			Assert.Equal(0, log.id);
+			Assert.True(log.Modified);
+			Assert.Equal(0L, log.per_id);
+			Assert.Equal("", log.notes);
+			Assert.NotNull(log.datetime);
+			Assert.Null(log.updatedby_staff_id);
+
+			Account acc = new Account();
+			Assert.Equal((short)0, acc.value);
+			Assert.Null(acc.staff_id);
+
+			// New() on a loaded record: a fresh detached row with the defaults, inserted by Save
+			cActlogtype t = new cActlogtype();
+			t.name = "loaded";
+			t.Save();
+			long first = t.id;
+			t.New();
+			Assert.Equal("", t.name);
+			t.name = "copy";
+			t.Save();
+			Assert.NotEqual(first, t.id);
+			Assert.Equal("loaded", new cActlogtype(first).name);
+		}
+
+		[Fact]
+		public void Strings_longer_than_the_field_size_are_not_saved()
+		{
+			cActlogtype t = new cActlogtype();
+			Assert.Equal(60, t.GetFieldSize("name"));
+			Assert.ThrowsAny<Exception>(() => t.GetFieldSize("nosuchfield"));
+
+			t.name = new string('x', 61);
+			Assert.ThrowsAny<Exception>(() => t.Save());
+			t.name = new string('x', 60);
+			t.Save();
+			Assert.Equal(60, new cActlogtype(t.id).name.Length);
+		}
+
+		[Fact]
+		public void Undo_goes_back_to_the_values_last_saved()
+		{
+			cSess s = new cSess();
+			s.notes1 = "loaded";
+			s.Save();
+
+			cSess rec = new cSess(s.id);
+			rec.notes1 = "saved";
+			rec.Save();
+			rec.notes1 = "unsaved";
+			Assert.Equal("saved", rec.OldVersion.Row["notes1"]);
+			rec.Undo();
+			Assert.Equal("saved", rec.notes1);
+			Assert.False(rec.Modified);
+
+			// nothing saved since loading: back to the loaded values
+			cSess again = new cSess(s.id);
+			again.notes1 = "changed";
+			again.Undo();
+			Assert.Equal("saved", again.notes1);
+
+			// a never-saved record leaves its table
+			cSess fresh = new cSess();
+			fresh.Undo();
+			Assert.Equal(DataRowState.Detached, fresh.Row.RowState);
+		}
+
+		[Fact]
+		public void GetModifiedFields_lists_the_changed_columns_only()
+		{
+			cPatcat p = new cPatcat();
+			Assert.Null(p.GetModifiedFields());
+			p.name = "a";
+			p.color = 5;
+			p.Save();
+
+			cPatcat rec = new cPatcat(p.id);
+			Assert.Null(rec.GetModifiedFields());
+			rec.color = 6;
+			Assert.Equal(new List<string> { "color" }, rec.GetModifiedFields());
+			rec.color = 5;
+			Assert.Empty(rec.GetModifiedFields());
+		}
+
+		[Fact]
+		public void IsOutOfDate_refuses_records_without_a_related_person()
+		{
+			DateTime on;
+			long by;
+			Exception e = Assert.ThrowsAny<Exception>(() => new cActlogtype().IsOutOfDate(out on, out by));
+			Assert.Contains("cActlogtype", e.Message);
+		}
+
+		[Fact]
+		public void XML_export_holds_the_record_and_loads_back_as_a_modified_record()
+		{
+			cEmailtemplate t = new cEmailtemplate();
+			t.name = "welcome";
+			t.subject = "Hello";
+			t.Save();
+			cEmailtemplate rec = new cEmailtemplate(t.id);
+			rec.subject = "Changed";
+
+			string file = Path.GetTempFileName();
+			rec.SaveToXML(file);
+			string xml = File.ReadAllText(file);
+			Assert.Contains("<subject>Changed</subject>", xml);
+			Assert.Contains("<subject>Hello</subject>", xml);
+
+			cEmailtemplate back = new cEmailtemplate();
+			back.LoadFromXML(file);
+			File.Delete(file);
+			Assert.Equal(t.id, back.id);
+			Assert.Equal("Hello", back.subject);
+			Assert.True(back.Modified);
+			back.subject = "From XML";
+			back.Save();
+			Assert.Equal("From XML", new cEmailtemplate(t.id).subject);
+		}
+	}
+}
