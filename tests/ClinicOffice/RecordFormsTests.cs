@@ -1,43 +1,19 @@
 using System;
 using System.Data;
-using System.IO;
 using ClinicOffice;
 using Xunit;
 
 namespace Tests.ClinicOffice
 {
-	// A database made by CreateDatabase (so every table of CO_EDB_CONFIG.SQL), for the record forms.
-	public class RecordFormsDatabase : IDisposable
-	{
-		public const string Name = "g2recforms";
-		public readonly string Folder = Path.Combine(Path.GetTempPath(), "g2recforms_" + Guid.NewGuid().ToString("N"));
-		public readonly EdbDatabase DB = new EdbDatabase();
-
-		public RecordFormsDatabase()
-		{
-			Directory.CreateDirectory(Folder);
-			File.WriteAllText(Folder + @"\" + EdbDatabase.EDB_LOCAL_DBNAME, "");
-			DB.EDBMode = EdbDatabase.eEDBMode.FileShare;
-			DB.DatabaseFolder = Folder;
-			DB.DatabaseName = Name;
-			Assert.True(DB.CreateDatabase(Name, Folder));
-		}
-
-		public void Dispose()
-		{
-			DB.DropDatabase(Name, false);
-		}
-	}
-
 	// One test per accessor form of the record files (new, save, reload, change, save, reload, delete),
 	// then the rules these classes check.
 	[Collection("CurrentDB")]
-	public class RecordFormsTests : IClassFixture<RecordFormsDatabase>
+	public class RecordFormsTests
 	{
-		private readonly RecordFormsDatabase F;
+		private readonly RecordTestDatabase F;
 		private readonly cStaff Ann;
 
-		public RecordFormsTests(RecordFormsDatabase Fixture)
+		public RecordFormsTests(RecordTestDatabase Fixture)
 		{
 			F = Fixture;
 			DatabaseBase.CurrentDB = F.DB;
@@ -143,9 +119,12 @@ namespace Tests.ClinicOffice
 		[Fact]
 		public void SetValueReference_MustNameARecordOfTheTargetTable()
 		{
-			F.DB.ExecSQL("insert into app (id) values (9001)", false);
-			F.DB.ExecSQL("insert into clinic (id) values (9002)", false);
-			F.DB.ExecSQL("insert into formlist (id) values (9003)", false);
+			cApp app = new cApp();
+			app.Save();
+			cClinic clinic = new cClinic();
+			clinic.Save();
+			cFormlist form = new cFormlist();
+			form.Save();
 			cCredit credit = new cCredit();
 			credit.Save();
 
@@ -157,11 +136,11 @@ namespace Tests.ClinicOffice
 			Assert.Equal(credit.id, line.credit_id);
 
 			cCustom_app_fields appfields = new cCustom_app_fields();
-			appfields.app_id = 9001;
-			Assert.Throws<Exception>(() => appfields.app_id = 9002);
-			credit.clinic_id = 9002;
-			new cCustom_app_fields_design().formlist_id = 9003;
-			new cCustom_case_fields_design().formlist_id = 9003;
+			appfields.app_id = app.id;
+			Assert.Throws<Exception>(() => appfields.app_id = app.id + 1000);
+			credit.clinic_id = clinic.id;
+			new cCustom_app_fields_design().formlist_id = form.id;
+			new cCustom_case_fields_design().formlist_id = form.id;
 		}
 
 		[Fact]
