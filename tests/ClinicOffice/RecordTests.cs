@@ -200,12 +200,59 @@ namespace Tests.ClinicOffice
 		}
 
 		[Fact]
-		public void IsOutOfDate_refuses_records_without_a_related_person()
+		public void UpdateStamps_sets_the_created_stamps_once_and_the_updated_ones_each_time()
+		{
+			cStaff staff = new cStaff();
+			staff.Save();
+			cStaff.CurrentSTAFF = staff;
+
+			cSess s = new cSess();
+			s.UpdateStamps();
+			Assert.Equal(staff.id, s.createdby_staff_id);
+			Assert.Equal(staff.id, s.updatedby_staff_id);
+			DateTime created = (DateTime)s.createdon;
+			s.Save();
+
+			cSess rec = new cSess(s.id);
+			rec.createdon = created.AddDays(-1);
+			cStaff.CurrentSTAFF = new cStaff();
+			cStaff.CurrentSTAFF.Save();
+			rec.UpdateStamps();
+			Assert.Equal(created.AddDays(-1), rec.createdon);
+			Assert.Equal(staff.id, rec.createdby_staff_id);
+			Assert.Equal(cStaff.CurrentSTAFF.id, rec.updatedby_staff_id);
+			Assert.NotEqual("", rec.UpdatedOn);
+		}
+
+		// IsOutOfDate knows the person of these classes by their names
+		private class cPatient : cDBBaseRec
+		{
+			public cPatient(long id) : base(id, "sess") { }
+		}
+
+		[Fact]
+		public void IsOutOfDate_compares_with_the_last_update_of_the_related_person()
 		{
 			DateTime on;
 			long by;
 			Exception e = Assert.ThrowsAny<Exception>(() => new cActlogtype().IsOutOfDate(out on, out by));
 			Assert.Contains("cActlogtype", e.Message);
+
+			Person per = new Person();
+			per.updatedon = new DateTime(2024, 3, 1, 12, 0, 0);
+			per.updatedby_staff_id = 7;
+			per.Save();
+			cSess s = new cSess();
+			s.per_id = per.id;
+			s.updatedon = new DateTime(2024, 3, 1, 11, 0, 0);
+			s.Save();
+
+			cPatient pat = new cPatient(s.id);
+			Assert.True(pat.IsOutOfDate(out on, out by));
+			Assert.Equal(new DateTime(2024, 3, 1, 12, 0, 0), on);
+			Assert.Equal(7, by);
+			pat.Row["updatedon"] = new DateTime(2024, 3, 1, 12, 0, 0);
+			Assert.False(pat.IsDBConflict(out on, out by));
 		}
 
 		[Fact]
