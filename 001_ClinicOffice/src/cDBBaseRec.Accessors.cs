@@ -32,7 +32,7 @@ namespace ClinicOffice
         protected long? GetColumnAsLng(string ColumnName) { return GetLongCol(ColumnName); }
         protected string GetColumnAsStr(string ColumnName) { return GetStringCol(ColumnName); }
         protected DateTime? GetColumnAsDT(string ColumnName) { return GetDateCol(ColumnName); }
-        protected int? GetColumnAsInt(string ColumnName) { return (int?)ToType(m_row[ColumnName], typeof(int)); }
+        protected int? GetColumnAsInt(string ColumnName) { return m_row[ColumnName].GetIntN(); }
         protected short? GetColumnAsSht(string ColumnName) { return GetShortCol(ColumnName); }
         protected bool? GetColumnAsBln(string ColumnName) { return GetBooleanCol(ColumnName); }
         protected object GetColumnValue(string ColumnName) { return DataItem(ColumnName); }
@@ -108,13 +108,13 @@ namespace ClinicOffice
         protected object DecimalToDBValue(decimal? Value) { return ToDB(Value); }
         protected object DoubleToDBValue(double? Value) { return ToDB(Value); }
         protected object BoolToDBValue(bool? Value) { return ToDB(Value); }
-        protected long? DBValueToLong(object Value) { return (long?)ToType(Value, typeof(long)); }
-        protected short? DBValueToShort(object Value) { return (short?)ToType(Value, typeof(short)); }
-        protected string DBValueToString(object Value) { return (string)ToType(Value, typeof(string)); }
+        protected long? DBValueToLong(object Value) { return Value.GetLongN(); }
+        protected short? DBValueToShort(object Value) { return Value.GetShortN(); }
+        protected string DBValueToString(object Value) { return Value.GetStr(); }
         protected decimal? DBValueToDecimal(object Value) { return (decimal?)ToType(Value, typeof(decimal)); }
         protected double? DBValueToDouble(object Value) { return (double?)ToType(Value, typeof(double)); }
-        protected bool? DBValueToBool(object Value) { return (bool?)ToType(Value, typeof(bool)); }
-        protected DateTime? DBValueToNullableDateTime(object Value) { return (DateTime?)ToType(Value, typeof(DateTime)); }
+        protected bool? DBValueToBool(object Value) { return Value.GetBool(); }
+        protected DateTime? DBValueToNullableDateTime(object Value) { return Value.GetDateTime(); }
 
         // cLink.cs, cLogon.cs, cMaritalstatus.cs, cMru.cs, cMsg.cs
         protected DataRow datarow { get { return m_row; } }
