@@ -1,4 +1,8 @@
 using System;
+using System.Data;
+using System.Data.Common;
+using System.Net;
+using System.Net.Sockets;
 
 namespace ClinicOffice
 {
@@ -24,6 +28,24 @@ namespace ClinicOffice
             cRecLock result = null;
             Success = false;
 
+            // A lock held by someone else is refused and handed back, so the caller can show who holds it.
+            result = Find(aTableName, aRecID);
+            if (result != null)
+            {
+                Success = result.IsMyLock();
+                return result;
+            }
+
+            result = new cRecLock();
+            result.TableName = aTableName;
+            result.RecID = aRecID;
+            result.StaffID = cStaff.CurrentSTAFF.id;
+            result.PCName = Environment.MachineName;
+            result.IPAddress = GetIPAddress();
+            result.LockDateTime = DateTime.Now;
+            RunSQL("insert into reclock (tablename, recid, staff_id, pcname, ipaddress, lockdatetime) values (:tablename, :recid, :staff_id, :pcname, :ipaddress, :lockdatetime)",
+                "tablename", result.TableName, "recid", result.RecID, "staff_id", result.StaffID, "pcname", result.PCName, "ipaddress", result.IPAddress, "lockdatetime", result.LockDateTime);
+            Success = true;
             return result;
         }
 
@@ -31,15 +53,67 @@ namespace ClinicOffice
         {
             bool result = true;
 
+            result = Find(aTableName, aRecID) != null;
             return result;
         }
 
         public static void ForceRemoveLock(string aTableName, long aRecID)
         {
+            RunSQL("delete from reclock where tablename=:tablename and recid=:recid", "tablename", aTableName, "recid", aRecID);
         }
 
         public static void RemoveAllLocksForUser()
         {
+            RunSQL("delete from reclock where staff_id=:staff_id", "staff_id", cStaff.CurrentSTAFF.id);
+        }
+
+        private static cRecLock Find(string aTableName, long aRecID)
+        {
+            DataTable tbl = RunSQL("select * from reclock where tablename=:tablename and recid=:recid", "tablename", aTableName, "recid", aRecID);
+            if (tbl.Rows.Count == 0)
+                return null;
+            cRecLock result = new cRecLock();
+            result.TableName = tbl.Rows[0]["tablename"].ToString();
+            result.RecID = Convert.ToInt64(tbl.Rows[0]["recid"]);
+            result.StaffID = Convert.ToInt64(tbl.Rows[0]["staff_id"]);
+            result.PCName = tbl.Rows[0]["pcname"].ToString();
+            result.IPAddress = tbl.Rows[0]["ipaddress"].ToString();
+            result.LockDateTime = Convert.ToDateTime(tbl.Rows[0]["lockdatetime"]);
+            return result;
+        }
+
+        /// <summary>
+        /// Runs SQL on the current database with its parameters given as name, value pairs; the rows a
+        /// select returns come back as a table.
+        /// </summary>
+        private static DataTable RunSQL(string SQL, params object[] NamesAndValues)
+        {
+            DataTable tbl = new DataTable();
+            DbDataAdapter adap = DatabaseBase.CurrentDB.GetDataAdapter(SQL, false);
+            try
+            {
+                for (int i = 0; i < NamesAndValues.Length; i += 2)
+                    adap.SelectCommand.Parameters.Add(DatabaseBase.CurrentDB.GetParameter(NamesAndValues[i].ToString(), NamesAndValues[i + 1]));
+                if (SQL.StartsWith("select"))
+                    adap.Fill(tbl);
+                else
+                    adap.SelectCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                adap.Dispose();
+            }
+            return tbl;
+        }
+
+        private static string GetIPAddress()
+        {
+            foreach (IPAddress a in Dns.GetHostAddresses(Dns.GetHostName()))
+            {
+                if (a.AddressFamily == AddressFamily.InterNetwork)
+                    return a.ToString();
+            }
+            return "";
         }
 
         private string tableName;
@@ -87,18 +161,27 @@ namespace ClinicOffice
 
         public void Release()
         {
+            if (IsMyLock())
+                RunSQL("delete from reclock where tablename=:tablename and recid=:recid and staff_id=:staff_id and pcname=:pcname",
+                    "tablename", tableName, "recid", recId, "staff_id", staffId, "pcname", pcName);
         }
 
         public bool IsMyLock()
         {
             bool retVal = true;
 
+            retVal = (staffId == cStaff.CurrentSTAFF.id) && pcName.Equals(Environment.MachineName);
             return retVal;
         }
 
+        /// <summary>
+        /// False once the lock has been force-removed or taken over since it was acquired.
+        /// </summary>
         public bool IsStillValidLock()
         {
             bool result = true;
+            cRecLock current = Find(tableName, recId);
+            result = (current != null) && (current.StaffID == staffId) && current.PCName.Equals(pcName);
             return result;
         }
     }

@@ -48,6 +48,8 @@ namespace ClinicOfficeExample
 
 			Records.Run();
 
+			ServerJobs.Run(db, folder);
+
 			db.DropDatabase(dbName, false);
 			Console.WriteLine("Dropped; databases: " + String.Join(", ", db.GetLocalCSDatabases()));
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ClinicOffice;
 
 namespace DBCompare
 {
@@ -10,6 +11,22 @@ namespace DBCompare
         public void AddTable(cTable tbl)
         {
             Tables.Add(tbl);
+        }
+
+        /// <summary>
+        /// Fills this object with every table of DB, with its fields, indexes and constraints.
+        /// </summary>
+        public void BuildFromDatabase(DatabaseBase DB)
+        {
+            foreach (string TableName in DB.GetTableList())
+            {
+                cTable tbl = new cTable(this);
+                tbl.Name = TableName;
+                tbl.BuildFields(DB.GetTableSchema(TableName));
+                tbl.BuildIndexes(DB.GetIndexSchema(TableName));
+                tbl.BuildConstraints(DB.GetConstraintSchema(TableName));
+                AddTable(tbl);
+            }
         }
 
         public cTable FindTable(string Name)

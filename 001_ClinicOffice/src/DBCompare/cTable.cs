@@ -196,7 +196,7 @@ namespace DBCompare
                 if (c2 == null)
                 {
                     if (FindMatchingConstraint(c) == null)
-                        diff.Add("Table " + Name + ": constraint in EDB exists, but does not match source: " + c.ToString());
+                        diff.Add("Table " + Name + ": constraint not in source: " + c.ToString());
                 }
                 else if (!c.CompareTo(c2))
                     diff.Add("Table " + Name + ": constraint in source exists, but does not match destination: " + c.ToString());
