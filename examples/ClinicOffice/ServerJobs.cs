@@ -15,6 +15,8 @@ namespace ClinicOfficeExample
 			// J9: the local configuration (ini and config database), a registered database, the server service.
 			string cfg = Path.Combine(folder, "config");
 			cEDBHelper.InitEDBLocalConfig(cfg, true);
+			cEDBHelper.InitEDBServer("localhost:" + EdbDatabase.GetLocalEDBServerPort());
+			Console.WriteLine("EDB config at " + cfg + ": " + File.ReadAllText(Path.Combine(cfg, "ElevateDB.ini")).Replace(Environment.NewLine, " "));
 			string con = cEDBHelper.GetRemoteConString("localhost", EdbDatabase.GetLocalEDBServerPort(), "", "", "");
 			cEDBHelper.RegisterDatabase(con, cEDBHelper.GenerateDBNameFromPath(Path.Combine(folder, "Demo Clinic")), Path.Combine(folder, "Demo Clinic"));
 			Console.WriteLine("Registered Demo_Clinic at " + cEDBHelper.GetDatabasePath(con, "Demo_Clinic"));
