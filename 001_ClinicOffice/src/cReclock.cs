@@ -28,7 +28,7 @@ namespace ClinicOffice
             cRecLock result = null;
             Success = false;
 
-            // A lock held by someone else is refused and handed back, so the caller can show who holds it.
+            // An existing lock is handed back: granted again when it is mine, else refused (the caller can show who holds it).
             result = Find(aTableName, aRecID);
             if (result != null)
             {
