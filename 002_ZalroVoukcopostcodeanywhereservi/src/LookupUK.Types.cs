@@ -108,18 +108,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ChangesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ChangesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public ChangesResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((ChangesResults)(this.results[0]));
-            }
         }
     }
 
@@ -127,18 +117,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Changes_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal Changes_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -146,18 +126,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class CleanseCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal CleanseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public CleanseResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((CleanseResults)(this.results[0]));
-            }
         }
     }
 
@@ -165,18 +135,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Cleanse_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal Cleanse_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -184,18 +144,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchCleanseCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal BatchCleanseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public AddressResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AddressResults)(this.results[0]));
-            }
         }
     }
 
@@ -203,18 +153,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchCleanse_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal BatchCleanse_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -222,18 +162,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchFetchCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal BatchFetchCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public AddressResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AddressResults)(this.results[0]));
-            }
         }
     }
 
@@ -241,18 +171,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchFetch_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal BatchFetch_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -260,18 +180,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByPostcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StatisticsByPostcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public StatisticsResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((StatisticsResults)(this.results[0]));
-            }
         }
     }
 
@@ -279,18 +189,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByPostcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StatisticsByPostcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -298,18 +198,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByOutcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StatisticsByOutcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public StatisticsResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((StatisticsResults)(this.results[0]));
-            }
         }
     }
 
@@ -317,18 +207,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByOutcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StatisticsByOutcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -336,18 +216,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsBySectorCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StatisticsBySectorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public StatisticsResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((StatisticsResults)(this.results[0]));
-            }
         }
     }
 
@@ -355,18 +225,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsBySector_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StatisticsBySector_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -374,18 +234,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByStreetKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StatisticsByStreetKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public StatisticsResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((StatisticsResults)(this.results[0]));
-            }
         }
     }
 
@@ -393,18 +243,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByStreetKey_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StatisticsByStreetKey_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -412,18 +252,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestOutcodesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestOutcodesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -431,18 +261,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestOutcodes_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestOutcodes_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -450,18 +270,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestSectorsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestSectorsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -469,18 +279,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestSectors_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestSectors_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -488,18 +288,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPoBoxCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByPoBoxCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -507,18 +297,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPoBox_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByPoBox_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -526,18 +306,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodePostcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal GeocodePostcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public GeocodeResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GeocodeResults)(this.results[0]));
-            }
         }
     }
 
@@ -545,18 +315,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodePostcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal GeocodePostcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -564,18 +324,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodeAddressIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal GeocodeAddressIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public GeocodeResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GeocodeResults)(this.results[0]));
-            }
         }
     }
 
@@ -583,18 +333,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodeAddressId_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal GeocodeAddressId_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -602,18 +342,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodeAddressCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal GeocodeAddressCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public GeocodeResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GeocodeResults)(this.results[0]));
-            }
         }
     }
 
@@ -621,18 +351,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodeAddress_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal GeocodeAddress_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -640,18 +360,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Distance2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal Distance2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public DistanceResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((DistanceResults)(this.results[0]));
-            }
         }
     }
 
@@ -659,18 +369,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Distance2_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal Distance2_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -678,18 +378,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchPostcodeChangesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal BatchPostcodeChangesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public BatchPostcodeChangesResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((BatchPostcodeChangesResults)(this.results[0]));
-            }
         }
     }
 
@@ -697,18 +387,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchPostcodeChanges_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal BatchPostcodeChanges_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -716,18 +396,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FetchAddress3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal FetchAddress3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public AddressResults2 Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AddressResults2)(this.results[0]));
-            }
         }
     }
 
@@ -735,18 +405,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FastAddress3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal FastAddress3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public AddressResults2 Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AddressResults2)(this.results[0]));
-            }
         }
     }
 
@@ -754,18 +414,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BrowseCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal BrowseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -773,18 +423,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Browse_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal Browse_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -792,18 +432,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByAreaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByAreaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -811,18 +441,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByArea_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByArea_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -830,18 +450,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPostcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByPostcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -849,18 +459,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPostcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByPostcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -868,18 +468,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPostcode_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByPostcode_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public CombinedResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((CombinedResults)(this.results[0]));
-            }
         }
     }
 
@@ -887,18 +477,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPostcodeFilteredCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByPostcodeFilteredCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -906,18 +486,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPostcodeFiltered_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByPostcodeFiltered_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -925,18 +495,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByCoordinatesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByCoordinatesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -944,18 +504,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByCoordinates_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByCoordinates_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -963,18 +513,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByOutcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByOutcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -982,18 +522,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByOutcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByOutcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1001,18 +531,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByOrganisationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByOrganisationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -1020,18 +540,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByOrganisation_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByOrganisation_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1039,18 +549,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByOrganisation_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByOrganisation_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public CombinedResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((CombinedResults)(this.results[0]));
-            }
         }
     }
 
@@ -1058,18 +558,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByStreetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -1077,18 +567,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreet_DatasetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByStreet_DatasetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1096,18 +576,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetFilteredCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByStreetFilteredCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -1115,18 +585,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetFiltered_DatasetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByStreetFiltered_DatasetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1134,18 +594,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreet_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByStreet_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public CombinedResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((CombinedResults)(this.results[0]));
-            }
         }
     }
 
@@ -1153,18 +603,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByBuildingCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByBuildingCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -1172,18 +612,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByBuilding_DatasetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByBuilding_DatasetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1191,18 +621,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByBuilding_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByBuilding_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public CombinedResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((CombinedResults)(this.results[0]));
-            }
         }
     }
 
@@ -1210,18 +630,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByStreetKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -1229,18 +639,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetKey_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByStreetKey_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1248,18 +648,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetKey_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByStreetKey_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public CombinedResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((CombinedResults)(this.results[0]));
-            }
         }
     }
 
@@ -1267,18 +657,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByLocalityKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByLocalityKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -1286,18 +666,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByLocalityKey_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByLocalityKey_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1305,18 +675,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByLocationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByLocationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -1324,18 +684,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByLocation_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByLocation_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1343,18 +693,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Location2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal Location2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public LocationResults2 Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((LocationResults2)(this.results[0]));
-            }
         }
     }
 
@@ -1362,18 +702,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class LocationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal LocationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public LocationResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((LocationResults)(this.results[0]));
-            }
         }
     }
 
@@ -1381,18 +711,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Location_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal Location_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1400,18 +720,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByFreeTextCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByFreeTextCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public InterimResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterimResults)(this.results[0]));
-            }
         }
     }
 
@@ -1419,18 +729,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByFreeText_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByFreeText_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1438,18 +738,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByFreeText_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ByFreeText_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public CombinedResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((CombinedResults)(this.results[0]));
-            }
         }
     }
 
@@ -1457,18 +747,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FetchAddress_SimpleCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal FetchAddress_SimpleCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public AddressResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AddressResults)(this.results[0]));
-            }
         }
     }
 
@@ -1476,18 +756,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FetchAddressCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal FetchAddressCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public AddressResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AddressResults)(this.results[0]));
-            }
         }
     }
 
@@ -1495,18 +765,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FetchAddress2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal FetchAddress2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public AddressResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AddressResults)(this.results[0]));
-            }
         }
     }
 
@@ -1514,18 +774,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FastAddress2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal FastAddress2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public AddressResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AddressResults)(this.results[0]));
-            }
         }
     }
 
@@ -1533,18 +783,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FastAddressCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal FastAddressCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public AddressResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AddressResults)(this.results[0]));
-            }
         }
     }
 
@@ -1552,18 +792,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FetchAddress_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal FetchAddress_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1571,18 +801,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FastAddress_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal FastAddress_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1590,18 +810,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class DistanceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal DistanceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public double Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((double)(this.results[0]));
-            }
         }
     }
 
@@ -1609,18 +819,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestPostcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestPostcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -1628,18 +828,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestPostcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestPostcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1647,18 +837,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestPropertyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestPropertyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -1666,18 +846,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestProperty_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestProperty_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1685,18 +855,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -1704,18 +864,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Nearest_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal Nearest_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1723,18 +873,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Nearest2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal Nearest2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -1742,18 +882,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Nearest2_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal Nearest2_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1761,18 +891,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StoredNearestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -1780,18 +900,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearest_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StoredNearest_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1799,18 +909,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearest2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StoredNearest2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -1818,18 +918,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearest2_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StoredNearest2_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1837,18 +927,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearest3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StoredNearest3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -1856,18 +936,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestRadialCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestRadialCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -1875,18 +945,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestRadial_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal NearestRadial_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 
@@ -1894,18 +954,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearestRadialCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StoredNearestRadialCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public NearestResults Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((NearestResults)(this.results[0]));
-            }
         }
     }
 
@@ -1913,18 +963,8 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearestRadial_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal StoredNearestRadial_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 }
