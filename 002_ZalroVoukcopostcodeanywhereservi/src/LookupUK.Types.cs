@@ -108,8 +108,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ChangesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ChangesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public ChangesResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((ChangesResults)(this.results[0]));
+            }
         }
     }
 
@@ -117,8 +127,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Changes_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal Changes_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -126,8 +146,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class CleanseCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal CleanseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public CleanseResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((CleanseResults)(this.results[0]));
+            }
         }
     }
 
@@ -135,8 +165,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Cleanse_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal Cleanse_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -144,8 +184,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchCleanseCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal BatchCleanseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public AddressResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AddressResults)(this.results[0]));
+            }
         }
     }
 
@@ -153,8 +203,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchCleanse_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal BatchCleanse_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -162,8 +222,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchFetchCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal BatchFetchCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public AddressResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AddressResults)(this.results[0]));
+            }
         }
     }
 
@@ -171,8 +241,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchFetch_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal BatchFetch_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -180,8 +260,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByPostcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StatisticsByPostcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public StatisticsResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((StatisticsResults)(this.results[0]));
+            }
         }
     }
 
@@ -189,8 +279,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByPostcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StatisticsByPostcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -198,8 +298,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByOutcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StatisticsByOutcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public StatisticsResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((StatisticsResults)(this.results[0]));
+            }
         }
     }
 
@@ -207,8 +317,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByOutcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StatisticsByOutcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -216,8 +336,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsBySectorCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StatisticsBySectorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public StatisticsResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((StatisticsResults)(this.results[0]));
+            }
         }
     }
 
@@ -225,8 +355,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsBySector_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StatisticsBySector_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -234,8 +374,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByStreetKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StatisticsByStreetKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public StatisticsResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((StatisticsResults)(this.results[0]));
+            }
         }
     }
 
@@ -243,8 +393,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StatisticsByStreetKey_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StatisticsByStreetKey_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -252,8 +412,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestOutcodesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestOutcodesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -261,8 +431,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestOutcodes_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestOutcodes_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -270,8 +450,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestSectorsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestSectorsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -279,8 +469,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestSectors_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestSectors_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -288,8 +488,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPoBoxCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByPoBoxCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -297,8 +507,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPoBox_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByPoBox_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -306,8 +526,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodePostcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal GeocodePostcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public GeocodeResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((GeocodeResults)(this.results[0]));
+            }
         }
     }
 
@@ -315,8 +545,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodePostcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal GeocodePostcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -324,8 +564,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodeAddressIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal GeocodeAddressIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public GeocodeResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((GeocodeResults)(this.results[0]));
+            }
         }
     }
 
@@ -333,8 +583,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodeAddressId_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal GeocodeAddressId_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -342,8 +602,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodeAddressCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal GeocodeAddressCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public GeocodeResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((GeocodeResults)(this.results[0]));
+            }
         }
     }
 
@@ -351,8 +621,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class GeocodeAddress_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal GeocodeAddress_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -360,8 +640,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Distance2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal Distance2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public DistanceResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((DistanceResults)(this.results[0]));
+            }
         }
     }
 
@@ -369,8 +659,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Distance2_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal Distance2_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -378,8 +678,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchPostcodeChangesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal BatchPostcodeChangesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public BatchPostcodeChangesResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((BatchPostcodeChangesResults)(this.results[0]));
+            }
         }
     }
 
@@ -387,8 +697,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BatchPostcodeChanges_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal BatchPostcodeChanges_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -396,8 +716,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FetchAddress3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal FetchAddress3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public AddressResults2 Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AddressResults2)(this.results[0]));
+            }
         }
     }
 
@@ -405,8 +735,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FastAddress3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal FastAddress3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public AddressResults2 Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AddressResults2)(this.results[0]));
+            }
         }
     }
 
@@ -414,8 +754,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class BrowseCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal BrowseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -423,8 +773,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Browse_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal Browse_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -432,8 +792,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByAreaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByAreaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -441,8 +811,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByArea_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByArea_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -450,8 +830,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPostcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByPostcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -459,8 +849,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPostcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByPostcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -468,8 +868,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPostcode_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByPostcode_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public CombinedResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((CombinedResults)(this.results[0]));
+            }
         }
     }
 
@@ -477,8 +887,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPostcodeFilteredCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByPostcodeFilteredCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -486,8 +906,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByPostcodeFiltered_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByPostcodeFiltered_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -495,8 +925,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByCoordinatesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByCoordinatesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -504,8 +944,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByCoordinates_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByCoordinates_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -513,8 +963,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByOutcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByOutcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -522,8 +982,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByOutcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByOutcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -531,8 +1001,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByOrganisationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByOrganisationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -540,8 +1020,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByOrganisation_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByOrganisation_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -549,8 +1039,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByOrganisation_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByOrganisation_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public CombinedResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((CombinedResults)(this.results[0]));
+            }
         }
     }
 
@@ -558,8 +1058,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByStreetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -567,8 +1077,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreet_DatasetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByStreet_DatasetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -576,8 +1096,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetFilteredCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByStreetFilteredCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -585,8 +1115,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetFiltered_DatasetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByStreetFiltered_DatasetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -594,8 +1134,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreet_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByStreet_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public CombinedResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((CombinedResults)(this.results[0]));
+            }
         }
     }
 
@@ -603,8 +1153,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByBuildingCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByBuildingCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -612,8 +1172,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByBuilding_DatasetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByBuilding_DatasetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -621,8 +1191,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByBuilding_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByBuilding_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public CombinedResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((CombinedResults)(this.results[0]));
+            }
         }
     }
 
@@ -630,8 +1210,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByStreetKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -639,8 +1229,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetKey_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByStreetKey_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -648,8 +1248,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByStreetKey_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByStreetKey_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public CombinedResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((CombinedResults)(this.results[0]));
+            }
         }
     }
 
@@ -657,8 +1267,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByLocalityKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByLocalityKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -666,8 +1286,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByLocalityKey_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByLocalityKey_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -675,8 +1305,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByLocationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByLocationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -684,8 +1324,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByLocation_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByLocation_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -693,8 +1343,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Location2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal Location2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public LocationResults2 Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((LocationResults2)(this.results[0]));
+            }
         }
     }
 
@@ -702,8 +1362,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class LocationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal LocationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public LocationResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((LocationResults)(this.results[0]));
+            }
         }
     }
 
@@ -711,8 +1381,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Location_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal Location_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -720,8 +1400,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByFreeTextCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByFreeTextCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public InterimResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((InterimResults)(this.results[0]));
+            }
         }
     }
 
@@ -729,8 +1419,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByFreeText_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByFreeText_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -738,8 +1438,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class ByFreeText_CombinedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal ByFreeText_CombinedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public CombinedResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((CombinedResults)(this.results[0]));
+            }
         }
     }
 
@@ -747,8 +1457,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FetchAddress_SimpleCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal FetchAddress_SimpleCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public AddressResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AddressResults)(this.results[0]));
+            }
         }
     }
 
@@ -756,8 +1476,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FetchAddressCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal FetchAddressCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public AddressResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AddressResults)(this.results[0]));
+            }
         }
     }
 
@@ -765,8 +1495,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FetchAddress2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal FetchAddress2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public AddressResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AddressResults)(this.results[0]));
+            }
         }
     }
 
@@ -774,8 +1514,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FastAddress2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal FastAddress2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public AddressResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AddressResults)(this.results[0]));
+            }
         }
     }
 
@@ -783,8 +1533,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FastAddressCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal FastAddressCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public AddressResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AddressResults)(this.results[0]));
+            }
         }
     }
 
@@ -792,8 +1552,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FetchAddress_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal FetchAddress_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -801,8 +1571,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class FastAddress_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal FastAddress_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -810,8 +1590,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class DistanceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal DistanceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public double Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((double)(this.results[0]));
+            }
         }
     }
 
@@ -819,8 +1609,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestPostcodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestPostcodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -828,8 +1628,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestPostcode_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestPostcode_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -837,8 +1647,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestPropertyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestPropertyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -846,8 +1666,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestProperty_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestProperty_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -855,8 +1685,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -864,8 +1704,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Nearest_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal Nearest_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -873,8 +1723,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Nearest2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal Nearest2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -882,8 +1742,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class Nearest2_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal Nearest2_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -891,8 +1761,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StoredNearestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -900,8 +1780,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearest_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StoredNearest_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -909,8 +1799,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearest2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StoredNearest2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -918,8 +1818,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearest2_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StoredNearest2_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -927,8 +1837,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearest3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StoredNearest3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -936,8 +1856,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestRadialCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestRadialCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -945,8 +1875,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class NearestRadial_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal NearestRadial_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 
@@ -954,8 +1894,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearestRadialCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StoredNearestRadialCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public NearestResults Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((NearestResults)(this.results[0]));
+            }
         }
     }
 
@@ -963,8 +1913,18 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class StoredNearestRadial_DataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
+        private object[] results;
+        
         internal StoredNearestRadial_DataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
         }
     }
 }
