@@ -5,6 +5,8 @@ set -eu
 cd "$(dirname "$0")"
 export EDB_PG_HOST=${EDB_PG_HOST:-127.0.0.1} EDB_PG_PORT=${EDB_PG_PORT:-5432}
 export EDB_PG_USER=${EDB_PG_USER:-postgres} EDB_PG_PASSWORD=${EDB_PG_PASSWORD:-postgres}
+# Mono maps the code's Windows paths ("folder\localdb") onto real subfolders and files.
+export MONO_IOMAP=all
 dotnet build ClinicSuite.slnx -nologo -v q
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"

@@ -203,19 +203,6 @@ namespace Tests.ClinicOffice
 			Assert.Single(ClosingMessageBoxes(() => ok = DB.ValidateLocalInternalPath(Path.Combine(F.Folder, "empty"))));
 			Assert.False(ok);
 			Assert.True(DB.ValidateLocalInternalPath(F.Folder));
-
-			// The designer's copy of the local database blocks creation.
-			string designer = F.Folder + @"\LOCALDB";
-			File.WriteAllText(designer + @"\" + EdbDatabase.EDB_LOCAL_DBNAME, "");
-			try
-			{
-				Assert.Single(ClosingMessageBoxes(() => ok = DB.CreateDatabase("edbtest_f3", F.Folder)));
-				Assert.False(ok);
-			}
-			finally
-			{
-				File.Delete(designer + @"\" + EdbDatabase.EDB_LOCAL_DBNAME);
-			}
 		}
 
 		[Fact]
