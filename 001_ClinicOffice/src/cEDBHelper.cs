@@ -59,7 +59,7 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetLocalConString(string AConfigPath, string DBName, string User, string Passwd)
 		{
-			return "Version=1.0;ConfigPath=" + AConfigPath + ";DatabaseName=" + DBName + ";UserID=" + User + ";Password=" + Passwd;
+            return "Version=1.0;ConfigPath=" + AConfigPath + ";DatabaseName=" + DBName + ";UserID=" + User + ";Password=" + Passwd;
         }
 
         #endregion
@@ -69,7 +69,7 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetRemoteConString(string Server, int Port, string DBName, string User, string Passwd)
 		{
-			return "Version=1.0;Host=" + Server + ";Port=" + Port + ";DatabaseName=" + DBName + ";UserID=" + User + ";Password=" + Passwd + ";CryptKey=;Compress=false;AllowCleanup=true";
+            return "Version=1.0;Host=" + Server + ";Port=" + Port + ";DatabaseName=" + DBName + ";UserID=" + User + ";Password=" + Passwd + ";CryptKey=;Compress=false;AllowCleanup=true";
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetRemoteConString(string Server, int Port, string DBName, string User, string Passwd, int Timeout)
 		{
-			return GetRemoteConString(Server, Port, DBName, User, Passwd) + ";Timeout=" + Timeout;
+            return GetRemoteConString(Server, Port, DBName, User, Passwd) + ";Timeout=" + Timeout;
         }
 
         #endregion
@@ -92,16 +92,16 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void InitEDBLocalConfig(string ConfigPath, bool ForceRecreate)
 		{
-			// The local configuration is the server ini and the config database in ConfigPath.
-			if (File.Exists(Path.Combine(ConfigPath, "ElevateDB.ini")) && !ForceRecreate)
-				return;
-			Directory.CreateDirectory(ConfigPath);
-			SetupEDBServerINI(ConfigPath);
-			string ConStr = GetLocalConString(ConfigPath, EdbDatabase.EDB_LOCAL_DBNAME, "", "");
-			if (ForceRecreate && GetDatabases(ConStr).Contains(EdbDatabase.EDB_LOCAL_DBNAME))
-				EDBConnection.DropDatabase(ConStr);
-			InitEDBConfig1(ConStr);
-			InitEDBConfig2(ConStr);
+            // The local configuration is the server ini and the config database in ConfigPath.
+            if (File.Exists(Path.Combine(ConfigPath, "ElevateDB.ini")) && !ForceRecreate)
+                return;
+            Directory.CreateDirectory(ConfigPath);
+            SetupEDBServerINI(ConfigPath);
+            string ConStr = GetLocalConString(ConfigPath, EdbDatabase.EDB_LOCAL_DBNAME, "", "");
+            if (ForceRecreate && GetDatabases(ConStr).Contains(EdbDatabase.EDB_LOCAL_DBNAME))
+                EDBConnection.DropDatabase(ConStr);
+            InitEDBConfig1(ConStr);
+            InitEDBConfig2(ConStr);
         }
 
         #endregion
@@ -111,14 +111,14 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void InitEDBServer(string Server)
 		{
-			// Server is "host" or "host:port"; without a port the local server's port is used.
-			int Port;
-			EdbDatabase.SplitHostAndPort(ref Server, out Port);
-			if (Port == 0)
-				Port = EdbDatabase.GetLocalEDBServerPort();
-			string ConStr = GetRemoteConString(Server, Port, EdbDatabase.EDB_LOCAL_DBNAME, "", "");
-			InitEDBConfig1(ConStr);
-			InitEDBConfig2(ConStr);
+            // Server is "host" or "host:port"; without a port the local server's port is used.
+            int Port;
+            EdbDatabase.SplitHostAndPort(ref Server, out Port);
+            if (Port == 0)
+                Port = EdbDatabase.GetLocalEDBServerPort();
+            string ConStr = GetRemoteConString(Server, Port, EdbDatabase.EDB_LOCAL_DBNAME, "", "");
+            InitEDBConfig1(ConStr);
+            InitEDBConfig2(ConStr);
         }
 
         #endregion
@@ -128,9 +128,9 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void InitEDBConfig1(string ConnectionString)
 		{
-			// Step 1: the config database exists (it is created when missing)
-			if (!GetDatabases(ConnectionString).Contains(EdbDatabase.EDB_LOCAL_DBNAME))
-				EDBConnection.CreateDatabase(ConnectionString);
+            // Step 1: the config database exists (it is created when missing)
+            if (!GetDatabases(ConnectionString).Contains(EdbDatabase.EDB_LOCAL_DBNAME))
+                EDBConnection.CreateDatabase(ConnectionString);
         }
 
         #endregion
@@ -140,29 +140,29 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void InitEDBConfig2(string ConnectionString)
 		{
-			// Step 2: the config database gets the ClinicOffice schema, unless it has its tables already
-			EDBConnection con = new EDBConnection();
-			con.ConnectionString = ConnectionString;
-			con.Open();
-			try
-			{
-				if (con.GetSchema("Tables").Rows.Count > 0)
-					return;
-				// The script's statements are separated by blank lines
-				EDBCommand cmd = new EDBCommand();
-				cmd.Connection = con;
-				foreach (string SQL in Regex.Split(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(cEDBHelper).Assembly.Location), "CO_EDB_CONFIG.SQL")), @"\r?\n\s*\r?\n"))
-				{
-					if (SQL.Trim().Length == 0)
-						continue;
-					cmd.CommandText = SQL;
-					cmd.ExecuteNonQuery();
-				}
-			}
-			finally
-			{
-				con.Close();
-			}
+            // Step 2: the config database gets the ClinicOffice schema, unless it has its tables already
+            EDBConnection con = new EDBConnection();
+            con.ConnectionString = ConnectionString;
+            con.Open();
+            try
+            {
+                if (con.GetSchema("Tables").Rows.Count > 0)
+                    return;
+                // The script's statements are separated by blank lines
+                EDBCommand cmd = new EDBCommand();
+                cmd.Connection = con;
+                foreach (string SQL in Regex.Split(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(cEDBHelper).Assembly.Location), "CO_EDB_CONFIG.SQL")), @"\r?\n\s*\r?\n"))
+                {
+                    if (SQL.Trim().Length == 0)
+                        continue;
+                    cmd.CommandText = SQL;
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            finally
+            {
+                con.Close();
+            }
         }
 
         #endregion
@@ -172,10 +172,10 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetupEDBServerINI(string ConfigPath)
 		{
-			string IniFile = Path.Combine(ConfigPath, "ElevateDB.ini");
-			WritePrivateProfileString("Server", "Name", SERVICE_NAME, IniFile);
-			WritePrivateProfileString("Configuration", "Path", ConfigPath, IniFile);
-			WritePrivateProfileString("TCP/IP", "Port", EdbDatabase.GetLocalEDBServerPort().ToString(), IniFile);
+            string IniFile = Path.Combine(ConfigPath, "ElevateDB.ini");
+            WritePrivateProfileString("Server", "Name", SERVICE_NAME, IniFile);
+            WritePrivateProfileString("Configuration", "Path", ConfigPath, IniFile);
+            WritePrivateProfileString("TCP/IP", "Port", EdbDatabase.GetLocalEDBServerPort().ToString(), IniFile);
         }
 
         #endregion
@@ -185,8 +185,8 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RegisterDatabase(string ConnectionStr, string DBName, string DBPath)
 		{
-			bool AlreadyExists;
-			RegisterDatabase(ConnectionStr, DBName, DBPath, out AlreadyExists);
+            bool AlreadyExists;
+            RegisterDatabase(ConnectionStr, DBName, DBPath, out AlreadyExists);
         }
         /// <summary>
         /// Overload for callers that need to know whether the name was already registered.
@@ -197,34 +197,34 @@ namespace ClinicOffice
             // An out parameter must be assigned on every return path, so it is set before anything
             // else.
             AlreadyExists = false;
-			AlreadyExists = GetDatabases(ConnectionStr).Contains(DBName);
-			if (!AlreadyExists)
-				EDBConnection.CreateDatabase(ConnectionStr + ";DatabaseName=" + DBName + ";DataPath=" + DBPath);
+            AlreadyExists = GetDatabases(ConnectionStr).Contains(DBName);
+            if (!AlreadyExists)
+                EDBConnection.CreateDatabase(ConnectionStr + ";DatabaseName=" + DBName + ";DataPath=" + DBPath);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<string> GetDatabases(string ConnectionStr)
 		{
-			List<string> res = new List<string>();
-			foreach (DataRow row in EDBConnection.GetDatabases(ConnectionStr).Rows)
-				res.Add(row["DatabaseName"].ToString());
-			return res;
+            List<string> res = new List<string>();
+            foreach (DataRow row in EDBConnection.GetDatabases(ConnectionStr).Rows)
+                res.Add(row["DatabaseName"].ToString());
+            return res;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Dictionary<string, string> GetDatabasesAndPaths(string ConnectionStr)
         {
-			Dictionary<string, string> res = new Dictionary<string, string>();
-			foreach (DataRow row in EDBConnection.GetDatabases(ConnectionStr).Rows)
-				res.Add(row["DatabaseName"].ToString(), row["Path"].ToString());
-			return res;
+            Dictionary<string, string> res = new Dictionary<string, string>();
+            foreach (DataRow row in EDBConnection.GetDatabases(ConnectionStr).Rows)
+                res.Add(row["DatabaseName"].ToString(), row["Path"].ToString());
+            return res;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetDatabasePath(string ConnectionStr, string DBName)
 		{
-			Dictionary<string, string> dbs = GetDatabasesAndPaths(ConnectionStr);
-			return dbs.ContainsKey(DBName) ? dbs[DBName] : "";
+            Dictionary<string, string> dbs = GetDatabasesAndPaths(ConnectionStr);
+            return dbs.ContainsKey(DBName) ? dbs[DBName] : "";
         }
 
         #region GenerateDBNameFromPath
@@ -232,15 +232,15 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GenerateDBNameFromPath(string Path)
 		{
-			// The last folder of the path, with every character that is not a letter or digit made "_"
-			string[] parts = Path.TrimEnd('\\', '/').Split('\\', '/');
-			char[] res = parts[parts.Length - 1].ToCharArray();
-			for (int i = 0; i < res.Length; i++)
-			{
-				if (!char.IsLetterOrDigit(res[i]))
-					res[i] = '_';
-			}
-			return new string(res);
+            // The last folder of the path, with every character that is not a letter or digit made "_"
+            string[] parts = Path.TrimEnd('\\', '/').Split('\\', '/');
+            char[] res = parts[parts.Length - 1].ToCharArray();
+            for (int i = 0; i < res.Length; i++)
+            {
+                if (!char.IsLetterOrDigit(res[i]))
+                    res[i] = '_';
+            }
+            return new string(res);
         }
 
         #endregion
@@ -252,11 +252,11 @@ namespace ClinicOffice
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
 		    {
-				foreach (ServiceController sc in ServiceController.GetServices())
-				{
-					if (sc.ServiceName.Equals(SERVICE_NAME))
-						return sc.Status == ServiceControllerStatus.Running ? eServiceState.Started : eServiceState.Stopped;
-				}
+                foreach (ServiceController sc in ServiceController.GetServices())
+                {
+                    if (sc.ServiceName.Equals(SERVICE_NAME))
+                        return sc.Status == ServiceControllerStatus.Running ? eServiceState.Started : eServiceState.Stopped;
+                }
 		        return eServiceState.Not_Installed;
 		    }
         }
@@ -266,11 +266,11 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void InstallService(string edbsrvr_exe)
 		{
-			// The server program installs itself as the service
-			Process p = Process.Start(edbsrvr_exe, "/install \"" + SERVICE_NAME + "\"");
-			p.WaitForExit();
-			if (p.ExitCode != 0)
-				throw new System.Exception("The service '" + SERVICE_NAME + "' could not be installed.");
+            // The server program installs itself as the service
+            Process p = Process.Start(edbsrvr_exe, "/install \"" + SERVICE_NAME + "\"");
+            p.WaitForExit();
+            if (p.ExitCode != 0)
+                throw new System.Exception("The service '" + SERVICE_NAME + "' could not be installed.");
         }
 
         #endregion
@@ -280,10 +280,10 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void UnInstallService(string edbsrvr_exe)
 		{
-			Process p = Process.Start(edbsrvr_exe, "/uninstall \"" + SERVICE_NAME + "\"");
-			p.WaitForExit();
-			if (p.ExitCode != 0)
-				throw new System.Exception("The service '" + SERVICE_NAME + "' could not be uninstalled.");
+            Process p = Process.Start(edbsrvr_exe, "/uninstall \"" + SERVICE_NAME + "\"");
+            p.WaitForExit();
+            if (p.ExitCode != 0)
+                throw new System.Exception("The service '" + SERVICE_NAME + "' could not be uninstalled.");
         }
 
         #endregion
@@ -293,9 +293,9 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void StartService()
 		{
-			ServiceController sc = new ServiceController(SERVICE_NAME);
-			if (sc.Status != ServiceControllerStatus.Running)
-				sc.Start();
+            ServiceController sc = new ServiceController(SERVICE_NAME);
+            if (sc.Status != ServiceControllerStatus.Running)
+                sc.Start();
         }
 
         #endregion
@@ -305,9 +305,9 @@ namespace ClinicOffice
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void StopService()
 		{
-			ServiceController sc = new ServiceController(SERVICE_NAME);
-			if (sc.Status != ServiceControllerStatus.Stopped)
-				sc.Stop();
+            ServiceController sc = new ServiceController(SERVICE_NAME);
+            if (sc.Status != ServiceControllerStatus.Stopped)
+                sc.Stop();
         }
 
         #endregion
