@@ -85,9 +85,9 @@ namespace Elevate.ElevateDB.Data
 					views.PrimaryKey = new DataColumn[] { views.Columns["VIEW_NAME"] };
 					return views;
 				case "COLUMNS":
-					return Columns(Query("select table_name, column_name, upper(data_type) as data_type, character_maximum_length, numeric_precision, numeric_scale, is_nullable from information_schema.columns where table_schema='public' and (@t='' or table_name=lower(@t)) order by table_name, ordinal_position", table));
+					return Columns(Query("select table_name, column_name, upper(data_type) as data_type, character_maximum_length, numeric_precision, is_nullable from information_schema.columns where table_schema='public' and (@t='' or table_name=lower(@t)) order by table_name, ordinal_position", table));
 				case "INDEXES":
-					return Query("select t.relname as \"TABLE_NAME\", ic.relname as \"INDEX_NAME\", a.attname as \"COLUMN_NAME\", i.indisunique as \"IS_UNIQUE\", i.indisprimary as \"IS_PRIMARY_KEY\" from pg_index i join pg_class ic on ic.oid=i.indexrelid join pg_class t on t.oid=i.indrelid join pg_namespace n on n.oid=t.relnamespace join pg_attribute a on a.attrelid=t.oid and a.attnum=any(i.indkey) where n.nspname='public' and (@t='' or t.relname=lower(@t)) order by 1, 2, a.attnum", table);
+					return Query("select t.relname as \"TABLE_NAME\", ic.relname as \"INDEX_NAME\", a.attname as \"COLUMN_NAME\", i.indisunique as \"IS_UNIQUE\" from pg_index i join pg_class ic on ic.oid=i.indexrelid join pg_class t on t.oid=i.indrelid join pg_namespace n on n.oid=t.relnamespace join pg_attribute a on a.attrelid=t.oid and a.attnum=any(i.indkey) where n.nspname='public' and (@t='' or t.relname=lower(@t)) order by 1, 2, a.attnum", table);
 				case "CONSTRAINTS":
 					return Query("select c.conname as \"CONSTRAINT_NAME\", pt.relname as \"PRIMARY_TABLE_NAME\", pa.attname as \"PRIMARY_COLUMN_NAME\", ft.relname as \"FOREIGN_TABLE_NAME\", fa.attname as \"FOREIGN_COLUMN_NAME\", case c.confdeltype when 'c' then 'Cascade' when 'n' then 'Set Null' when 'd' then 'Set Default' when 'r' then 'Restrict' else 'No Action' end as \"DELETE_ACTION\" from pg_constraint c join pg_class ft on ft.oid=c.conrelid join pg_class pt on pt.oid=c.confrelid join pg_namespace n on n.oid=ft.relnamespace join pg_attribute fa on fa.attrelid=c.conrelid and fa.attnum=c.conkey[1] join pg_attribute pa on pa.attrelid=c.confrelid and pa.attnum=c.confkey[1] where c.contype='f' and n.nspname='public' and (@t='' or ft.relname=lower(@t)) order by 1", table);
 			}
@@ -99,8 +99,8 @@ namespace Elevate.ElevateDB.Data
 		private static DataTable Columns(DataTable pg)
 		{
 			DataTable tbl = new DataTable("Columns");
-			foreach (string c in new string[] { "TABLE_NAME", "COLUMN_NAME", "COLUMN_DATA_TYPE", "PRECISION_TYPE", "COLUMN_PRECISION", "COLUMN_SCALE", "IS_NULLABLE" })
-				tbl.Columns.Add(c, c == "COLUMN_PRECISION" || c == "COLUMN_SCALE" ? typeof(int) : typeof(string));
+			foreach (string c in new string[] { "TABLE_NAME", "COLUMN_NAME", "COLUMN_DATA_TYPE", "PRECISION_TYPE", "COLUMN_PRECISION", "IS_NULLABLE" })
+				tbl.Columns.Add(c, c == "COLUMN_PRECISION" ? typeof(int) : typeof(string));
 			foreach (DataRow r in pg.Rows)
 			{
 				string type = r["data_type"].ToString();
@@ -115,7 +115,7 @@ namespace Elevate.ElevateDB.Data
 					case "BYTEA": type = "BLOB"; break;
 				}
 				object precision = r["character_maximum_length"] != DBNull.Value ? r["character_maximum_length"] : r["numeric_precision"];
-				tbl.Rows.Add(r["table_name"], r["column_name"], type == "INTEGER" ? "INT" : type, type, precision, r["numeric_scale"], (r["is_nullable"].ToString() == "YES").ToString());
+				tbl.Rows.Add(r["table_name"], r["column_name"], type == "INTEGER" ? "INT" : type, type, precision, (r["is_nullable"].ToString() == "YES").ToString());
 			}
 			return tbl;
 		}
