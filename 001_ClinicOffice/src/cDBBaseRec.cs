@@ -447,7 +447,7 @@ namespace ClinicOffice
         {
             get
             {
-                // This relies on the runtime type offering a method named newFromRow.
+                // newFromRow is the runtime type's (DataRow) constructor.
                 return (cDBBaseRec)AppCoreCommon.callMethod(this.GetType().FullName, "newFromRow", new object[] { OldVersionRow });
             }
         }

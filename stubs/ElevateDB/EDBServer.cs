@@ -69,6 +69,7 @@ namespace Elevate.ElevateDB.Data
 			SQL = Regex.Replace(SQL, @"^\s*rename\s+table\s+(\S+)\s+to\s+(\S+)", "ALTER TABLE $1 RENAME TO $2", RegexOptions.IgnoreCase);
 			SQL = Regex.Replace(SQL, @"\bCLOB\b", "TEXT", RegexOptions.IgnoreCase);
 			SQL = Regex.Replace(SQL, @"\bBLOB\b", "BYTEA", RegexOptions.IgnoreCase);
+			SQL = Regex.Replace(SQL, @"\bLASTIDENTITY\s*\(([^)]*)\)", "currval(pg_get_serial_sequence($1))", RegexOptions.IgnoreCase);
 			return Regex.Replace(SQL, @"(START\s+WITH\s+-?\d+)\s*,\s*(INCREMENT\s+BY)", "$1 $2", RegexOptions.IgnoreCase);
 		}
 	}

@@ -116,6 +116,17 @@ namespace Tests.ClinicOffice
 		}
 
 		[Fact]
+		public void Save_reloads_the_row_its_insert_made_though_a_higher_id_exists()
+		{
+			DatabaseBase.CurrentDB.ExecSQL("INSERT INTO actlogtype (id, name) VALUES (900000, 'other')");
+			cActlogtype t = new cActlogtype();
+			t.name = "mine";
+			t.Save();
+			Assert.NotEqual(900000, t.id);
+			Assert.Equal("mine", new cActlogtype(t.id).name);
+		}
+
+		[Fact]
 		public void A_new_record_gets_its_class_defaults_and_the_others_stay_null()
 		{
 			cActlog log = new cActlog();

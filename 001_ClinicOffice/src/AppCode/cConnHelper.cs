@@ -113,11 +113,11 @@ namespace ClinicOffice.AppCode
 			return p;
 		}
 
-		// the id the last insert into the table was given
+		// the identity value the last insert into the table on this thread's connection was given
 		public long GetLastInsertId(string TableName)
 		{
 			DataTable t = new DataTable();
-			m_db.FillTable(t, "SELECT MAX(id) FROM " + TableName, false);
+			m_db.FillTable(t, "SELECT LASTIDENTITY('" + TableName + "', 'id')", false);
 			return Convert.ToInt64(t.Rows[0][0]);
 		}
 	}
