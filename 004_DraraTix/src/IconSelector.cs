@@ -1,6 +1,4 @@
-using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace DraraTix
 {

@@ -57,7 +57,7 @@ namespace DraraTix
 
 		private void AddPlain(string s)
 		{
-			if (AllowHtmlString) s = StripHtml(s);
+			if (AllowHtmlString) s = Regex.Replace(s, @"</?(b|i|u|s|color|size|href|backcolor)(=[^>]*)?>", "");
 			if (s != "") pieces.Add(new KeyValuePair<string, LinkBlock>(s, null));
 		}
 

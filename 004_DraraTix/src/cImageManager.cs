@@ -8,13 +8,14 @@ namespace DraraTix
 	{
 		public enum ImageIndex
 		{
-			Alarm = 5,
-			Delete = 41,
-			FlagBlue = 61,
-			Flag_Green = 62,
-			Flag_Orange = 63,
-			Link_Message = 98,
-			Reply = 135,
+			Flag_Green,
+			Flag_Orange,
+			Reply,
+			Delete,
+			Alarm,
+			FlagBlue,
+			Link_Message,
+			// cAlertManager also reads the Previous and Next images straight from images16[169] and [170].
 			GoBackLeft = 169,
 			GoBackRight = 170
 		}

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 
 namespace DraraTix {
 	public partial class frmMessageBox : DevExpress.XtraEditors.XtraMessageBoxForm {

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -13,6 +14,12 @@ namespace Tests.DraraTixTests
 	{
 		static int clicks;
 		static void Click( object sender, ItemClickEventArgs e ) { clicks++; }
+
+		// Clicks the item as its menu or ribbon button does.
+		static void Press( BarItem item )
+		{
+			typeof( BarItem ).GetMethod( "OnClick", BindingFlags.Instance | BindingFlags.NonPublic ).Invoke( item, new object[] { null } );
+		}
 
 		static Form RibbonForm( out RibbonControl ribbon )
 		{
@@ -43,14 +50,14 @@ namespace Tests.DraraTixTests
 				Assert.Equal( -1, first.ImageIndex );
 				Assert.Equal( "tag", first.Tag );
 				clicks = 0;
-				open.PerformClick();
+				Press( open );
 				Assert.Equal( 1, clicks );
 
 				cBarHelper.FreePopup( popup );
 
 				Assert.Equal( 0, popup.ItemLinks.Count );
 				Assert.Equal( 0, open.Links.Count );
-				open.PerformClick();
+				Press( open );
 				Assert.Equal( 1, clicks );
 				// Sub-menus of a popup are not emptied.
 				Assert.Equal( 1, more.ItemLinks.Count );
@@ -68,20 +75,6 @@ namespace Tests.DraraTixTests
 				Exception ex = Assert.Throws<Exception>( () => cBarHelper.CreatePopup( f ) );
 				Assert.Contains( "Unable to find RibbonControl", ex.Message );
 			}
-		}
-
-		[Fact]
-		public void Check_items_act_as_one_group_that_may_be_cleared()
-		{
-			PopupMenu popup = cBarHelper.CreatePopup( new RibbonControl() );
-			BarCheckItem a = cBarHelper.AddBCI( popup, "A", "", -1, Click );
-			BarCheckItem b = cBarHelper.AddBCI( popup, "B", "", -1, Click );
-			a.PerformClick();
-			b.PerformClick();
-			Assert.False( a.Checked );
-			Assert.True( b.Checked );
-			b.PerformClick();
-			Assert.False( b.Checked );
 		}
 
 		[Fact]

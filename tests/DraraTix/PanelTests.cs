@@ -58,7 +58,7 @@ namespace Tests.DraraTixTests
 			Assert.Equal( SystemColors.ControlText, group.AppearanceCaption.ForeColor );
 			Assert.Equal( 36, group.DisplayRectangle.Top );
 			group.LookAndFeel.UseDefaultLookAndFeel = false;
-			group.LookAndFeel.Style = LookAndFeelStyle.Flat;
+			group.LookAndFeel.Style = LookAndFeelStyle.UltraFlat;
 			Assert.Equal( 36, group.DisplayRectangle.Top );
 
 			CaptionLabel label = new CaptionLabel { GrayText = true };

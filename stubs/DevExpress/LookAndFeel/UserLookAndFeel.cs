@@ -6,9 +6,10 @@ using DevExpress.Skins;
 
 namespace DevExpress.LookAndFeel
 {
-	public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+	public enum LookAndFeelStyle { UltraFlat, Skin }
 
-	public enum ActiveLookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin, WindowsXP }
+	// Starts as LookAndFeelStyle does, so that ActiveStyle can cast.
+	public enum ActiveLookAndFeelStyle { UltraFlat, Skin, Office2003, WindowsXP }
 
 	public class UserLookAndFeel : ISkinProvider
 	{

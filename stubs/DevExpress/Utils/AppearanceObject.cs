@@ -7,7 +7,7 @@ namespace DevExpress.Utils
 {
 	public enum HorzAlignment { Default, Near, Center, Far }
 
-	public enum FormatType { None, Numeric, DateTime, Custom }
+	public enum FormatType { None, Numeric, DateTime }
 
 	public class FormatInfo
 	{

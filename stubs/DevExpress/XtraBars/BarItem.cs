@@ -12,12 +12,11 @@ namespace DevExpress.XtraBars
 
 	public class ItemClickEventArgs : EventArgs
 	{
-		public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+		public ItemClickEventArgs(BarItem item) { Item = item; }
 		public BarItem Item { get; }
-		public BarItemLink Link { get; }
 	}
 
-	public enum MenuDrawMode { Default, LargeImagesText, SmallImagesText }
+	public enum MenuDrawMode { Default }
 
 	public class BarItem : Component
 	{
@@ -30,9 +29,7 @@ namespace DevExpress.XtraBars
 		public BarItemLinkCollection Links { get; } = new BarItemLinkCollection(null);
 		public event ItemClickEventHandler ItemClick;
 
-		public void PerformClick() { OnClick(Links.Count > 0 ? Links[0] : null); }
-
-		internal virtual void OnClick(BarItemLink link) { ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
+		internal virtual void OnClick(BarItemLink link) { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
 	}
 
 	public class BarButtonItem : BarItem { }

@@ -8,9 +8,6 @@ namespace DevExpress.XtraEditors
 {
 	public class XtraForm : Form
 	{
-		public UserLookAndFeel LookAndFeel { get; }
-
-		public XtraForm() { LookAndFeel = new UserLookAndFeel(); }
 	}
 
 	public class StyleController : Component

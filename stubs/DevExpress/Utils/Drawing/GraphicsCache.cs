@@ -1,6 +1,5 @@
 // Stand-in for DevExpress.Utils.Drawing.GraphicsCache: a Graphics with cached solid brushes and an
-// image painter that draws one image of an ImageList (or ImageCollection-like IList of images).
-using System.Collections;
+// image painter that draws one image of an ImageList.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -28,12 +27,8 @@ namespace DevExpress.Utils.Drawing
 	{
 		public void DrawImage(GraphicsCache cache, object images, int index, Rectangle bounds, bool enabled)
 		{
-			Image img = null;
-			if (images is ImageList) img = ((ImageList)images).Images[index];
-			else if (images is IList) img = ((IList)images)[index] as Image;
-			if (img == null) return;
-			if (enabled) cache.Graphics.DrawImage(img, bounds);
-			else ControlPaint.DrawImageDisabled(cache.Graphics, img, bounds.X, bounds.Y, Color.Transparent);
+			// The one caller draws enabled images only.
+			cache.Graphics.DrawImage(((ImageList)images).Images[index], bounds);
 		}
 	}
 }

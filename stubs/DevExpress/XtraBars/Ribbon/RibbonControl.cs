@@ -27,7 +27,7 @@ namespace DevExpress.XtraBars.Ribbon
 
 		public List<BarItem> Items { get; } = new List<BarItem>();
 		public RibbonPageCollection Pages { get; }
-		public RibbonPage SelectedPage
+		internal RibbonPage SelectedPage
 		{
 			get { return selectedPage ?? (Pages.Count > 0 ? Pages[0] : null); }
 			set { selectedPage = value; LayoutChanged(); }

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.ViewInfo;
 
 namespace DevExpress.XtraEditors.Repository
 {
-	public enum ExportMode { Default, Value, DisplayText }
+	public enum ExportMode { Default, Value }
 
 	public class RepositoryItem : Component, ISupportInitialize
 	{

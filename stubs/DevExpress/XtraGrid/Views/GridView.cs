@@ -59,7 +59,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public GridView() { Columns = new GridColumnCollection(this); OptionsView = new GridOptionsView(this); }
 		public GridView(GridControl gridControl) : this() { SetGridControl(gridControl); }
 
-		public const int InvalidRowHandle = int.MinValue;
+		const int InvalidRowHandle = int.MinValue;
 
 		public GridColumnCollection Columns { get; }
 		public List<GridColumn> VisibleColumns { get { List<GridColumn> l = new List<GridColumn>(Columns); l.RemoveAll(c => !c.Visible); return l; } }
@@ -147,7 +147,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				Rectangle r = Grid.GetColumnDisplayRectangle(dc.Index, false);
 				if (c.SummaryItem.SummaryType == SummaryItemType.None || r.Width == 0) continue;
 				r = new Rectangle(r.X, 0, r.Width, footer.Height);
-				FooterCellCustomDrawEventArgs e = new FooterCellCustomDrawEventArgs(new FooterCellInfoArgs { Column = c, SummaryItem = c.SummaryItem, Bounds = r }, new AppearanceObject());
+				FooterCellCustomDrawEventArgs e = new FooterCellCustomDrawEventArgs(new FooterCellInfoArgs { Column = c, SummaryItem = c.SummaryItem }, new AppearanceObject());
 				e.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
 				CustomDrawFooterCell?.Invoke(this, e);
 				TextFormatFlags flags = e.Appearance.TextOptions.HAlignment == HorzAlignment.Near ? TextFormatFlags.Left : e.Appearance.TextOptions.HAlignment == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Right;
@@ -204,7 +204,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 	{
 		public GridColumn Column { get; set; }
 		public GridSummaryItem SummaryItem { get; set; }
-		public Rectangle Bounds { get; set; }
 	}
 }
 
