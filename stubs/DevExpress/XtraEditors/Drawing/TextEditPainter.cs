@@ -9,15 +9,14 @@ namespace DevExpress.XtraEditors.Drawing
 {
 	public class ControlGraphicsInfoArgs
 	{
-		public ControlGraphicsInfoArgs(BaseEditViewInfo viewInfo, GraphicsCache cache, Rectangle bounds)
+		public ControlGraphicsInfoArgs(BaseEditViewInfo viewInfo, GraphicsCache cache)
 		{
-			ViewInfo = viewInfo; Cache = cache; Bounds = bounds;
+			ViewInfo = viewInfo; Cache = cache;
 		}
 
 		public BaseEditViewInfo ViewInfo { get; }
 		public GraphicsCache Cache { get; }
 		public Graphics Graphics { get { return Cache.Graphics; } }
-		public Rectangle Bounds { get; }
 	}
 
 	public class BaseEditPainter

@@ -247,7 +247,7 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
 			editInfo.Bounds = cell.Bounds;
 			editInfo.DisplayText = cell.Column.DisplayFormat.GetDisplayText(cell.CellValue);
 			editInfo.CalcViewInfo(e.Cache.Graphics);
-			(cell.Editor.CreatePainter() ?? new DevExpress.XtraEditors.Drawing.TextEditPainter()).Draw(new DevExpress.XtraEditors.Drawing.ControlGraphicsInfoArgs(editInfo, e.Cache, cell.Bounds));
+			(cell.Editor.CreatePainter() ?? new DevExpress.XtraEditors.Drawing.TextEditPainter()).Draw(new DevExpress.XtraEditors.Drawing.ControlGraphicsInfoArgs(editInfo, e.Cache));
 		}
 	}
 }
