@@ -4,7 +4,7 @@ namespace PSLib
 {
 	public static class cDBFuncs
 	{
-		// A database value as a bool: null and DBNull are false, strings such as "true", "1", "yes" are true.
+		// A database value as a bool: null and DBNull are false, strings such as "true" and "1" are true.
 		public static bool ToBool( object Value )
 		{
 			if ( Value == null || Value == DBNull.Value )
@@ -16,9 +16,7 @@ namespace PSLib
 			if ( bool.TryParse( s, out b ) )
 				return b;
 			double d;
-			if ( double.TryParse( s, out d ) )
-				return d != 0;
-			return s.Equals( "yes", StringComparison.OrdinalIgnoreCase ) || s.Equals( "y", StringComparison.OrdinalIgnoreCase );
+			return double.TryParse( s, out d ) && d != 0;
 		}
 	}
 }
