@@ -318,9 +318,6 @@ namespace ClinicOffice
             if (m_row.RowState == DataRowState.Deleted)
                 m_row.RejectChanges();					// protect ourselves to some extent
 
-            if (m_row.RowState == DataRowState.Detached)
-                m_row.Table.Rows.Add(m_row);			// a row from New()
-
             if ( ! ( m_row.RowState == DataRowState.Unchanged || m_row.RowState == DataRowState.Added ) )
                 throw new Exception("Attempted to save a row that is not in unchanged or added state, indicating a critical error has occurred at the database layer");
 			

@@ -14,8 +14,8 @@ namespace Tests.ClinicOffice
 	// A database made by CreateDatabase (so holding the tables of CO_EDB_CONFIG.SQL), set as the current one.
 	public class RecordTestDatabase : IDisposable
 	{
-		public const string Name = "g1test";
-		public readonly string Folder = Path.Combine(Path.GetTempPath(), "g1test_" + Guid.NewGuid().ToString("N"));
+		public const string Name = "recordtest";
+		public readonly string Folder = Path.Combine(Path.GetTempPath(), "recordtest_" + Guid.NewGuid().ToString("N"));
 		public readonly EdbDatabase DB = new EdbDatabase();
 
 		public RecordTestDatabase()
@@ -141,17 +141,22 @@ namespace Tests.ClinicOffice
 			Assert.Equal((short)0, acc.value);
 			Assert.Null(acc.staff_id);
 
-			// New() on a loaded record: a fresh detached row with the defaults, inserted by Save
+			// New() on a loaded, saved record: a fresh detached row with the defaults, which Save refuses
 			cActlogtype t = new cActlogtype();
 			t.name = "loaded";
 			t.Save();
 			long first = t.id;
+			t = new cActlogtype(first);
+			t.name = "saved";
+			t.Save();
+			DatabaseBase.CurrentDB.ExecSQL("UPDATE actlogtype SET name = 'other user' WHERE id = " + first);
+			long rows = Convert.ToInt64(DatabaseBase.CurrentDB.GetMultiQuery(new string[] { "SELECT COUNT(*) FROM actlogtype" })[0]);
 			t.New();
 			Assert.Equal("", t.name);
 			t.name = "copy";
-			t.Save();
-			Assert.NotEqual(first, t.id);
-			Assert.Equal("loaded", new cActlogtype(first).name);
+			Assert.ThrowsAny<Exception>(() => t.Save());
+			Assert.Equal("other user", new cActlogtype(first).name);
+			Assert.Equal(rows, Convert.ToInt64(DatabaseBase.CurrentDB.GetMultiQuery(new string[] { "SELECT COUNT(*) FROM actlogtype" })[0]));
 		}
 
 		[Fact]
