@@ -143,7 +143,7 @@ namespace Elevate.ElevateDB.Data
 			});
 		}
 
-		// Creates the database named in the string (its path is DataPath) unless it exists already.
+		// Creates the database named in the string (its path is DataPath, else ConfigPath) unless it exists already.
 		public static void CreateDatabase(string ConStr)
 		{
 			OnServer(ConStr, (con, b) =>
@@ -158,7 +158,7 @@ namespace Elevate.ElevateDB.Data
 				}
 				using (NpgsqlCommand cmd = new NpgsqlCommand("create database " + EDBServer.QuoteName(pgName), con))
 					cmd.ExecuteNonQuery();
-				string comment = "EDB|" + name + "|" + EDBServer.Get(b, "DataPath");
+				string comment = "EDB|" + name + "|" + (b.ContainsKey("DataPath") ? EDBServer.Get(b, "DataPath") : EDBServer.Get(b, "ConfigPath"));
 				using (NpgsqlCommand cmd = new NpgsqlCommand("comment on database " + EDBServer.QuoteName(pgName) + " is '" + comment.Replace("'", "''") + "'", con))
 					cmd.ExecuteNonQuery();
 				return 0;

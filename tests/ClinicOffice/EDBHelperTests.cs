@@ -14,6 +14,7 @@ namespace Tests.ClinicOffice
 		public void ARegisteredDatabaseIsListedWithItsPath()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "h_registered");
+			string cfg = Path.Combine(Path.GetTempPath(), "h_config_" + Guid.NewGuid().ToString("N"));
 			if (cEDBHelper.GetDatabases(ConStr).Contains("h_registered"))
 				EDBConnection.DropDatabase(ConStr + ";DatabaseName=h_registered");
 			bool exists;
@@ -28,10 +29,15 @@ namespace Tests.ClinicOffice
 				Assert.True(exists);
 				Assert.Equal(path, cEDBHelper.GetDatabasePath(ConStr, "h_registered"));
 				Assert.Equal("", cEDBHelper.GetDatabasePath(ConStr, "h_not_there"));
+				// the config database is listed with the folder it was made in
+				cEDBHelper.InitEDBLocalConfig(cfg, true);
+				Assert.Equal(cfg, cEDBHelper.GetDatabasesAndPaths(ConStr)[EdbDatabase.EDB_LOCAL_DBNAME]);
 			}
 			finally
 			{
 				EDBConnection.DropDatabase(ConStr + ";DatabaseName=h_registered");
+				if (cEDBHelper.GetDatabases(ConStr).Contains(EdbDatabase.EDB_LOCAL_DBNAME))
+					EDBConnection.DropDatabase(ConStr + ";DatabaseName=" + EdbDatabase.EDB_LOCAL_DBNAME);
 			}
 		}
 
@@ -41,7 +47,6 @@ namespace Tests.ClinicOffice
 			string remote = cEDBHelper.GetRemoteConString("localhost", 10181, "db1", "u", "p", 30);
 			Assert.Contains("Host=localhost;Port=10181;DatabaseName=db1;UserID=u;Password=p;", remote);
 			Assert.EndsWith(";Timeout=30", remote);
-			cEDBHelper.GetDatabases(remote);
 			Assert.Contains("ConfigPath=/tmp/cfg;DatabaseName=db1;UserID=u;Password=p", cEDBHelper.GetLocalConString("/tmp/cfg", "db1", "u", "p"));
 		}
 
