@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
+using Elevate.ElevateDB.Data;
 
 namespace ClinicOffice
 {

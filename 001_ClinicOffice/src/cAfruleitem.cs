@@ -2,7 +2,10 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
+using System.ServiceProcess;
 
+using EDB = Elevate.ElevateDB;
+using Elevate.ElevateDB.Data;
 
 
 

@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
+using System.ServiceProcess;
 using System.Runtime.CompilerServices; 
 
 namespace ClinicOffice

@@ -74,9 +74,11 @@ namespace TELVIBEX
 				m_wiaDevices = null;
 			}
 
-			if (m_wiaManager != null && System.Runtime.InteropServices.Marshal.IsComObject(m_wiaManager)) // a plain object where COM classes cannot be created (Mono)
+			if (m_wiaManager != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_wiaManager);
+				// only a COM object is released: where COM classes cannot be created (Mono) the manager is a plain object
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_wiaManager))
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_wiaManager);
 				m_wiaManager = null;
 			}
 		}

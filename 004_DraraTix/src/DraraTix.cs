@@ -5,9 +5,15 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using DevExpress.XtraBars;
+using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraEditors.Repository;
 
 using System.Threading;
+using DevExpress.XtraEditors.Drawing;
+using DevExpress.Utils;
 
 #region Toast Popups
 namespace DraraTix

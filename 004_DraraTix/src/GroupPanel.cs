@@ -3,6 +3,7 @@ namespace DraraTix
     using System;
     using System.Drawing;
     using System.Windows.Forms;
+    using DevExpress.Data;
     using DevExpress.LookAndFeel;
     using DevExpress.Skins;
     using DevExpress.Utils.Drawing;

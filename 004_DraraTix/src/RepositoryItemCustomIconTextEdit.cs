@@ -1,7 +1,12 @@
 using System;
+using DevExpress.XtraEditors.Repository;
 using System.ComponentModel;
 
+using DevExpress.Utils;
+using DevExpress.XtraEditors.ViewInfo;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
+using DevExpress.Utils.Drawing;
 using System.Windows.Forms;
 using System.Drawing;
 

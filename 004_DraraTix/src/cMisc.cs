@@ -1,7 +1,15 @@
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.Data;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DraraTix
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace DraraTix {
 	public partial class frmMessageBox : DevExpress.XtraEditors.XtraMessageBoxForm {

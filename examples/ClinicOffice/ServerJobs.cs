@@ -1,4 +1,4 @@
-// Runs the jobs of issue 10 on the example database: EDB server helpers (with the service manager stand-in),
+// Runs on the example database: EDB server helpers (with the service manager stand-in),
 // schema compare against the local config database, referential integrity rules and record locks.
 using System;
 using System.Collections.Generic;
@@ -12,7 +12,7 @@ namespace ClinicOfficeExample
 	{
 		public static void Run(EdbDatabase db, string folder)
 		{
-			// J9: the local configuration (ini and config database), a registered database, the server service.
+			// the local configuration (ini and config database), a registered database, the server service.
 			string cfg = Path.Combine(folder, "config");
 			cEDBHelper.InitEDBLocalConfig(cfg, true);
 			cEDBHelper.InitEDBServer("localhost:" + EdbDatabase.GetLocalEDBServerPort());
@@ -32,7 +32,7 @@ namespace ClinicOfficeExample
 			cEDBHelper.UnInstallService(exe);
 			Console.WriteLine("Service: " + cEDBHelper.EDBServiceState);
 
-			// J6: the example database against the config database made from the same script.
+			// the example database against the config database made from the same script.
 			EdbDatabase configDB = new EdbDatabase();
 			configDB.DatabaseName = EdbDatabase.EDB_LOCAL_DBNAME;
 			cDatabase source = new cDatabase(), other = new cDatabase();
@@ -44,7 +44,7 @@ namespace ClinicOfficeExample
 			foreach (string d in diff)
 				Console.WriteLine("  " + d);
 
-			// J7: the shipped rules: what deleting staff member 1 would run.
+			// the shipped rules: what deleting staff member 1 would run.
 			db.ExecSQL("insert into staff (id, knownas) values (1, 'Ann'), (2, 'Bob')", false);
 			Console.WriteLine("RefInt rules: " + cDB_RefInt.RefInt.Items.Count + "; deleting staff 1:");
 			foreach (string SQL in cDB_RefInt.RefInt.GetDeleteSQLWhereID("staff", 1))
@@ -59,7 +59,7 @@ namespace ClinicOfficeExample
 				Console.WriteLine("With an appointment of staff 1: " + e.Message);
 			}
 
-			// J8: a lock taken by Ann is refused to Bob until Ann releases it.
+			// a lock taken by Ann is refused to Bob until Ann releases it.
 			bool ok;
 			cStaff.CurrentSTAFF = new cStaff(1);
 			cRecLock anns = cRecLock.Acquire("patient", 1, out ok);

@@ -21,7 +21,7 @@ namespace Elevate.ElevateDB.Data
 		{
 			DbConnectionStringBuilder b = new DbConnectionStringBuilder();
 			b.ConnectionString = EDBConStr ?? "";
-			// A client/server string names the ElevateDB server; one that cannot be reached is refused as EDB would.
+			// A client/server string names the ElevateDB server; one without a valid port is refused as EDB would.
 			if (b.ContainsKey("Host"))
 			{
 				int port;
