@@ -23,9 +23,9 @@ namespace ClinicOffice
         protected cRowColumns _row { get { return new cRowColumns(m_row); } }
 
         protected string GetStringCol(string ColumnName) { return (string)DataItem(ColumnName); }
-        protected long? GetLongCol(string ColumnName) { return DataItem(ColumnName) == null ? (long?)null : Convert.ToInt64(m_row[ColumnName]); }
+        protected long? GetLongCol(string ColumnName) { return m_row[ColumnName].GetLongN(); }
         protected DateTime? GetDateCol(string ColumnName) { return (DateTime?)DataItem(ColumnName); }
-        protected short? GetShortCol(string ColumnName) { return DataItem(ColumnName) == null ? (short?)null : Convert.ToInt16(m_row[ColumnName]); }
+        protected short? GetShortCol(string ColumnName) { return m_row[ColumnName].GetShortN(); }
         protected bool? GetBooleanCol(string ColumnName) { return (bool?)DataItem(ColumnName); }
         protected object GetBinaryCol(string ColumnName) { return DataItem(ColumnName); }
         protected void SetCol(string ColumnName, object Value) { DataItem(ColumnName, Value); }

@@ -553,7 +553,7 @@ namespace ClinicOffice
 			if (((EDBDataAdapter)sender).SelectCommand != null)
 			{
 				EDBConnection con = ((EDBDataAdapter)sender).SelectCommand.Connection;
-				if (m_cachedCons != null) m_cachedCons.FreeCon(con);
+				m_cachedCons.FreeCon(con);
 			}
 		}
 
@@ -583,7 +583,7 @@ namespace ClinicOffice
 				}
 				finally
 				{
-					if (m_cachedCons != null) m_cachedCons.FreeCon(adp.SelectCommand.Connection);
+					m_cachedCons.FreeCon(adp.SelectCommand.Connection);
 				}
 				i++;
 			}
@@ -629,7 +629,7 @@ namespace ClinicOffice
 			}
 			finally
 			{
-				if (m_cachedCons != null) m_cachedCons.FreeCon(cmd.Connection);
+				m_cachedCons.FreeCon(cmd.Connection);
 			}
 		}
 
@@ -653,7 +653,7 @@ namespace ClinicOffice
 			}
 			finally
 			{
-				if (m_cachedCons != null) m_cachedCons.FreeCon(cmd.Connection);
+				m_cachedCons.FreeCon(cmd.Connection);
 			}
 		}
 
@@ -670,7 +670,7 @@ namespace ClinicOffice
 			}
 			finally
 			{
-				if (m_cachedCons != null) m_cachedCons.FreeCon(con);
+				m_cachedCons.FreeCon(con);
 			}
 		}
 
