@@ -683,14 +683,16 @@ namespace ClinicOffice
                 new_table.ReadXml(retry);
                 retry.Close();
             }
+            finally
+            {
+                reader.Close();
+            }
             m_row = null;
 
             // Only the id in the first column of the first row is used, and the record is reloaded
             // from the database by it. An empty file throws here. If Load fails, m_row stays null.
             Load(Convert.ToInt64(new_table.Rows[0][0]));
             m_row.AcceptChanges();					// allow updates to this object.
-
-            reader.Close();
 
             // Marking the row modified makes the next Save write it back as an update.
             Modified = true;

@@ -224,8 +224,8 @@ namespace ClinicOffice
 		}
 
 		/// <summary>
-		/// If Open throws, the exception is swallowed and the connection is disposed, but it is
-		/// still returned. Callers must therefore expect a connection that is not open.
+		/// If Open throws, the connection is disposed and the exception is passed on, so no
+		/// unopened connection is returned or cached.
 		/// </summary>
 		internal EDBConnection createCSCon()
 		{
@@ -239,6 +239,7 @@ namespace ClinicOffice
 			catch (Exception e)
 			{
 				freeConnection = true;
+				throw;
 			}
 			finally
 			{
@@ -272,6 +273,7 @@ namespace ClinicOffice
 			catch (Exception e)
 			{
 				freeConnection = true;
+				throw;
 			}
 			finally
 			{

@@ -18,7 +18,7 @@ public class cEmailtempatt : cDBBaseRec {
 	/// </summary>
 	public long? emailtemp_id { get { return _row["emailtemp_id"].GetLongN(); } set { _row["emailtemp_id"] = value; } }
 	
-	public object Data { get { return _row["data"].GetStr(); } set { _row["data"] = value; } }
+	public object Data { get { return GetBinaryCol("data"); } set { _row["data"] = value; } }
 	
 	public long? updatedby_staff_id { get { return _row["updatedby_staff_id"].GetLongN(); } set { _row["updatedby_staff_id"] = value; } }
 	

@@ -94,6 +94,12 @@ namespace Tests.ClinicOffice
 			EdbDatabase noPort = F.NewDB(EdbDatabase.eEDBMode.ClientServer);
 			noPort.Host = "127.0.0.1";
 			Assert.Throws<Exception>(() => noPort.ExecSQL("select 1"));
+			Assert.ThrowsAny<Exception>(() => noPort.CreateEDBDatabase(EdbTestDatabase.Name, F.Folder));
+
+			// A database that is not there: opening it fails, and no unopened connection is handed out.
+			EdbDatabase missing = F.NewDB(EdbDatabase.eEDBMode.FileShare);
+			missing.DatabaseName = "edbtest_missing";
+			Assert.ThrowsAny<Exception>(() => missing.TestConnection());
 		}
 
 		[Fact]

@@ -99,6 +99,11 @@ namespace Tests.ClinicOffice
 		public void Job_through__row_and_its_extensions()
 		{
 			Job(() => new EmailSmtpServer(), id => new EmailSmtpServer(id), (r, v) => { r.server = v; r.Port = null; }, r => r.server);
+
+			cEmailtempatt att = new cEmailtempatt();
+			att.Data = new byte[] { 0, 255, 1 };
+			att.Save();
+			Assert.Equal(new byte[] { 0, 255, 1 }, (byte[])new cEmailtempatt(att.id).Data);
 		}
 
 		[Fact]
