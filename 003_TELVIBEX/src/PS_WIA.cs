@@ -249,11 +249,18 @@ namespace TELVIBEX
 				foreach (object curItem in results)
 				{
 
+					// The previous item's wrapper is released before the next is taken
+					if (oItem != null)
+					{
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(oItem);
+					}
 					// Get a reference to the item, force typing to ItemClass
 					oItem = System.Runtime.InteropServices.Marshal.CreateWrapperOfType(curItem, typeof(WIALib.ItemClass)) as WIALib.ItemClass;
 
 					// Create a target file, we need to know the exact path for our included file
 					string sTempFile = Path.ChangeExtension(Path.GetTempFileName(), ".bmp");
+					// GetTempFileName created an empty .tmp file of the same name; only the .bmp is kept
+					File.Delete(Path.ChangeExtension(sTempFile, ".tmp"));
 
 					// Transfer the item, wait for the events
 					Cursor.Current = Cursors.WaitCursor;
