@@ -46,8 +46,9 @@ namespace DraraTix
             set
             {
                 // Ampersands are doubled so they are drawn as-is instead of marking a mnemonic. "A
-                // & B" is stored as "A && B", and the getter returns that form.
-                base.Text = value.Replace("&", "&&");
+                // & B" is stored as "A && B", and the getter returns that form. A pair already
+                // doubled counts as one ampersand, so setting the getter's value back keeps it.
+                base.Text = value.Replace("&&", "&").Replace("&", "&&");
             }
         }
 

@@ -110,13 +110,13 @@ namespace DraraTix
                     frm.SlideXTo(m_workRect.Right - frm.Width - m_horizOffset);
                     break;
                 case eToastSlideType.TopDown:		//appear to slide down
-                    // Starts just above the screen. Here the target counts from y 0 plus the
-                    // offset.
+                    // Starts just above the screen. The target counts from the top of the working
+                    // area plus the offset.
                     frm.SetBounds(m_workRect.Right - frm.Width - m_horizOffset, -frm.Height, frm.Width, frm.Height);
-                    frm.SlideYTo(m_vertOffset + (frm == QueueMsgToast ? 0 : GetTotalHeight() - frm.Height));
+                    frm.SlideYTo(m_workRect.Top + m_vertOffset + (frm == QueueMsgToast ? 0 : GetTotalHeight() - frm.Height));
                     break;
                 case eToastSlideType.TopSide:		//appear to fly into right
-                    frm.SetBounds(m_workRect.Right + 1, frm == QueueMsgToast ? m_vertOffset : GetTotalHeight() + m_vertOffset - frm.Height, frm.Width, frm.Height);
+                    frm.SetBounds(m_workRect.Right + 1, m_workRect.Top + (frm == QueueMsgToast ? m_vertOffset : GetTotalHeight() + m_vertOffset - frm.Height), frm.Width, frm.Height);
                     frm.SlideXTo(m_workRect.Right - frm.Width - m_horizOffset);
                     break;
             }
@@ -208,7 +208,7 @@ namespace DraraTix
                             break;
                         case eToastSlideType.TopDown:
                         case eToastSlideType.TopSide:
-                            m_forms[i].SlideYTo(height + m_vertOffset - m_forms[i].Height);
+                            m_forms[i].SlideYTo(m_workRect.Top + height + m_vertOffset - m_forms[i].Height);
                             break;
                     }
                 }
@@ -454,16 +454,15 @@ namespace DraraTix
                 return;
             }
 
-            start_y = Top;
-
-            // A slide already running keeps its timer. Only the target above changes, and the next
-            // tick heads for it.
+            // A slide already running keeps its timer and its start, so a fade in goes on from
+            // where it is. Only the target above changes, and the next tick heads for it.
             if (m_sliding)
             {
                 return;
             }
             else
             {
+                start_y = Top;
                 m_sliding = true;
                 m_fadein = false;
                 if (!Visible)
@@ -498,14 +497,13 @@ namespace DraraTix
                 return;
             }
 
-            start_x = Left;
-
             if (m_sliding)
             {
                 return;
             }
             else
             {
+                start_x = Left;
                 m_sliding = true;
                 m_fadein = false;
                 if (!Visible)

@@ -202,6 +202,7 @@ namespace DraraTix
 				// wrap only on explicit line breaks.
 				Graphics g = System.Drawing.Graphics.FromHwnd(this.Handle);
 				SizeF s = g.MeasureString(value, this.Font, new SizeF(5000f, 5000f));
+				g.Dispose();
 				// Adds 10 px of padding, e.g. a 13 px line gives 23, so with default borders the
 				// control is 31 px high.
 				m_InfoPanel_Height = (int)(s.Height) + 10;

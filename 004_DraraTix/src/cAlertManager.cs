@@ -170,10 +170,11 @@ namespace DraraTix
             if (index >= 0)
             {
                 this.m_stackedMsgs.RemoveAt(index);
-                // Keeps the page index inside the shortened list. When the list empties, the index
-                // becomes -1, but RefreshStackForm then closes the form before it reads any
-                // message.
-                if (this.m_stackIdx > this.m_stackedMsgs.Count - 1) this.m_stackIdx = this.m_stackedMsgs.Count - 1;
+                // Stays on the message shown when an earlier one goes, and keeps the page index
+                // inside the shortened list. When the list empties, the index stays 0, so a message
+                // added before the form is refreshed is read at 0.
+                if (index < this.m_stackIdx) this.m_stackIdx--;
+                if (this.m_stackIdx > this.m_stackedMsgs.Count - 1) this.m_stackIdx = Math.Max(0, this.m_stackedMsgs.Count - 1);
                 this.RefreshStackForm();
                 return;
             }
@@ -492,7 +493,8 @@ namespace DraraTix
         private void m_alertCtrl_AlertClick(object sender, AlertClickEventArgs e)
         {
             //prevent reentrance
-            if (Environment.TickCount - m_lastClick < 1000) return;
+            // Taken as unsigned 32 bits, the difference stays right when the tick count wraps.
+            if ((uint)(Environment.TickCount - m_lastClick) < 1000) return;
             m_lastClick = Environment.TickCount;
 
             //stop flashing
@@ -600,8 +602,8 @@ namespace DraraTix
             //if starting, get a copy of the window images
             if (flash_cnt == 0)
             {
-                // Keeps the unflashed image so Flash(false) can restore it. The inverted copy is
-                // rebuilt on each new flash run, so it matches the current message's icon.
+                // The inverted copy is rebuilt on each new flash run, so it matches the current
+                // message's icon.
                 this.m_originalImage = m_alertStackForm.AlertInfo.Image;
                 this.m_invertedImage = new Bitmap(m_alertStackForm.AlertInfo.Image);
                 cImages.Invert(m_invertedImage);
@@ -644,7 +646,8 @@ namespace DraraTix
             {
                 m_alertStackForm.AlertInfo.Caption = m_alertStackForm.AlertInfo.Caption.Replace("<color=red>", "");
                 m_alertStackForm.AlertInfo.Text = m_alertStackForm.AlertInfo.Text.Replace("<color=red>", "<color=gray>");
-                m_alertStackForm.AlertInfo.Image = this.m_originalImage;
+                // The current message's icon, which the page shown may have changed since the run began.
+                m_alertStackForm.AlertInfo.Image = this.images32.Images[(int)this.getStackedImgIdx()];
             }
 
             //for some reason, the position of the buttons are changed

@@ -184,11 +184,9 @@ namespace DraraTix
                 else if (fieldType == typeof(DateTime))
                 {
                     aColumn.DisplayFormat.FormatType = FormatType.DateTime;
-                    // True when the first "date" in the name ends it. For example, "duedate" has
-                    // length 7 and index 3, so it gets short date "d". Names without "date" get
-                    // "g", which shows date and short time. Any three-letter name also gets "d",
-                    // because -1 equals 3 - 4.
-                    if (aColumn.FieldName.IndexOf("date") == aColumn.FieldName.Length - 4 || aColumn.FieldName == "dob")
+                    // True when the name ends in "date". For example, "duedate" gets short date
+                    // "d". Other names get "g", which shows date and short time.
+                    if (aColumn.FieldName.EndsWith("date") || aColumn.FieldName == "dob")
                         aColumn.DisplayFormat.FormatString = "d";
                     else
                         aColumn.DisplayFormat.FormatString = "g";

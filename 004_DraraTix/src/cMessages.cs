@@ -63,6 +63,7 @@ namespace DraraTix
 			// The checkbox state is stored whenever the caller asked, even if it was hidden.
 			// DontShowAgain still reports false in that case because it also tests the allow flag.
 			if (ShowOptional) { m_dontShowAgain = frmMessage.cbDontShowAgain.Checked; }
+			frmMessage.Dispose();
 		}
 
 		/// <summary>
@@ -89,6 +90,7 @@ namespace DraraTix
 			frmMessage.ShowMessageBoxDialog(new DevExpress.XtraEditors.XtraMessageBoxArgs(ActiveForm, Msg, Caption, new DialogResult[] { DialogResult.OK }, SystemIcons.Information, 0));
 
 			if (ShowOptional) { m_dontShowAgain = frmMessage.cbDontShowAgain.Checked; }
+			frmMessage.Dispose();
 		}
 
 		/// <summary>
@@ -115,6 +117,7 @@ namespace DraraTix
 			bool Answer = frmMessage.ShowMessageBoxDialog(new DevExpress.XtraEditors.XtraMessageBoxArgs(ActiveForm, Msg, Caption, new DialogResult[] { DialogResult.Yes, DialogResult.No }, SystemIcons.Question, 0)) == DialogResult.Yes;
 
 			if (ShowOptional) { m_dontShowAgain = frmMessage.cbDontShowAgain.Checked; }
+			frmMessage.Dispose();
 
 			return Answer;
 		}
@@ -150,6 +153,7 @@ namespace DraraTix
 			bool Answer = frmMessage.ShowMessageBoxDialog(new DevExpress.XtraEditors.XtraMessageBoxArgs(ActiveForm, Msg, Caption, new DialogResult[] { DialogResult.Yes, DialogResult.No }, SystemIcons.Warning, DefaultButtonIdx)) == DialogResult.Yes;
 
 			if (ShowOptional) { m_dontShowAgain = frmMessage.cbDontShowAgain.Checked; }
+			frmMessage.Dispose();
 
 			return Answer;
 		}
@@ -178,6 +182,7 @@ namespace DraraTix
 			bool Answer = frmMessage.ShowMessageBoxDialog(new DevExpress.XtraEditors.XtraMessageBoxArgs(ActiveForm, Msg, Caption, new DialogResult[] { DialogResult.OK, DialogResult.Cancel }, SystemIcons.Question, 0)) == DialogResult.OK;
 
 			if (ShowOptional) { m_dontShowAgain = frmMessage.cbDontShowAgain.Checked; }
+			frmMessage.Dispose();
 
 			return Answer;
 		}
@@ -208,6 +213,7 @@ namespace DraraTix
 			System.Windows.Forms.DialogResult Answer = frmMessage.ShowMessageBoxDialog(new DevExpress.XtraEditors.XtraMessageBoxArgs(ActiveForm, Msg, Caption, new DialogResult[] {DialogResult.Yes, DialogResult.No, DialogResult.Cancel}, SystemIcons.Question, 0));
 
 			if (ShowOptional) { m_dontShowAgain = frmMessage.cbDontShowAgain.Checked; }
+			frmMessage.Dispose();
 
 			return Answer;
 		}
@@ -229,6 +235,7 @@ namespace DraraTix
 			frmMessage.ShowMessageBoxDialog(new DevExpress.XtraEditors.XtraMessageBoxArgs(ActiveForm, Msg, Caption, new DialogResult[] { DialogResult.OK }, SystemIcons.Warning, 0));
 
 			if (ShowOptional) { m_dontShowAgain = frmMessage.cbDontShowAgain.Checked; }
+			frmMessage.Dispose();
 		}
 
 		public static void ErrorBox( string Msg )
@@ -245,6 +252,7 @@ namespace DraraTix
 
 			frmMessageBox frmMessage = new frmMessageBox();
 			frmMessage.ShowMessageBoxDialog(new DevExpress.XtraEditors.XtraMessageBoxArgs(ActiveForm, Msg, Caption, new DialogResult[] { DialogResult.OK }, SystemIcons.Error, 0));
+			frmMessage.Dispose();
 		}
 	}
 }

@@ -21,7 +21,7 @@ namespace DraraTix
 
         private bool IsValidEmail(string email)
         {
-            string RegExPattern = @"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*";
+            string RegExPattern = @"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$";
             Regex re = new Regex(RegExPattern);
 
             return re.IsMatch(email);

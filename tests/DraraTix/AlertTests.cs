@@ -113,6 +113,16 @@ namespace Tests.DraraTixTests
 			mgr.CloseMessage( T.Task, 1 );
 			Assert.True( form.IsDisposed );
 			Assert.False( mgr.ContainsMessage( T.Task, 1 ) );
+
+			// Emptied and filled again inside one update: the open form shows the new message.
+			mgr.DisplayStackedMsg( T.Task, 3, "c", false );
+			form = OpenAlert();
+			mgr.BeginUpdate();
+			mgr.CloseMessage( T.Task, 3 );
+			mgr.DisplayStackedMsg( T.Task, 4, "d", false );
+			mgr.EndUpdate();
+			Assert.Equal( "<color=gray>Message 1 of 1</color>\nd", form.AlertInfo.Text );
+			mgr.CloseAllMessages();
 		}
 
 		[Fact]

@@ -63,7 +63,7 @@ namespace Tests.DraraTixTests
 			Assert.Equal( HorzAlignment.Far, view.Columns["Cost"].AppearanceHeader.TextOptions.HAlignment );
 			Assert.Equal( "d", view.Columns["duedate"].DisplayFormat.FormatString );
 			Assert.Equal( "d", view.Columns["dob"].DisplayFormat.FormatString );
-			Assert.Equal( "d", view.Columns["day"].DisplayFormat.FormatString );
+			Assert.Equal( "g", view.Columns["day"].DisplayFormat.FormatString );
 			Assert.Equal( "g", view.Columns["created"].DisplayFormat.FormatString );
 			Assert.Equal( HorzAlignment.Center, view.Columns["qty"].AppearanceCell.TextOptions.HAlignment );
 			Assert.Equal( "p2", view.Columns["taxperc"].DisplayFormat.FormatString );

@@ -48,6 +48,8 @@ namespace Tests.DraraTixTests
 		{
 			CaptionBar bar = new CaptionBar { Text = "Visits & Reminders", GrayText = true };
 			Assert.Equal( "Visits && Reminders", bar.Text );
+			bar.Text = bar.Text;
+			Assert.Equal( "Visits && Reminders", bar.Text );
 			Assert.Equal( 32, bar.Height );
 			Assert.Equal( 14, bar.AppearanceCaption.Font.Size );
 			Assert.Equal( SystemColors.GrayText, bar.AppearanceCaption.ForeColor );
