@@ -1,4 +1,4 @@
-// Example for 004_DraraTix, second window: a ribbon with a button added by cBarHelper, a CustomIconTextEdit, an
+// Example for DraraTix, second window: a ribbon with a button added by cBarHelper, a CustomIconTextEdit, an
 // icon grid (CustomGridControl) and a grid set up by cGrid.SetupView from a DataTable with a sum footer; a
 // right-click on the grid opens a popup built with cBarHelper, which is freed again when it closes.
 using System;

@@ -1,4 +1,4 @@
-// Example for 004_DraraTix: a window with a HeaderPanel, CaptionBar, InfoPanel and GroupPanel; two toasts,
+// Example for DraraTix: a window with a HeaderPanel, CaptionBar, InfoPanel and GroupPanel; two toasts,
 // a stacked alert with two messages and a message box, all on the DevExpress stand-in.
 using System;
 using System.Drawing;
