@@ -33,7 +33,7 @@ namespace WIALib
 		ImagesSaveDirectory = 4100
 	}
 
-	public delegate void WiaTransferCompleteEventHandler( Item Item, string Path );
+	public delegate void _IWiaEvents_OnTransferCompleteEventHandler( Item Item, string Path );
 
 	[ComImport, Guid( "6E0D8E3A-5B1C-4F2A-9C61-0A1B2C3D4E01" ), InterfaceType( ComInterfaceType.InterfaceIsIUnknown )]
 	public interface Item
@@ -69,7 +69,7 @@ namespace WIALib
 	{
 		readonly ScannerItem m_device;
 
-		public event WiaTransferCompleteEventHandler OnTransferComplete;
+		public event _IWiaEvents_OnTransferCompleteEventHandler OnTransferComplete;
 
 		public WiaClass()
 		{
