@@ -175,26 +175,26 @@ namespace PelroVo
 				return false;
 			}
 
-			int origType = 1;	//text
-			string origText = "";
-			string origMobile = "";
+			int replyMethod = 1;	//text
+			string originator = "";
+			string replyData = "";
 			switch ( m_originatorType )
 			{
 			case eSMSOriginatorType.Text11Chars:
-				origType = 1;	//text
-				origText = m_originatorText;
+				replyMethod = 1;	//text
+				originator = m_originatorText;
 				break;
 			case eSMSOriginatorType.MobileNum:
-				origType = 4;	//mobile num
-				origText = m_originatorMobile;
+				replyMethod = 4;	//mobile num
+				originator = m_originatorMobile;
 				break;
 			case eSMSOriginatorType.Email:
-				origType = 2;	//email
-				origMobile = m_originatorEmail;
+				replyMethod = 2;	//email
+				replyData = m_originatorEmail;
 				break;
 			}
 
-			string resRaw = m_SMS.SendSMS( true, m_username, m_password, ClientRef, MsgRef, origText, to, Msg, 72, 2, origType, origMobile, "" );
+			string resRaw = m_SMS.SendSMS( true, m_username, m_password, ClientRef, MsgRef, originator, to, Msg, 72, 2, replyMethod, replyData, "" );
 			int resCode = GetResultCode( resRaw );
 			m_lastError = GetResultText( resCode );			
 			return resCode == 1;	//1= sms sent ok
