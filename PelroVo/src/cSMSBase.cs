@@ -202,32 +202,30 @@ namespace PelroVo
 
 		public override double GetCredits()
 		{
-			string rc = m_SMS.GetCreditsLeft( true, m_username, m_password ).Trim();
-			rc = rc.Remove( 0, 4 );
-			double num = -1;
+			string res = m_SMS.GetCreditsLeft( true, m_username, m_password ).Trim();
+			res = res.Remove( 0, 4 );
+			double credits = -1;
 			try
 			{
-				num = Convert.ToDouble( rc );
+				credits = Convert.ToDouble( res );
 			}
 			catch ( Exception )
 			{
 			}
-			return num;
+			return credits;
 		}
 
 		private int GetResultCode( string res )
 		{
-			string num = PSLib.cString.StrGetBetween( res, "#", "#" );
-			int num2;
+			string code = PSLib.cString.StrGetBetween( res, "#", "#" );
 			try
 			{
-				num2 = int.Parse( num );
+				return int.Parse( code );
 			}
 			catch ( Exception )
 			{
 				return -1;
 			}
-			return num2;
 		}
 
 		private string GetResultText( int code )
@@ -380,9 +378,8 @@ namespace PelroVo
 			m_lastError = GetResultText( resCode );
 			if ( resCode == 1 )
 			{
-				string url = "https://textanywhere.textapp.net/web/AppsAccountAdmin/PartnerToolkitvalidate.aspx?key=" +
+				return "https://textanywhere.textapp.net/web/AppsAccountAdmin/PartnerToolkitvalidate.aspx?key=" +
 					PSLib.cString.StrGetBetween( res, "\n", "\n" );
-				return url;
 			}
 			return "ERROR " + m_lastError;
 		}
