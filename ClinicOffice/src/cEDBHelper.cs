@@ -100,8 +100,8 @@ namespace ClinicOffice
             string ConStr = GetLocalConString(ConfigPath, EdbDatabase.EDB_LOCAL_DBNAME, "", "");
             if (ForceRecreate && GetDatabases(ConStr).Contains(EdbDatabase.EDB_LOCAL_DBNAME))
                 EDBConnection.DropDatabase(ConStr);
-            InitEDBConfig1(ConStr);
-            InitEDBConfig2(ConStr);
+            CreateConfigDatabase(ConStr);
+            CreateConfigTables(ConStr);
         }
 
         #endregion
@@ -117,16 +117,16 @@ namespace ClinicOffice
             if (Port == 0)
                 Port = EdbDatabase.GetLocalEDBServerPort();
             string ConStr = GetRemoteConString(Server, Port, EdbDatabase.EDB_LOCAL_DBNAME, "", "");
-            InitEDBConfig1(ConStr);
-            InitEDBConfig2(ConStr);
+            CreateConfigDatabase(ConStr);
+            CreateConfigTables(ConStr);
         }
 
         #endregion
 
-        #region InitEDBConfig1
+        #region CreateConfigDatabase
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void InitEDBConfig1(string ConnectionString)
+        private static void CreateConfigDatabase(string ConnectionString)
 		{
             // Step 1: the config database exists (it is created when missing)
             if (!GetDatabases(ConnectionString).Contains(EdbDatabase.EDB_LOCAL_DBNAME))
@@ -135,10 +135,10 @@ namespace ClinicOffice
 
         #endregion
 
-        #region InitEDBConfig2
+        #region CreateConfigTables
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void InitEDBConfig2(string ConnectionString)
+        private static void CreateConfigTables(string ConnectionString)
 		{
             // Step 2: the config database gets the ClinicOffice schema, unless it has its tables already
             EDBConnection con = new EDBConnection();
