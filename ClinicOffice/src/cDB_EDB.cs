@@ -766,8 +766,7 @@ namespace ClinicOffice
 
 		public override DataTable GetTableSchema(string TableName)
 		{
-			DataTable tbl = getSchema("Columns", new string[] { "", "", TableName });
-			return tbl;
+			return getSchema("Columns", new string[] { "", "", TableName });
 		}
 
 		public override DataTable GetIndexSchema(string TableName)
@@ -900,7 +899,7 @@ namespace ClinicOffice
 		private static string IniReadValue(string FileName, string Section, string Key, string DefaultVal)
 		{
 			System.Text.StringBuilder temp = new System.Text.StringBuilder(255);
-			int i = GetPrivateProfileString(Section, Key, DefaultVal, temp, 255, FileName);
+			GetPrivateProfileString(Section, Key, DefaultVal, temp, 255, FileName);
 			return temp.ToString();
 		}
 

@@ -51,10 +51,7 @@ namespace ClinicOffice
 
         public static bool IsLocked(string aTableName, long aRecID)
         {
-            bool result = true;
-
-            result = Find(aTableName, aRecID) != null;
-            return result;
+            return Find(aTableName, aRecID) != null;
         }
 
         public static void ForceRemoveLock(string aTableName, long aRecID)
@@ -168,10 +165,7 @@ namespace ClinicOffice
 
         public bool IsMyLock()
         {
-            bool retVal = true;
-
-            retVal = (staffId == cStaff.CurrentSTAFF.id) && pcName.Equals(Environment.MachineName);
-            return retVal;
+            return (staffId == cStaff.CurrentSTAFF.id) && pcName.Equals(Environment.MachineName);
         }
 
         /// <summary>
@@ -179,10 +173,8 @@ namespace ClinicOffice
         /// </summary>
         public bool IsStillValidLock()
         {
-            bool result = true;
             cRecLock current = Find(tableName, recId);
-            result = (current != null) && (current.StaffID == staffId) && current.PCName.Equals(pcName);
-            return result;
+            return (current != null) && (current.StaffID == staffId) && current.PCName.Equals(pcName);
         }
     }
 }
