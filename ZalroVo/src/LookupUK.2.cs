@@ -14,173 +14,173 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
             // search is raised from that field. Pointing two events at the same field would
             // deliver one search's results to the other's subscribers. Adding the same handler
             // twice means it is called twice per completion.
-            add { aq += value; }
+            add { ByPostcodeFilteredCompletedEvent += value; }
             // Removal drops the most recently added copy of a handler. Removing a handler that was
             // never added leaves the list unchanged and does not throw. Once the last handler is
             // removed the list is empty again.
-            remove { aq -= value; }
+            remove { ByPostcodeFilteredCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByPostcodeFiltered_DataSetCompletedEventHandler ByPostcodeFiltered_DataSetCompleted {
             // The data-set form has its own handler list, separate from the plain-record form of
             // the same search. Subscribing to one does not deliver the other.
-            add { ar += value; }
-            remove { ar -= value; }
+            add { ByPostcodeFiltered_DataSetCompletedEvent += value; }
+            remove { ByPostcodeFiltered_DataSetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByCoordinatesCompletedEventHandler ByCoordinatesCompleted {
-            add { at += value; }
-            remove { at -= value; }
+            add { ByCoordinatesCompletedEvent += value; }
+            remove { ByCoordinatesCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByCoordinates_DataSetCompletedEventHandler ByCoordinates_DataSetCompleted {
-            add { au += value; }
-            remove { au -= value; }
+            add { ByCoordinates_DataSetCompletedEvent += value; }
+            remove { ByCoordinates_DataSetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByOutcodeCompletedEventHandler ByOutcodeCompleted {
-            add { av += value; }
-            remove { av -= value; }
+            add { ByOutcodeCompletedEvent += value; }
+            remove { ByOutcodeCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByOutcode_DataSetCompletedEventHandler ByOutcode_DataSetCompleted {
-            add { aw += value; }
-            remove { aw -= value; }
+            add { ByOutcode_DataSetCompletedEvent += value; }
+            remove { ByOutcode_DataSetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByOrganisationCompletedEventHandler ByOrganisationCompleted {
-            add { ax += value; }
-            remove { ax -= value; }
+            add { ByOrganisationCompletedEvent += value; }
+            remove { ByOrganisationCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByOrganisation_DataSetCompletedEventHandler ByOrganisation_DataSetCompleted {
-            add { ay += value; }
-            remove { ay -= value; }
+            add { ByOrganisation_DataSetCompletedEvent += value; }
+            remove { ByOrganisation_DataSetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByOrganisation_CombinedCompletedEventHandler ByOrganisation_CombinedCompleted {
             // The combined form has a third list, independent of both the record and the data-set
             // lists for organisation searches.
-            add { az += value; }
-            remove { az -= value; }
+            add { ByOrganisation_CombinedCompletedEvent += value; }
+            remove { ByOrganisation_CombinedCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByStreetCompletedEventHandler ByStreetCompleted {
-            add { ba += value; }
-            remove { ba -= value; }
+            add { ByStreetCompletedEvent += value; }
+            remove { ByStreetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByStreet_DatasetCompletedEventHandler ByStreet_DatasetCompleted {
-            add { bb += value; }
-            remove { bb -= value; }
+            add { ByStreet_DatasetCompletedEvent += value; }
+            remove { ByStreet_DatasetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByStreetFilteredCompletedEventHandler ByStreetFilteredCompleted {
-            add { bc += value; }
-            remove { bc -= value; }
+            add { ByStreetFilteredCompletedEvent += value; }
+            remove { ByStreetFilteredCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByStreetFiltered_DatasetCompletedEventHandler ByStreetFiltered_DatasetCompleted {
-            add { bd += value; }
-            remove { bd -= value; }
+            add { ByStreetFiltered_DatasetCompletedEvent += value; }
+            remove { ByStreetFiltered_DatasetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByStreet_CombinedCompletedEventHandler ByStreet_CombinedCompleted {
-            add { be += value; }
-            remove { be -= value; }
+            add { ByStreet_CombinedCompletedEvent += value; }
+            remove { ByStreet_CombinedCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByBuildingCompletedEventHandler ByBuildingCompleted {
-            add { bf += value; }
-            remove { bf -= value; }
+            add { ByBuildingCompletedEvent += value; }
+            remove { ByBuildingCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByBuilding_DatasetCompletedEventHandler ByBuilding_DatasetCompleted {
-            add { bg += value; }
-            remove { bg -= value; }
+            add { ByBuilding_DatasetCompletedEvent += value; }
+            remove { ByBuilding_DatasetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByBuilding_CombinedCompletedEventHandler ByBuilding_CombinedCompleted {
-            add { bh += value; }
-            remove { bh -= value; }
+            add { ByBuilding_CombinedCompletedEvent += value; }
+            remove { ByBuilding_CombinedCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByStreetKeyCompletedEventHandler ByStreetKeyCompleted {
-            add { bi += value; }
-            remove { bi -= value; }
+            add { ByStreetKeyCompletedEvent += value; }
+            remove { ByStreetKeyCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByStreetKey_DataSetCompletedEventHandler ByStreetKey_DataSetCompleted {
-            add { bj += value; }
-            remove { bj -= value; }
+            add { ByStreetKey_DataSetCompletedEvent += value; }
+            remove { ByStreetKey_DataSetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByStreetKey_CombinedCompletedEventHandler ByStreetKey_CombinedCompleted {
-            add { bk += value; }
-            remove { bk -= value; }
+            add { ByStreetKey_CombinedCompletedEvent += value; }
+            remove { ByStreetKey_CombinedCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByLocalityKeyCompletedEventHandler ByLocalityKeyCompleted {
-            add { bl += value; }
-            remove { bl -= value; }
+            add { ByLocalityKeyCompletedEvent += value; }
+            remove { ByLocalityKeyCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByLocalityKey_DataSetCompletedEventHandler ByLocalityKey_DataSetCompleted {
-            add { bm += value; }
-            remove { bm -= value; }
+            add { ByLocalityKey_DataSetCompletedEvent += value; }
+            remove { ByLocalityKey_DataSetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByLocationCompletedEventHandler ByLocationCompleted {
-            add { bn += value; }
-            remove { bn -= value; }
+            add { ByLocationCompletedEvent += value; }
+            remove { ByLocationCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ByLocation_DataSetCompletedEventHandler ByLocation_DataSetCompleted {
-            add { bo += value; }
-            remove { bo -= value; }
+            add { ByLocation_DataSetCompletedEvent += value; }
+            remove { ByLocation_DataSetCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event Location2CompletedEventHandler Location2Completed {
             // Location2, Location and Location_DataSet each keep their own handlers. A subscriber
             // to one is not told when the others complete.
-            add { bp += value; }
-            remove { bp -= value; }
+            add { Location2CompletedEvent += value; }
+            remove { Location2CompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event LocationCompletedEventHandler LocationCompleted {
-            add { bq += value; }
-            remove { bq -= value; }
+            add { LocationCompletedEvent += value; }
+            remove { LocationCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event Location_DataSetCompletedEventHandler Location_DataSetCompleted {
-            add { br += value; }
-            remove { br -= value; }
+            add { Location_DataSetCompletedEvent += value; }
+            remove { Location_DataSetCompletedEvent -= value; }
         }
     }
 }

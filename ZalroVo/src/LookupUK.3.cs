@@ -3,13 +3,13 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
   public partial class LookupUK : System.Web.Services.Protocols.SoapHttpClientProtocol {
     
     /// <summary>
-    /// Each completion event below stores its subscribers in a private delegate field with a one-
-    /// or two-letter name (bs, bt, ... cv) and forwards add and remove to it, so handlers are
+    /// Each completion event below stores its subscribers in a private delegate field named after
+    /// the event (ByFreeTextCompletedEvent, ...) and forwards add and remove to it, so handlers are
     /// combined with + and detached with - in the usual multicast way.
     /// </summary>
     public event ByFreeTextCompletedEventHandler ByFreeTextCompleted {
-      add { bs += value; }
-      remove { bs -= value; }
+      add { ByFreeTextCompletedEvent += value; }
+      remove { ByFreeTextCompletedEvent -= value; }
     }
     
     /// <summary>
@@ -17,52 +17,48 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     /// event leaves the others untouched.
     /// </summary>
     public event ByFreeText_DataSetCompletedEventHandler ByFreeText_DataSetCompleted {
-      add { bt += value; }
-      remove { bt -= value; }
+      add { ByFreeText_DataSetCompletedEvent += value; }
+      remove { ByFreeText_DataSetCompletedEvent -= value; }
     }
     
     public event ByFreeText_CombinedCompletedEventHandler ByFreeText_CombinedCompleted {
-      add { bu += value; }
-      remove { bu -= value; }
+      add { ByFreeText_CombinedCompletedEvent += value; }
+      remove { ByFreeText_CombinedCompletedEvent -= value; }
     }
     
     public event FetchAddress_SimpleCompletedEventHandler FetchAddress_SimpleCompleted {
-      add { bv += value; }
-      remove { bv -= value; }
+      add { FetchAddress_SimpleCompletedEvent += value; }
+      remove { FetchAddress_SimpleCompletedEvent -= value; }
     }
     
     public event FetchAddressCompletedEventHandler FetchAddressCompleted {
-      add { bw += value; }
-      remove { bw -= value; }
+      add { FetchAddressCompletedEvent += value; }
+      remove { FetchAddressCompletedEvent -= value; }
     }
     
     public event FetchAddress2CompletedEventHandler FetchAddress2Completed {
-      add { bx += value; }
-      remove { bx -= value; }
+      add { FetchAddress2CompletedEvent += value; }
+      remove { FetchAddress2CompletedEvent -= value; }
     }
     
-    /// <summary>
-    /// FastAddress2Completed uses bz and FastAddressCompleted uses ca, so the field names do not
-    /// run in event order and the pairing must be read from each accessor.
-    /// </summary>
     public event FastAddress2CompletedEventHandler FastAddress2Completed {
-      add { bz += value; }
-      remove { bz -= value; }
+      add { FastAddress2CompletedEvent += value; }
+      remove { FastAddress2CompletedEvent -= value; }
     }
     
     public event FastAddressCompletedEventHandler FastAddressCompleted {
-      add { ca += value; }
-      remove { ca -= value; }
+      add { FastAddressCompletedEvent += value; }
+      remove { FastAddressCompletedEvent -= value; }
     }
     
     public event FetchAddress_DataSetCompletedEventHandler FetchAddress_DataSetCompleted {
-      add { cb += value; }
-      remove { cb -= value; }
+      add { FetchAddress_DataSetCompletedEvent += value; }
+      remove { FetchAddress_DataSetCompletedEvent -= value; }
     }
     
     public event FastAddress_DataSetCompletedEventHandler FastAddress_DataSetCompleted {
-      add { cc += value; }
-      remove { cc -= value; }
+      add { FastAddress_DataSetCompletedEvent += value; }
+      remove { FastAddress_DataSetCompletedEvent -= value; }
     }
     
     /// <summary>
@@ -70,72 +66,68 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     /// one sets it back to null, so any code raising these events must check for null first.
     /// </summary>
     public event DistanceCompletedEventHandler DistanceCompleted {
-      add { cd += value; }
-      remove { cd -= value; }
+      add { DistanceCompletedEvent += value; }
+      remove { DistanceCompletedEvent -= value; }
     }
     
     public event NearestPostcodeCompletedEventHandler NearestPostcodeCompleted {
-      add { ce += value; }
-      remove { ce -= value; }
+      add { NearestPostcodeCompletedEvent += value; }
+      remove { NearestPostcodeCompletedEvent -= value; }
     }
     
     public event NearestPostcode_DataSetCompletedEventHandler NearestPostcode_DataSetCompleted {
-      add { cf += value; }
-      remove { cf -= value; }
+      add { NearestPostcode_DataSetCompletedEvent += value; }
+      remove { NearestPostcode_DataSetCompletedEvent -= value; }
     }
     
     public event NearestPropertyCompletedEventHandler NearestPropertyCompleted {
-      add { cg += value; }
-      remove { cg -= value; }
+      add { NearestPropertyCompletedEvent += value; }
+      remove { NearestPropertyCompletedEvent -= value; }
     }
     
     public event NearestProperty_DataSetCompletedEventHandler NearestProperty_DataSetCompleted {
-      add { ch += value; }
-      remove { ch -= value; }
+      add { NearestProperty_DataSetCompletedEvent += value; }
+      remove { NearestProperty_DataSetCompletedEvent -= value; }
     }
     
     public event NearestCompletedEventHandler NearestCompleted {
-      add { ci += value; }
-      remove { ci -= value; }
+      add { NearestCompletedEvent += value; }
+      remove { NearestCompletedEvent -= value; }
     }
     
     public event Nearest_DataSetCompletedEventHandler Nearest_DataSetCompleted {
-      add { cj += value; }
-      remove { cj -= value; }
+      add { Nearest_DataSetCompletedEvent += value; }
+      remove { Nearest_DataSetCompletedEvent -= value; }
     }
     
     public event Nearest2CompletedEventHandler Nearest2Completed {
-      add { ck += value; }
-      remove { ck -= value; }
+      add { Nearest2CompletedEvent += value; }
+      remove { Nearest2CompletedEvent -= value; }
     }
     
     public event Nearest2_DataSetCompletedEventHandler Nearest2_DataSetCompleted {
-      add { cl += value; }
-      remove { cl -= value; }
+      add { Nearest2_DataSetCompletedEvent += value; }
+      remove { Nearest2_DataSetCompletedEvent -= value; }
     }
     
     public event StoredNearestCompletedEventHandler StoredNearestCompleted {
-      add { cm += value; }
-      remove { cm -= value; }
+      add { StoredNearestCompletedEvent += value; }
+      remove { StoredNearestCompletedEvent -= value; }
     }
     
     public event StoredNearest_DataSetCompletedEventHandler StoredNearest_DataSetCompleted {
-      add { cn += value; }
-      remove { cn -= value; }
+      add { StoredNearest_DataSetCompletedEvent += value; }
+      remove { StoredNearest_DataSetCompletedEvent -= value; }
     }
     
-    /// <summary>
-    /// StoredNearest2Completed uses cp, not co; when adding or renaming an event, check the field
-    /// each accessor names rather than following the letter sequence.
-    /// </summary>
     public event StoredNearest2CompletedEventHandler StoredNearest2Completed {
-      add { cp += value; }
-      remove { cp -= value; }
+      add { StoredNearest2CompletedEvent += value; }
+      remove { StoredNearest2CompletedEvent -= value; }
     }
     
     public event StoredNearest2_DataSetCompletedEventHandler StoredNearest2_DataSetCompleted {
-      add { cq += value; }
-      remove { cq -= value; }
+      add { StoredNearest2_DataSetCompletedEvent += value; }
+      remove { StoredNearest2_DataSetCompletedEvent -= value; }
     }
     
     /// <summary>
@@ -143,28 +135,28 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     /// StoredNearest variants around it.
     /// </summary>
     public event StoredNearest3CompletedEventHandler StoredNearest3Completed {
-      add { cr += value; }
-      remove { cr -= value; }
+      add { StoredNearest3CompletedEvent += value; }
+      remove { StoredNearest3CompletedEvent -= value; }
     }
     
     public event NearestRadialCompletedEventHandler NearestRadialCompleted {
-      add { cs += value; }
-      remove { cs -= value; }
+      add { NearestRadialCompletedEvent += value; }
+      remove { NearestRadialCompletedEvent -= value; }
     }
     
     public event NearestRadial_DataSetCompletedEventHandler NearestRadial_DataSetCompleted {
-      add { ct += value; }
-      remove { ct -= value; }
+      add { NearestRadial_DataSetCompletedEvent += value; }
+      remove { NearestRadial_DataSetCompletedEvent -= value; }
     }
     
     public event StoredNearestRadialCompletedEventHandler StoredNearestRadialCompleted {
-      add { cu += value; }
-      remove { cu -= value; }
+      add { StoredNearestRadialCompletedEvent += value; }
+      remove { StoredNearestRadialCompletedEvent -= value; }
     }
     
     public event StoredNearestRadial_DataSetCompletedEventHandler StoredNearestRadial_DataSetCompleted {
-      add { cv += value; }
-      remove { cv -= value; }
+      add { StoredNearestRadial_DataSetCompletedEvent += value; }
+      remove { StoredNearestRadial_DataSetCompletedEvent -= value; }
     }
   }
 }

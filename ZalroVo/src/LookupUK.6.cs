@@ -599,9 +599,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByPostcodeFilteredOperationCompleted(object arg) {
-            if ((this.aq != null)) {
+            if ((this.ByPostcodeFilteredCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aq(this, new ByPostcodeFilteredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByPostcodeFilteredCompletedEvent(this, new ByPostcodeFilteredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -641,9 +641,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// are discarded.
         /// </summary>
         private void OnByPostcodeFiltered_DataSetOperationCompleted(object arg) {
-            if ((this.ar != null)) {
+            if ((this.ByPostcodeFiltered_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new ByPostcodeFiltered_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByPostcodeFiltered_DataSetCompletedEvent(this, new ByPostcodeFiltered_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

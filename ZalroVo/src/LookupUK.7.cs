@@ -11,13 +11,13 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// With no subscriber the result, and any error, is dropped without notice.
         /// </summary>
         private void OnByBuilding_DatasetOperationCompleted(object arg) {
-            if ((this.bg != null)) {
+            if ((this.ByBuilding_DatasetCompletedEvent != null)) {
                 // The base class always passes InvokeCompletedEventArgs here. Results holds the
                 // decoded return values, and Error is set instead when the call fails.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are passed through unchanged, so handlers must
                 // check Error and Cancelled before reading the result.
-                this.bg(this, new ByBuilding_DatasetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByBuilding_DatasetCompletedEvent(this, new ByBuilding_DatasetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -81,9 +81,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// call finishes, the result is lost.
         /// </summary>
         private void OnByBuilding_CombinedOperationCompleted(object arg) {
-            if ((this.bh != null)) {
+            if ((this.ByBuilding_CombinedCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new ByBuilding_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByBuilding_CombinedCompletedEvent(this, new ByBuilding_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -124,9 +124,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByStreetKeyOperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.ByStreetKeyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new ByStreetKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByStreetKeyCompletedEvent(this, new ByStreetKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -161,9 +161,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByStreetKey_DataSetOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.ByStreetKey_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new ByStreetKey_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByStreetKey_DataSetCompletedEvent(this, new ByStreetKey_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -203,9 +203,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByStreetKey_CombinedOperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.ByStreetKey_CombinedCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new ByStreetKey_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByStreetKey_CombinedCompletedEvent(this, new ByStreetKey_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -239,9 +239,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByLocalityKeyOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.ByLocalityKeyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new ByLocalityKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByLocalityKeyCompletedEvent(this, new ByLocalityKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +274,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByLocalityKey_DataSetOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.ByLocalityKey_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new ByLocalityKey_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByLocalityKey_DataSetCompletedEvent(this, new ByLocalityKey_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +310,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByLocationOperationCompleted(object arg) {
-            if ((this.bn != null)) {
+            if ((this.ByLocationCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bn(this, new ByLocationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByLocationCompletedEvent(this, new ByLocationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -345,9 +345,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByLocation_DataSetOperationCompleted(object arg) {
-            if ((this.bo != null)) {
+            if ((this.ByLocation_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bo(this, new ByLocation_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByLocation_DataSetCompletedEvent(this, new ByLocation_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -383,9 +383,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnLocation2OperationCompleted(object arg) {
-            if ((this.bp != null)) {
+            if ((this.Location2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bp(this, new Location2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Location2CompletedEvent(this, new Location2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -418,9 +418,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnLocationOperationCompleted(object arg) {
-            if ((this.bq != null)) {
+            if ((this.LocationCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bq(this, new LocationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.LocationCompletedEvent(this, new LocationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -453,9 +453,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnLocation_DataSetOperationCompleted(object arg) {
-            if ((this.br != null)) {
+            if ((this.Location_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.br(this, new Location_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Location_DataSetCompletedEvent(this, new Location_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -489,9 +489,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByFreeTextOperationCompleted(object arg) {
-            if ((this.bs != null)) {
+            if ((this.ByFreeTextCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bs(this, new ByFreeTextCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByFreeTextCompletedEvent(this, new ByFreeTextCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -524,9 +524,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByFreeText_DataSetOperationCompleted(object arg) {
-            if ((this.bt != null)) {
+            if ((this.ByFreeText_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bt(this, new ByFreeText_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByFreeText_DataSetCompletedEvent(this, new ByFreeText_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -563,9 +563,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnByFreeText_CombinedOperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.ByFreeText_CombinedCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bu(this, new ByFreeText_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByFreeText_CombinedCompletedEvent(this, new ByFreeText_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -618,9 +618,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         /// to touch controls from the event handler.
         /// </summary>
         private void OnFetchAddress_SimpleOperationCompleted(object arg) {
-            if ((this.bv != null)) {
+            if ((this.FetchAddress_SimpleCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bv(this, new FetchAddress_SimpleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FetchAddress_SimpleCompletedEvent(this, new FetchAddress_SimpleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

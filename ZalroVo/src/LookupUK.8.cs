@@ -61,12 +61,12 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
             // With no handler attached the completion is dropped silently, and that includes a
             // failed call: its Error is never seen. Attach the handler before starting the call,
             // not after.
-            if ((this.bw != null)) {
+            if ((this.FetchAddressCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are handed on unchanged. The typed
                 // result on the event args should only be read when Error is null and Cancelled is
                 // false.
-                this.bw(this, new FetchAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FetchAddressCompletedEvent(this, new FetchAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -110,9 +110,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         private void OnFetchAddress2OperationCompleted(object arg) {
             // The FetchAddress2 completion is dropped, errors included, when no handler is
             // attached.
-            if ((this.bx != null)) {
+            if ((this.FetchAddress2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bx(this, new FetchAddress2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FetchAddress2CompletedEvent(this, new FetchAddress2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -157,9 +157,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         private void OnFastAddress2OperationCompleted(object arg) {
             // The FastAddress2 completion is dropped, errors included, when no handler is
             // attached.
-            if ((this.bz != null)) {
+            if ((this.FastAddress2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new FastAddress2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FastAddress2CompletedEvent(this, new FastAddress2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -198,9 +198,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         
         private void OnFastAddressOperationCompleted(object arg) {
             // The FastAddress completion is dropped, errors included, when no handler is attached.
-            if ((this.ca != null)) {
+            if ((this.FastAddressCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new FastAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FastAddressCompletedEvent(this, new FastAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -242,9 +242,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         
         private void OnFetchAddress_DataSetOperationCompleted(object arg) {
             // The DataSet completion is dropped, errors included, when no handler is attached.
-            if ((this.cb != null)) {
+            if ((this.FetchAddress_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new FetchAddress_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FetchAddress_DataSetCompletedEvent(this, new FetchAddress_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -284,9 +284,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         
         private void OnFastAddress_DataSetOperationCompleted(object arg) {
             // The DataSet completion is dropped, errors included, when no handler is attached.
-            if ((this.cc != null)) {
+            if ((this.FastAddress_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new FastAddress_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FastAddress_DataSetCompletedEvent(this, new FastAddress_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -327,9 +327,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         private void OnDistanceOperationCompleted(object arg) {
             // The Distance completion is dropped, errors included, when no handler is attached; a
             // failed distance lookup then goes unreported.
-            if ((this.cd != null)) {
+            if ((this.DistanceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new DistanceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DistanceCompletedEvent(this, new DistanceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -373,9 +373,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         
         private void OnNearestPostcodeOperationCompleted(object arg) {
             // The completion is dropped, errors included, when no handler is attached.
-            if ((this.ce != null)) {
+            if ((this.NearestPostcodeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new NearestPostcodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NearestPostcodeCompletedEvent(this, new NearestPostcodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -417,9 +417,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         
         private void OnNearestPostcode_DataSetOperationCompleted(object arg) {
             // The completion is dropped, errors included, when no handler is attached.
-            if ((this.cf != null)) {
+            if ((this.NearestPostcode_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new NearestPostcode_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NearestPostcode_DataSetCompletedEvent(this, new NearestPostcode_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -461,9 +461,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         
         private void OnNearestPropertyOperationCompleted(object arg) {
             // The completion is dropped, errors included, when no handler is attached.
-            if ((this.cg != null)) {
+            if ((this.NearestPropertyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new NearestPropertyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NearestPropertyCompletedEvent(this, new NearestPropertyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -504,9 +504,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         
         private void OnNearestProperty_DataSetOperationCompleted(object arg) {
             // The completion is dropped, errors included, when no handler is attached.
-            if ((this.ch != null)) {
+            if ((this.NearestProperty_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new NearestProperty_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NearestProperty_DataSetCompletedEvent(this, new NearestProperty_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -548,9 +548,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         
         private void OnNearestOperationCompleted(object arg) {
             // The completion is dropped, errors included, when no handler is attached.
-            if ((this.ci != null)) {
+            if ((this.NearestCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new NearestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NearestCompletedEvent(this, new NearestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -589,9 +589,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         
         private void OnNearest_DataSetOperationCompleted(object arg) {
             // The completion is dropped, errors included, when no handler is attached.
-            if ((this.cj != null)) {
+            if ((this.Nearest_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new Nearest_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Nearest_DataSetCompletedEvent(this, new Nearest_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -3,115 +3,115 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
     
     public partial class LookupUK : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private ByPostcodeFilteredCompletedEventHandler aq;
+        private ByPostcodeFilteredCompletedEventHandler ByPostcodeFilteredCompletedEvent;
         
-        private ByPostcodeFiltered_DataSetCompletedEventHandler ar;
+        private ByPostcodeFiltered_DataSetCompletedEventHandler ByPostcodeFiltered_DataSetCompletedEvent;
         
-        private ByCoordinatesCompletedEventHandler at;
+        private ByCoordinatesCompletedEventHandler ByCoordinatesCompletedEvent;
         
-        private ByCoordinates_DataSetCompletedEventHandler au;
+        private ByCoordinates_DataSetCompletedEventHandler ByCoordinates_DataSetCompletedEvent;
         
-        private ByOutcodeCompletedEventHandler av;
+        private ByOutcodeCompletedEventHandler ByOutcodeCompletedEvent;
         
-        private ByOutcode_DataSetCompletedEventHandler aw;
+        private ByOutcode_DataSetCompletedEventHandler ByOutcode_DataSetCompletedEvent;
         
-        private ByOrganisationCompletedEventHandler ax;
+        private ByOrganisationCompletedEventHandler ByOrganisationCompletedEvent;
         
-        private ByOrganisation_DataSetCompletedEventHandler ay;
+        private ByOrganisation_DataSetCompletedEventHandler ByOrganisation_DataSetCompletedEvent;
         
-        private ByOrganisation_CombinedCompletedEventHandler az;
+        private ByOrganisation_CombinedCompletedEventHandler ByOrganisation_CombinedCompletedEvent;
         
-        private ByStreetCompletedEventHandler ba;
+        private ByStreetCompletedEventHandler ByStreetCompletedEvent;
         
-        private ByStreet_DatasetCompletedEventHandler bb;
+        private ByStreet_DatasetCompletedEventHandler ByStreet_DatasetCompletedEvent;
         
-        private ByStreetFilteredCompletedEventHandler bc;
+        private ByStreetFilteredCompletedEventHandler ByStreetFilteredCompletedEvent;
         
-        private ByStreetFiltered_DatasetCompletedEventHandler bd;
+        private ByStreetFiltered_DatasetCompletedEventHandler ByStreetFiltered_DatasetCompletedEvent;
         
-        private ByStreet_CombinedCompletedEventHandler be;
+        private ByStreet_CombinedCompletedEventHandler ByStreet_CombinedCompletedEvent;
         
-        private ByBuildingCompletedEventHandler bf;
+        private ByBuildingCompletedEventHandler ByBuildingCompletedEvent;
         
-        private ByBuilding_DatasetCompletedEventHandler bg;
+        private ByBuilding_DatasetCompletedEventHandler ByBuilding_DatasetCompletedEvent;
         
-        private ByBuilding_CombinedCompletedEventHandler bh;
+        private ByBuilding_CombinedCompletedEventHandler ByBuilding_CombinedCompletedEvent;
         
-        private ByStreetKeyCompletedEventHandler bi;
+        private ByStreetKeyCompletedEventHandler ByStreetKeyCompletedEvent;
         
-        private ByStreetKey_DataSetCompletedEventHandler bj;
+        private ByStreetKey_DataSetCompletedEventHandler ByStreetKey_DataSetCompletedEvent;
         
-        private ByStreetKey_CombinedCompletedEventHandler bk;
+        private ByStreetKey_CombinedCompletedEventHandler ByStreetKey_CombinedCompletedEvent;
         
-        private ByLocalityKeyCompletedEventHandler bl;
+        private ByLocalityKeyCompletedEventHandler ByLocalityKeyCompletedEvent;
         
-        private ByLocalityKey_DataSetCompletedEventHandler bm;
+        private ByLocalityKey_DataSetCompletedEventHandler ByLocalityKey_DataSetCompletedEvent;
         
-        private ByLocationCompletedEventHandler bn;
+        private ByLocationCompletedEventHandler ByLocationCompletedEvent;
         
-        private ByLocation_DataSetCompletedEventHandler bo;
+        private ByLocation_DataSetCompletedEventHandler ByLocation_DataSetCompletedEvent;
         
-        private Location2CompletedEventHandler bp;
+        private Location2CompletedEventHandler Location2CompletedEvent;
         
-        private LocationCompletedEventHandler bq;
+        private LocationCompletedEventHandler LocationCompletedEvent;
         
-        private Location_DataSetCompletedEventHandler br;
+        private Location_DataSetCompletedEventHandler Location_DataSetCompletedEvent;
         
-        private ByFreeTextCompletedEventHandler bs;
+        private ByFreeTextCompletedEventHandler ByFreeTextCompletedEvent;
         
-        private ByFreeText_DataSetCompletedEventHandler bt;
+        private ByFreeText_DataSetCompletedEventHandler ByFreeText_DataSetCompletedEvent;
         
-        private ByFreeText_CombinedCompletedEventHandler bu;
+        private ByFreeText_CombinedCompletedEventHandler ByFreeText_CombinedCompletedEvent;
         
-        private FetchAddress_SimpleCompletedEventHandler bv;
+        private FetchAddress_SimpleCompletedEventHandler FetchAddress_SimpleCompletedEvent;
         
-        private FetchAddressCompletedEventHandler bw;
+        private FetchAddressCompletedEventHandler FetchAddressCompletedEvent;
         
-        private FetchAddress2CompletedEventHandler bx;
+        private FetchAddress2CompletedEventHandler FetchAddress2CompletedEvent;
         
-        private FastAddress2CompletedEventHandler bz;
+        private FastAddress2CompletedEventHandler FastAddress2CompletedEvent;
         
-        private FastAddressCompletedEventHandler ca;
+        private FastAddressCompletedEventHandler FastAddressCompletedEvent;
         
-        private FetchAddress_DataSetCompletedEventHandler cb;
+        private FetchAddress_DataSetCompletedEventHandler FetchAddress_DataSetCompletedEvent;
         
-        private FastAddress_DataSetCompletedEventHandler cc;
+        private FastAddress_DataSetCompletedEventHandler FastAddress_DataSetCompletedEvent;
         
-        private DistanceCompletedEventHandler cd;
+        private DistanceCompletedEventHandler DistanceCompletedEvent;
         
-        private NearestPostcodeCompletedEventHandler ce;
+        private NearestPostcodeCompletedEventHandler NearestPostcodeCompletedEvent;
         
-        private NearestPostcode_DataSetCompletedEventHandler cf;
+        private NearestPostcode_DataSetCompletedEventHandler NearestPostcode_DataSetCompletedEvent;
         
-        private NearestPropertyCompletedEventHandler cg;
+        private NearestPropertyCompletedEventHandler NearestPropertyCompletedEvent;
         
-        private NearestProperty_DataSetCompletedEventHandler ch;
+        private NearestProperty_DataSetCompletedEventHandler NearestProperty_DataSetCompletedEvent;
         
-        private NearestCompletedEventHandler ci;
+        private NearestCompletedEventHandler NearestCompletedEvent;
         
-        private Nearest_DataSetCompletedEventHandler cj;
+        private Nearest_DataSetCompletedEventHandler Nearest_DataSetCompletedEvent;
         
-        private Nearest2CompletedEventHandler ck;
+        private Nearest2CompletedEventHandler Nearest2CompletedEvent;
         
-        private Nearest2_DataSetCompletedEventHandler cl;
+        private Nearest2_DataSetCompletedEventHandler Nearest2_DataSetCompletedEvent;
         
-        private StoredNearestCompletedEventHandler cm;
+        private StoredNearestCompletedEventHandler StoredNearestCompletedEvent;
         
-        private StoredNearest_DataSetCompletedEventHandler cn;
+        private StoredNearest_DataSetCompletedEventHandler StoredNearest_DataSetCompletedEvent;
         
-        private StoredNearest2CompletedEventHandler cp;
+        private StoredNearest2CompletedEventHandler StoredNearest2CompletedEvent;
         
-        private StoredNearest2_DataSetCompletedEventHandler cq;
+        private StoredNearest2_DataSetCompletedEventHandler StoredNearest2_DataSetCompletedEvent;
         
-        private StoredNearest3CompletedEventHandler cr;
+        private StoredNearest3CompletedEventHandler StoredNearest3CompletedEvent;
         
-        private NearestRadialCompletedEventHandler cs;
+        private NearestRadialCompletedEventHandler NearestRadialCompletedEvent;
         
-        private NearestRadial_DataSetCompletedEventHandler ct;
+        private NearestRadial_DataSetCompletedEventHandler NearestRadial_DataSetCompletedEvent;
         
-        private StoredNearestRadialCompletedEventHandler cu;
+        private StoredNearestRadialCompletedEventHandler StoredNearestRadialCompletedEvent;
         
-        private StoredNearestRadial_DataSetCompletedEventHandler cv;
+        private StoredNearestRadial_DataSetCompletedEventHandler StoredNearestRadial_DataSetCompletedEvent;
         
         public void Nearest2Async(string Origin, string[] Destinations, enUnitType Units, int Items, enDistance Distance1, string AccountCode, string LicenseKey, string MachineId, object userState) {
             if ((this.Nearest2OperationCompleted == null)) {
@@ -129,9 +129,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
         
         private void OnNearest2OperationCompleted(object arg) {
-            if ((this.ck != null)) {
+            if ((this.Nearest2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ck(this, new Nearest2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Nearest2CompletedEvent(this, new Nearest2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

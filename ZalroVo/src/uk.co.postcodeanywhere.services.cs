@@ -65,12 +65,12 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         private void OnByCoordinatesOperationCompleted(object arg) {
             // When the field checked here is null, the completed call is dropped silently and no
             // exception from the service reaches the caller.
-            if ((this.at != null)) {
+            if ((this.ByCoordinatesCompletedEvent != null)) {
                 // The argument is always the InvokeCompletedEventArgs built by the base class for
                 // this operation, so the cast holds for any call started through
                 // ByCoordinatesAsync.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new ByCoordinatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByCoordinatesCompletedEvent(this, new ByCoordinatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -122,9 +122,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         private void OnByCoordinates_DataSetOperationCompleted(object arg) {
             // With nothing in the field checked here, the completed call is discarded without
             // notice.
-            if ((this.au != null)) {
+            if ((this.ByCoordinates_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new ByCoordinates_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByCoordinates_DataSetCompletedEvent(this, new ByCoordinates_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -165,9 +165,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
 
         private void OnByOutcodeOperationCompleted(object arg) {
             // The completion is dropped when the field checked here is null.
-            if ((this.av != null)) {
+            if ((this.ByOutcodeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new ByOutcodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByOutcodeCompletedEvent(this, new ByOutcodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -202,9 +202,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
         }
 
         private void OnByOutcode_DataSetOperationCompleted(object arg) {
-            if ((this.aw != null)) {
+            if ((this.ByOutcode_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new ByOutcode_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByOutcode_DataSetCompletedEvent(this, new ByOutcode_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -249,9 +249,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
 
         private void OnByOrganisationOperationCompleted(object arg) {
             // The completion is discarded when the field checked here is null.
-            if ((this.ax != null)) {
+            if ((this.ByOrganisationCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new ByOrganisationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByOrganisationCompletedEvent(this, new ByOrganisationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -290,9 +290,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
 
         private void OnByOrganisation_DataSetOperationCompleted(object arg) {
             // The completion is dropped when the field checked here is null.
-            if ((this.ay != null)) {
+            if ((this.ByOrganisation_DataSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new ByOrganisation_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByOrganisation_DataSetCompletedEvent(this, new ByOrganisation_DataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -342,9 +342,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
 
         private void OnByOrganisation_CombinedOperationCompleted(object arg) {
             // The completion is dropped when the field checked here is null.
-            if ((this.az != null)) {
+            if ((this.ByOrganisation_CombinedCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new ByOrganisation_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByOrganisation_CombinedCompletedEvent(this, new ByOrganisation_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -384,9 +384,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
 
         private void OnByStreetOperationCompleted(object arg) {
             // The completion is dropped when the field checked here is null.
-            if ((this.ba != null)) {
+            if ((this.ByStreetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new ByStreetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByStreetCompletedEvent(this, new ByStreetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -426,9 +426,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
 
         private void OnByStreet_DatasetOperationCompleted(object arg) {
             // The completion is dropped when the field checked here is null.
-            if ((this.bb != null)) {
+            if ((this.ByStreet_DatasetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bb(this, new ByStreet_DatasetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByStreet_DatasetCompletedEvent(this, new ByStreet_DatasetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -468,9 +468,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
 
         private void OnByStreetFilteredOperationCompleted(object arg) {
             // The completion is dropped when the field checked here is null.
-            if ((this.bc != null)) {
+            if ((this.ByStreetFilteredCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bc(this, new ByStreetFilteredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByStreetFilteredCompletedEvent(this, new ByStreetFilteredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -508,9 +508,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
 
         private void OnByStreetFiltered_DatasetOperationCompleted(object arg) {
             // The completion is dropped when the field checked here is null.
-            if ((this.bd != null)) {
+            if ((this.ByStreetFiltered_DatasetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new ByStreetFiltered_DatasetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByStreetFiltered_DatasetCompletedEvent(this, new ByStreetFiltered_DatasetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -553,9 +553,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
 
         private void OnByStreet_CombinedOperationCompleted(object arg) {
             // The completion is dropped when the field checked here is null.
-            if ((this.be != null)) {
+            if ((this.ByStreet_CombinedCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new ByStreet_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByStreet_CombinedCompletedEvent(this, new ByStreet_CombinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -595,9 +595,9 @@ namespace ZalroVo.uk.co.postcodeanywhere.services {
 
         private void OnByBuildingOperationCompleted(object arg) {
             // The completion is dropped when the field checked here is null.
-            if ((this.bf != null)) {
+            if ((this.ByBuildingCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new ByBuildingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ByBuildingCompletedEvent(this, new ByBuildingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
