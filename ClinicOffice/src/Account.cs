@@ -17,11 +17,11 @@ namespace ClinicOffice
         /// </summary>
         protected override void PopulateRowDefaults()
         {
-            this.accgrp_id = (long)0;
-            this.resource = (int)0;
-            this.clinic_id = (long)0;
-            this.report_id = (long)0;
-            this.value = (short)0;
+            this.accgrp_id = 0;
+            this.resource = 0;
+            this.clinic_id = 0;
+            this.report_id = 0;
+            this.value = 0;
             this.updatedon = System.DateTime.Now;
             this.createdon = System.DateTime.Now;
         }

@@ -12,18 +12,17 @@ namespace ClinicOffice
         public cActlog(DataRow Row) : base(Row) { }
 
         /// <summary>
-        /// This runs only from New. The ints are widened to long? on assignment. The ids are stored
-        /// as 0 rather than null, so they never read back as null, and notes starts empty rather
-        /// than null.
+        /// This runs only from New. The ids are stored as 0 rather than null, so they never read
+        /// back as null, and notes starts empty rather than null.
         /// </summary>
         protected override void PopulateRowDefaults()
         {
             this.datetime = System.DateTime.Now;
-            this.per_id = (int)0;
-            this.staff_id = (int)0;
-            this.actlogtype_id = (int)0;
-            this.ticket_id = (int)0;
-            this.emoteidx = (short)0;
+            this.per_id = 0;
+            this.staff_id = 0;
+            this.actlogtype_id = 0;
+            this.ticket_id = 0;
+            this.emoteidx = 0;
             this.notes = "";
             this.updatedon = System.DateTime.Now;
             this.createdon = System.DateTime.Now;

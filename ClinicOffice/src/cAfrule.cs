@@ -18,7 +18,7 @@ namespace ClinicOffice
         protected override void PopulateRowDefaults()
         {
             this.name = "";
-            this.fixedamt = (decimal)0;
+            this.fixedamt = 0;
             this.percentage = 0;
             this.applywhenpaid = false;
             this.conditions = "";
