@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace ClinicOffice
 {
-    #region "classappobtypegrp"
+    #region "classapptypegrp"
 
     /// <summary>
     /// Record for one appointment type group row: a name plus the four audit columns that every
@@ -61,9 +61,9 @@ namespace ClinicOffice
             if (mTable.Columns.Contains("createdon")) { mRow["createdon"] = DBNull.Value; }
         }
     }
-    #endregion "classappobtypegrp"
+    #endregion "classapptypegrp"
 
-    #region "classappobtypestaff"
+    #region "classapptypestaff"
 
     /// <summary>
     /// Record linking an appointment type to a team and a member of staff. All three ids are
@@ -110,7 +110,7 @@ namespace ClinicOffice
             if (mTable.Columns.Contains("createdon")) { mRow["createdon"] = DBNull.Value; }
         }
     }
-    #endregion "classappobtypestaff"
+    #endregion "classapptypestaff"
 
     #region "classappwait"
 
