@@ -139,9 +139,9 @@ namespace ClinicOffice
         protected void SetValue(string ColumnName, Type ValueType, object Value) { SetCol(ColumnName, ToType(Value, ValueType)); }
 
         // cTicket*.cs, cVisnote*.cs: the value as T (T? for a value type), null for DBNull unless DefaultIfNull
-        protected dynamic getColumnValue<T>(string ColumnName, cRecDataSet.DataSetRowVersion Version, bool DefaultIfNull)
+        protected dynamic getColumnValue<T>(string ColumnName, DataRowVersion Version, bool DefaultIfNull)
         {
-            object v = ToType(m_row[ColumnName, (DataRowVersion)Version], typeof(T));
+            object v = ToType(m_row[ColumnName, Version], typeof(T));
             return v == null && DefaultIfNull ? default(T) : v;
         }
 

@@ -91,12 +91,6 @@ namespace ClinicOffice
         public override int GetHashCode() { return TableName.GetHashCode(); }
     }
 
-    // the row versions the ticket and visit note records read (their DataSet)
-    public static class cRecDataSet
-    {
-        public enum DataSetRowVersion { Current = DataRowVersion.Current }
-    }
-
     // the empty-field defaults of the grid source records
     public static class modDataBase
     {

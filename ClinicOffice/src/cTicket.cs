@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DataSet = ClinicOffice.cRecDataSet;
 
 namespace ClinicOffice
 {
@@ -41,13 +40,13 @@ namespace ClinicOffice
 
         public System.Nullable<int> ticketnum
         {
-            get { return this.getColumnValue<int>("ticketnum", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<int>("ticketnum", DataRowVersion.Current, false); }
             set { setColumnValue("ticketnum", value); }
         }
 
         public System.Nullable<DateTime> openeddt
         {
-            get { return this.getColumnValue<DateTime>("openeddt", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("openeddt", DataRowVersion.Current, false); }
             set { setColumnValue("openeddt", value); }
         }
 
@@ -56,25 +55,25 @@ namespace ClinicOffice
         /// </summary>
         public System.Nullable<long> PersonId
         {
-            get { return this.getColumnValue<long>("per_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("per_id", DataRowVersion.Current, false); }
             set { setColumnValue("per_id", value); }
         }
 
         public System.Nullable<long> tickettype_id
         {
-            get { return this.getColumnValue<long>("tickettype_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("tickettype_id", DataRowVersion.Current, false); }
             set { setColumnValue("tickettype_id", value); }
         }
 
         public System.Nullable<long> ticketstatus_id
         {
-            get { return this.getColumnValue<long>("ticketstatus_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("ticketstatus_id", DataRowVersion.Current, false); }
             set { setColumnValue("ticketstatus_id", value); }
         }
 
         public System.Nullable<DateTime> closeddt
         {
-            get { return this.getColumnValue<DateTime>("closeddt", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("closeddt", DataRowVersion.Current, false); }
             set { setColumnValue("closeddt", value); }
         }
 
@@ -83,13 +82,13 @@ namespace ClinicOffice
         /// </summary>
         public System.Nullable<DateTime> autoclosedt
         {
-            get { return this.getColumnValue<DateTime>("autoclosedt", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("autoclosedt", DataRowVersion.Current, false); }
             set { setColumnValue("autoclosedt", value); }
         }
 
         public System.Nullable<DateTime> reminderdt
         {
-            get { return this.getColumnValue<DateTime>("reminderdt", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("reminderdt", DataRowVersion.Current, false); }
             set { setColumnValue("reminderdt", value); }
         }
 
@@ -98,13 +97,13 @@ namespace ClinicOffice
         /// </summary>
         public System.Nullable<Int16> priority
         {
-            get { return this.getColumnValue<Int16>("priority", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<Int16>("priority", DataRowVersion.Current, false); }
             set { setColumnValue("priority", value); }
         }
 
         public System.Nullable<Boolean> isglobal
         {
-            get { return this.getColumnValue<Boolean>("isglobal", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<Boolean>("isglobal", DataRowVersion.Current, false); }
             set { setColumnValue("isglobal", value); }
         }
 
@@ -114,25 +113,25 @@ namespace ClinicOffice
         /// </summary>
         public System.Nullable<long> updatedby_staff_id
         {
-            get { return this.getColumnValue<long>("updatedby_staff_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("updatedby_staff_id", DataRowVersion.Current, false); }
             set { setColumnValue("updatedby_staff_id", value); }
         }
 
         public System.Nullable<DateTime> updatedon
         {
-            get { return this.getColumnValue<DateTime>("updatedon", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("updatedon", DataRowVersion.Current, false); }
             set { setColumnValue("updatedon", value); }
         }
 
         public System.Nullable<long> createdby_staff_id
         {
-            get { return this.getColumnValue<long>("createdby_staff_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("createdby_staff_id", DataRowVersion.Current, false); }
             set { setColumnValue("createdby_staff_id", value); }
         }
 
         public System.Nullable<DateTime> createdon
         {
-            get { return this.getColumnValue<DateTime>("createdon", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("createdon", DataRowVersion.Current, false); }
             set { setColumnValue("createdon", value); }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DataSet = ClinicOffice.cRecDataSet;
 
 namespace ClinicOffice
 {
@@ -35,37 +34,37 @@ namespace ClinicOffice
         /// </summary>
         public System.Nullable<long> ticket_id
         {
-            get { return this.getColumnValue<long>("ticket_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("ticket_id", DataRowVersion.Current, false); }
             set { setColumnValue("ticket_id", value); }
         }
 
         public System.Nullable<long> staff_id
         {
-            get { return this.getColumnValue<long>("staff_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("staff_id", DataRowVersion.Current, false); }
             set { setColumnValue("staff_id", value); }
         }
 
         public System.Nullable<long> updatedby_staff_id
         {
-            get { return this.getColumnValue<long>("updatedby_staff_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("updatedby_staff_id", DataRowVersion.Current, false); }
             set { setColumnValue("updatedby_staff_id", value); }
         }
 
         public System.Nullable<DateTime> updatedon
         {
-            get { return this.getColumnValue<DateTime>("updatedon", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("updatedon", DataRowVersion.Current, false); }
             set { setColumnValue("updatedon", value); }
         }
 
         public System.Nullable<long> createdby_staff_id
         {
-            get { return this.getColumnValue<long>("createdby_staff_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("createdby_staff_id", DataRowVersion.Current, false); }
             set { setColumnValue("createdby_staff_id", value); }
         }
 
         public System.Nullable<DateTime> createdon
         {
-            get { return this.getColumnValue<DateTime>("createdon", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("createdon", DataRowVersion.Current, false); }
             set { setColumnValue("createdon", value); }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DataSet = ClinicOffice.cRecDataSet;
 
 namespace ClinicOffice
 {
@@ -32,7 +31,7 @@ namespace ClinicOffice
 
         public string Name
         {
-            get { return this.getColumnValue<string>("name", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<string>("name", DataRowVersion.Current, false); }
             set { setColumnValue("name", value); }
         }
 
@@ -41,7 +40,7 @@ namespace ClinicOffice
         /// </summary>
         public System.Nullable<int> color
         {
-            get { return this.getColumnValue<int>("color", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<int>("color", DataRowVersion.Current, false); }
             set { setColumnValue("color", value); }
         }
 
@@ -50,31 +49,31 @@ namespace ClinicOffice
         /// </summary>
         public System.Nullable<Boolean> deleted
         {
-            get { return this.getColumnValue<Boolean>("deleted", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<Boolean>("deleted", DataRowVersion.Current, false); }
             set { setColumnValue("deleted", value); }
         }
 
         public System.Nullable<long> updatedby_staff_id
         {
-            get { return this.getColumnValue<long>("updatedby_staff_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("updatedby_staff_id", DataRowVersion.Current, false); }
             set { setColumnValue("updatedby_staff_id", value); }
         }
 
         public System.Nullable<DateTime> updatedon
         {
-            get { return this.getColumnValue<DateTime>("updatedon", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("updatedon", DataRowVersion.Current, false); }
             set { setColumnValue("updatedon", value); }
         }
 
         public System.Nullable<long> createdby_staff_id
         {
-            get { return this.getColumnValue<long>("createdby_staff_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("createdby_staff_id", DataRowVersion.Current, false); }
             set { setColumnValue("createdby_staff_id", value); }
         }
 
         public System.Nullable<DateTime> createdon
         {
-            get { return this.getColumnValue<DateTime>("createdon", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("createdon", DataRowVersion.Current, false); }
             set { setColumnValue("createdon", value); }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DataSet = ClinicOffice.cRecDataSet;
 
 namespace ClinicOffice
 {
@@ -32,7 +31,7 @@ namespace ClinicOffice
 
         public string Name
         {
-            get { return this.getColumnValue<string>("name", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<string>("name", DataRowVersion.Current, false); }
             set { setColumnValue("name", value); }
         }
 
@@ -41,7 +40,7 @@ namespace ClinicOffice
         /// </summary>
         public System.Nullable<long> PersonId
         {
-            get { return this.getColumnValue<long>("per_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("per_id", DataRowVersion.Current, false); }
             set { setColumnValue("per_id", value); }
         }
 
@@ -51,13 +50,13 @@ namespace ClinicOffice
         /// </summary>
         public System.Nullable<long> CaseId
         {
-            get { return this.getColumnValue<long>("cas_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("cas_id", DataRowVersion.Current, false); }
             set { setColumnValue("cas_id", value); }
         }
 
         public System.Nullable<long> sess_id
         {
-            get { return this.getColumnValue<long>("sess_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("sess_id", DataRowVersion.Current, false); }
             set { setColumnValue("sess_id", value); }
         }
 
@@ -66,13 +65,13 @@ namespace ClinicOffice
         /// </summary>
         public System.Nullable<long> filesize
         {
-            get { return this.getColumnValue<long>("filesize", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("filesize", DataRowVersion.Current, false); }
             set { setColumnValue("filesize", value); }
         }
 
         public System.Nullable<long> filesizec
         {
-            get { return this.getColumnValue<long>("filesizec", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("filesizec", DataRowVersion.Current, false); }
             set { setColumnValue("filesizec", value); }
         }
 
@@ -81,37 +80,37 @@ namespace ClinicOffice
         /// </summary>
         public object Image
         {
-            get { return this.getColumnValue<object>("img", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<object>("img", DataRowVersion.Current, false); }
             set { setColumnValue("img", value); }
         }
 
         public string notes
         {
-            get { return this.getColumnValue<string>("notes", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<string>("notes", DataRowVersion.Current, false); }
             set { setColumnValue("notes", value); }
         }
 
         public System.Nullable<long> updatedby_staff_id
         {
-            get { return this.getColumnValue<long>("updatedby_staff_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("updatedby_staff_id", DataRowVersion.Current, false); }
             set { setColumnValue("updatedby_staff_id", value); }
         }
 
         public System.Nullable<DateTime> updatedon
         {
-            get { return this.getColumnValue<DateTime>("updatedon", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("updatedon", DataRowVersion.Current, false); }
             set { setColumnValue("updatedon", value); }
         }
 
         public System.Nullable<long> createdby_staff_id
         {
-            get { return this.getColumnValue<long>("createdby_staff_id", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<long>("createdby_staff_id", DataRowVersion.Current, false); }
             set { setColumnValue("createdby_staff_id", value); }
         }
 
         public System.Nullable<DateTime> createdon
         {
-            get { return this.getColumnValue<DateTime>("createdon", DataSet.DataSetRowVersion.Current, false); }
+            get { return this.getColumnValue<DateTime>("createdon", DataRowVersion.Current, false); }
             set { setColumnValue("createdon", value); }
         }
     }
