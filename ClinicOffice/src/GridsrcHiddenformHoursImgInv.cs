@@ -108,15 +108,15 @@ namespace ClinicOffice
         /// </summary>
         public cGridsrc()
         {
-            pRowNum = Utils.pGetGridSrcRowNum;
+            pTableName = Utils.pGetGridSrcTableName;
         }
         /// <summary>
         /// This constructor loads the record by id, after the row number is set.
         /// </summary>
         public cGridsrc(Int64 id)
         {
-            pRowNum = Utils.pGetGridSrcRowNum;
-            // pRowNum is assigned first so it is already in place while _Populate runs, since
+            pTableName = Utils.pGetGridSrcTableName;
+            // pTableName is assigned first so it is already in place while _Populate runs, since
             // PopulateRowDefaults reads it.
             _Populate(id);
         }
@@ -126,7 +126,7 @@ namespace ClinicOffice
         /// </summary>
         public cGridsrc(DataRow Row)
         {
-            pRowNum = Utils.pGetGridSrcRowNum;
+            pTableName = Utils.pGetGridSrcTableName;
             _Populate(Row);
         }
         /// <summary>
@@ -135,10 +135,10 @@ namespace ClinicOffice
         /// </summary>
         protected override void PopulateRowDefaults()
         {
-            // __table is copied from pRowNum, so every constructor assigns pRowNum before anything
-            // else. A record whose pRowNum was never set would carry that unset value into __table
+            // __table is copied from pTableName, so every constructor assigns pTableName before anything
+            // else. A record whose pTableName was never set would carry that unset value into __table
             // here.
-            __table = pRowNum;
+            __table = pTableName;
             // Every field starts from the same empty-field marker. It is passed through the helper
             // and type argument chosen for that field, so the defaults match each property's type.
             classname = Utils.cRS(modDataBase.cDbEmptyFieldByte, typeof(String));
@@ -149,7 +149,7 @@ namespace ClinicOffice
             createdby_staff_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             createdon = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
             // The custom fields are assigned afresh each time defaults are applied.
-            __custom_fields = modRecGlb.pGet1C();
+            __custom_fields = modRecGlb.NewCustomFields();
             // The after-load, after-update and after-delete hooks are cleared, so a record reset
             // to defaults carries no handler from earlier state.
             __afterload = null;
@@ -220,27 +220,27 @@ namespace ClinicOffice
         }
         public cHiddenform()
         {
-            pRowNum = Utils.pGetHiddenformRowNum;
+            pTableName = Utils.pGetHiddenformTableName;
         }
         public cHiddenform(Int64 id)
         {
-            pRowNum = Utils.pGetHiddenformRowNum;
+            pTableName = Utils.pGetHiddenformTableName;
             _Populate(id);
         }
         public cHiddenform(DataRow Row)
         {
-            pRowNum = Utils.pGetHiddenformRowNum;
+            pTableName = Utils.pGetHiddenformTableName;
             _Populate(Row);
         }
         protected override void PopulateRowDefaults()
         {
-            __table = pRowNum;
+            __table = pTableName;
             tablename = Utils.cRS(modDataBase.cDbEmptyFieldByte, typeof(String));
             updatedby_staff_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             updatedon = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
             createdby_staff_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             createdon = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
-            __custom_fields = modRecGlb.pGet1C();
+            __custom_fields = modRecGlb.NewCustomFields();
             __afterload = null;
             __afterupdate = null;
             __afterdelete = null;
@@ -455,21 +455,21 @@ namespace ClinicOffice
         }
         public cHours()
         {
-            pRowNum = Utils.pGetHoursRowNum;
+            pTableName = Utils.pGetHoursTableName;
         }
         public cHours(Int64 id)
         {
-            pRowNum = Utils.pGetHoursRowNum;
+            pTableName = Utils.pGetHoursTableName;
             _Populate(id);
         }
         public cHours(DataRow Row)
         {
-            pRowNum = Utils.pGetHoursRowNum;
+            pTableName = Utils.pGetHoursTableName;
             _Populate(Row);
         }
         protected override void PopulateRowDefaults()
         {
-            __table = pRowNum;
+            __table = pTableName;
             clinic_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             staff_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             xdate = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
@@ -487,7 +487,7 @@ namespace ClinicOffice
             updatedon = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
             createdby_staff_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             createdon = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
-            __custom_fields = modRecGlb.pGet1C();
+            __custom_fields = modRecGlb.NewCustomFields();
             __afterload = null;
             __afterupdate = null;
             __afterdelete = null;
@@ -631,21 +631,21 @@ namespace ClinicOffice
         }
         public cImg()
         {
-            pRowNum = Utils.pGetImgRowNum;
+            pTableName = Utils.pGetImgTableName;
         }
         public cImg(Int64 id)
         {
-            pRowNum = Utils.pGetImgRowNum;
+            pTableName = Utils.pGetImgTableName;
             _Populate(id);
         }
         public cImg(DataRow Row)
         {
-            pRowNum = Utils.pGetImgRowNum;
+            pTableName = Utils.pGetImgTableName;
             _Populate(Row);
         }
         protected override void PopulateRowDefaults()
         {
-            __table = pRowNum;
+            __table = pTableName;
             name = Utils.cRS(modDataBase.cDbEmptyFieldByte, typeof(String));
             per_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             cas_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
@@ -659,7 +659,7 @@ namespace ClinicOffice
             updatedon = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
             createdby_staff_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             createdon = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
-            __custom_fields = modRecGlb.pGet1C();
+            __custom_fields = modRecGlb.NewCustomFields();
             __afterload = null;
             __afterupdate = null;
             __afterdelete = null;
@@ -943,21 +943,21 @@ namespace ClinicOffice
         }
         public cInv()
         {
-            pRowNum = Utils.pGetInvRowNum;
+            pTableName = Utils.pGetInvTableName;
         }
         public cInv(Int64 id)
         {
-            pRowNum = Utils.pGetInvRowNum;
+            pTableName = Utils.pGetInvTableName;
             _Populate(id);
         }
         public cInv(DataRow Row)
         {
-            pRowNum = Utils.pGetInvRowNum;
+            pTableName = Utils.pGetInvTableName;
             _Populate(Row);
         }
         protected override void PopulateRowDefaults()
         {
-            __table = pRowNum;
+            __table = pTableName;
             // invoicenum is Int32 while the id fields are Int64, so its default is requested with
             // typeof(Int32).
             invoicenum = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int32));
@@ -986,7 +986,7 @@ namespace ClinicOffice
             updatedon = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
             createdby_staff_id = Utils.cRI(modDataBase.cDbEmptyFieldByte, typeof(Int64));
             createdon = Utils.cRTN(modDataBase.cDbEmptyFieldByte, typeof(DateTime));
-            __custom_fields = modRecGlb.pGet1C();
+            __custom_fields = modRecGlb.NewCustomFields();
             __afterload = null;
             __afterupdate = null;
             __afterdelete = null;

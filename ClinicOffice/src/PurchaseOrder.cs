@@ -74,21 +74,21 @@ namespace ClinicOffice
                 // ponum is Int32?, not Int64? like the id columns, so values above 2147483647 do
                 // not fit. The column is looked up by its string name, so renaming it breaks this
                 // at run time.
-                return eosFacet_getField<Int32?>(Row["ponum"]);
+                return DBValueTo<Int32?>(Row["ponum"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["ponum"] = eosFacet_setField<Int32?>(value);
+                Row["ponum"] = ToDBValue<Int32?>(value);
             }
         }
         public DateTime? datetime {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["datetime"]);
+                return DBValueTo<DateTime?>(Row["datetime"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["datetime"] = eosFacet_setField<DateTime?>(value);
+                Row["datetime"] = ToDBValue<DateTime?>(value);
             }
         }
         /// <summary>
@@ -98,21 +98,21 @@ namespace ClinicOffice
         public Int64? supplier_per_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["supplier_per_id"]);
+                return DBValueTo<Int64?>(Row["supplier_per_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["supplier_per_id"] = eosFacet_setField<Int64?>(value);
+                Row["supplier_per_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? clinic_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["clinic_id"]);
+                return DBValueTo<Int64?>(Row["clinic_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["clinic_id"] = eosFacet_setField<Int64?>(value);
+                Row["clinic_id"] = ToDBValue<Int64?>(value);
             }
         }
         /// <summary>
@@ -122,21 +122,21 @@ namespace ClinicOffice
         public decimal? nettotal {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<decimal?>(Row["nettotal"]);
+                return DBValueTo<decimal?>(Row["nettotal"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["nettotal"] = eosFacet_setField<decimal?>(value);
+                Row["nettotal"] = ToDBValue<decimal?>(value);
             }
         }
         public decimal? taxtotal {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<decimal?>(Row["taxtotal"]);
+                return DBValueTo<decimal?>(Row["taxtotal"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["taxtotal"] = eosFacet_setField<decimal?>(value);
+                Row["taxtotal"] = ToDBValue<decimal?>(value);
             }
         }
         /// <summary>
@@ -146,41 +146,41 @@ namespace ClinicOffice
         public decimal? total {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<decimal?>(Row["total"]);
+                return DBValueTo<decimal?>(Row["total"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["total"] = eosFacet_setField<decimal?>(value);
+                Row["total"] = ToDBValue<decimal?>(value);
             }
         }
         public string reference {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<string>(Row["reference"]);
+                return DBValueTo<string>(Row["reference"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["reference"] = eosFacet_setField<string>(value);
+                Row["reference"] = ToDBValue<string>(value);
             }
         }
         public string address {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<string>(Row["address"]);
+                return DBValueTo<string>(Row["address"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["address"] = eosFacet_setField<string>(value);
+                Row["address"] = ToDBValue<string>(value);
             }
         }
         public string notes {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<string>(Row["notes"]);
+                return DBValueTo<string>(Row["notes"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["notes"] = eosFacet_setField<string>(value);
+                Row["notes"] = ToDBValue<string>(value);
             }
         }
         /// <summary>
@@ -190,11 +190,11 @@ namespace ClinicOffice
         public bool? delivered {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<bool?>(Row["delivered"]);
+                return DBValueTo<bool?>(Row["delivered"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["delivered"] = eosFacet_setField<bool?>(value);
+                Row["delivered"] = ToDBValue<bool?>(value);
             }
         }
         /// <summary>
@@ -204,11 +204,11 @@ namespace ClinicOffice
         public bool? printed {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<bool?>(Row["printed"]);
+                return DBValueTo<bool?>(Row["printed"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["printed"] = eosFacet_setField<bool?>(value);
+                Row["printed"] = ToDBValue<bool?>(value);
             }
         }
         /// <summary>
@@ -218,41 +218,41 @@ namespace ClinicOffice
         public Int64? updatedby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["updatedby_staff_id"]);
+                return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["updatedon"]);
+                return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedon"] = eosFacet_setField<DateTime?>(value);
+                Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["createdby_staff_id"]);
+                return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["createdon"]);
+                return DBValueTo<DateTime?>(Row["createdon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdon"] = eosFacet_setField<DateTime?>(value);
+                Row["createdon"] = ToDBValue<DateTime?>(value);
             }
         }
     }

@@ -59,7 +59,7 @@ namespace ClinicOffice
         protected DateTime? dateVal(string ColumnName) { return GetDateCol(ColumnName); }
         protected object objVal(string ColumnName) { return DataItem(ColumnName); }
 
-        // YZYALL.cs
+        // ContcatCreditCustomFields.cs
         protected DataRow row { get { return Row; } set { Row = value; } }
 
         protected object GetValue(string ColumnName, bool NullForDBNull)
@@ -84,7 +84,7 @@ namespace ClinicOffice
             SetCol(ColumnName, Value);
         }
 
-        // csoffice_apigen.cs
+        // ApptypeAppwaitAuxperCardsave.cs
         protected object _GetDBColumn(string ColumnName) { return DataItem(ColumnName); }
         protected void _SetDBColumn(string ColumnName, object Value) { SetCol(ColumnName, Value); }
         protected DataTable mTable { get { return m_row.Table; } }
@@ -122,8 +122,8 @@ namespace ClinicOffice
         protected void setupdate(string ColumnName, object Value) { SetCol(ColumnName, Value); }
 
         // PurchaseOrder.cs, cPin.cs, cPoline.cs, cRecall.cs, cReferredcat.cs, cRefund.cs
-        protected T eosFacet_getField<T>(object Value) { return (T)ToType(Value, typeof(T)); }
-        protected object eosFacet_setField<T>(T Value) { return ToDB(Value); }
+        protected T DBValueTo<T>(object Value) { return (T)ToType(Value, typeof(T)); }
+        protected object ToDBValue<T>(T Value) { return ToDB(Value); }
 
         // false when no record has the id: the record then stays as it was
         protected bool LoadById(long id)
@@ -147,8 +147,8 @@ namespace ClinicOffice
 
         protected void setColumnValue(string ColumnName, object Value) { SetCol(ColumnName, Value); }
 
-        // mod_GridsrcRec.cs: pRowNum names the record's table, PopulateRowDefaults copies it to __table
-        protected string pRowNum;
+        // GridsrcHiddenformHoursImgInv.cs: pTableName names the record's table, PopulateRowDefaults copies it to __table
+        protected string pTableName;
         protected string __table;
         protected Dictionary<string, object> __custom_fields;
         protected Action __afterload, __afterupdate, __afterdelete;

@@ -73,11 +73,11 @@ namespace ClinicOffice
             get {
                 // The column is looked up by its string name on every access. Renaming the column
                 // breaks this property at run time, not at compile time.
-                return eosFacet_getField<Int64?>(Row["staff_id"]);
+                return DBValueTo<Int64?>(Row["staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         /// <summary>
@@ -87,11 +87,11 @@ namespace ClinicOffice
         public Int16? recordtype {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int16?>(Row["recordtype"]);
+                return DBValueTo<Int16?>(Row["recordtype"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["recordtype"] = eosFacet_setField<Int16?>(value);
+                Row["recordtype"] = ToDBValue<Int16?>(value);
             }
         }
         /// <summary>
@@ -100,21 +100,21 @@ namespace ClinicOffice
         public Int64? record_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["record_id"]);
+                return DBValueTo<Int64?>(Row["record_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["record_id"] = eosFacet_setField<Int64?>(value);
+                Row["record_id"] = ToDBValue<Int64?>(value);
             }
         }
         public string description {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<string>(Row["description"]);
+                return DBValueTo<string>(Row["description"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["description"] = eosFacet_setField<string>(value);
+                Row["description"] = ToDBValue<string>(value);
             }
         }
         /// <summary>
@@ -124,11 +124,11 @@ namespace ClinicOffice
         public DateTime? datetime {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["datetime"]);
+                return DBValueTo<DateTime?>(Row["datetime"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["datetime"] = eosFacet_setField<DateTime?>(value);
+                Row["datetime"] = ToDBValue<DateTime?>(value);
             }
         }
         /// <summary>
@@ -138,41 +138,41 @@ namespace ClinicOffice
         public Int64? updatedby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["updatedby_staff_id"]);
+                return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["updatedon"]);
+                return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedon"] = eosFacet_setField<DateTime?>(value);
+                Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["createdby_staff_id"]);
+                return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["createdon"]);
+                return DBValueTo<DateTime?>(Row["createdon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdon"] = eosFacet_setField<DateTime?>(value);
+                Row["createdon"] = ToDBValue<DateTime?>(value);
             }
         }
     }

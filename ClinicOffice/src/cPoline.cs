@@ -73,21 +73,21 @@ namespace ClinicOffice
             get {
                 // Int64? matches the long taken by the id constructors. The column is looked up by
                 // its string name, so renaming it breaks this at run time.
-                return eosFacet_getField<Int64?>(Row["po_id"]);
+                return DBValueTo<Int64?>(Row["po_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["po_id"] = eosFacet_setField<Int64?>(value);
+                Row["po_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? item_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["item_id"]);
+                return DBValueTo<Int64?>(Row["item_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["item_id"] = eosFacet_setField<Int64?>(value);
+                Row["item_id"] = ToDBValue<Int64?>(value);
             }
         }
         /// <summary>
@@ -97,21 +97,21 @@ namespace ClinicOffice
         public Int16? linenum {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int16?>(Row["linenum"]);
+                return DBValueTo<Int16?>(Row["linenum"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["linenum"] = eosFacet_setField<Int16?>(value);
+                Row["linenum"] = ToDBValue<Int16?>(value);
             }
         }
         public string description {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<string>(Row["description"]);
+                return DBValueTo<string>(Row["description"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["description"] = eosFacet_setField<string>(value);
+                Row["description"] = ToDBValue<string>(value);
             }
         }
         /// <summary>
@@ -121,21 +121,21 @@ namespace ClinicOffice
         public Int16? quantity {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int16?>(Row["quantity"]);
+                return DBValueTo<Int16?>(Row["quantity"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["quantity"] = eosFacet_setField<Int16?>(value);
+                Row["quantity"] = ToDBValue<Int16?>(value);
             }
         }
         public decimal? unitcost {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<decimal?>(Row["unitcost"]);
+                return DBValueTo<decimal?>(Row["unitcost"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["unitcost"] = eosFacet_setField<decimal?>(value);
+                Row["unitcost"] = ToDBValue<decimal?>(value);
             }
         }
         /// <summary>
@@ -146,11 +146,11 @@ namespace ClinicOffice
         public double? taxpercent {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<double?>(Row["taxpercent"]);
+                return DBValueTo<double?>(Row["taxpercent"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["taxpercent"] = eosFacet_setField<double?>(value);
+                Row["taxpercent"] = ToDBValue<double?>(value);
             }
         }
         /// <summary>
@@ -160,31 +160,31 @@ namespace ClinicOffice
         public decimal? net {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<decimal?>(Row["net"]);
+                return DBValueTo<decimal?>(Row["net"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["net"] = eosFacet_setField<decimal?>(value);
+                Row["net"] = ToDBValue<decimal?>(value);
             }
         }
         public decimal? tax {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<decimal?>(Row["tax"]);
+                return DBValueTo<decimal?>(Row["tax"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["tax"] = eosFacet_setField<decimal?>(value);
+                Row["tax"] = ToDBValue<decimal?>(value);
             }
         }
         public decimal? total {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<decimal?>(Row["total"]);
+                return DBValueTo<decimal?>(Row["total"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["total"] = eosFacet_setField<decimal?>(value);
+                Row["total"] = ToDBValue<decimal?>(value);
             }
         }
         /// <summary>
@@ -194,41 +194,41 @@ namespace ClinicOffice
         public Int64? updatedby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["updatedby_staff_id"]);
+                return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["updatedon"]);
+                return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedon"] = eosFacet_setField<DateTime?>(value);
+                Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["createdby_staff_id"]);
+                return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["createdon"]);
+                return DBValueTo<DateTime?>(Row["createdon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdon"] = eosFacet_setField<DateTime?>(value);
+                Row["createdon"] = ToDBValue<DateTime?>(value);
             }
         }
     }

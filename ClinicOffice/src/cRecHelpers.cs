@@ -100,16 +100,16 @@ namespace ClinicOffice
     public static class modRecGlb
     {
         // a new, empty set of custom fields
-        public static Dictionary<string, object> pGet1C() { return new Dictionary<string, object>(); }
+        public static Dictionary<string, object> NewCustomFields() { return new Dictionary<string, object>(); }
     }
 
     public static class Utils
     {
-        public static string pGetGridSrcRowNum { get { return "gridsrc"; } }
-        public static string pGetHiddenformRowNum { get { return "hiddenform"; } }
-        public static string pGetHoursRowNum { get { return "hours"; } }
-        public static string pGetImgRowNum { get { return "img"; } }
-        public static string pGetInvRowNum { get { return "inv"; } }
+        public static string pGetGridSrcTableName { get { return "gridsrc"; } }
+        public static string pGetHiddenformTableName { get { return "hiddenform"; } }
+        public static string pGetHoursTableName { get { return "hours"; } }
+        public static string pGetImgTableName { get { return "img"; } }
+        public static string pGetInvTableName { get { return "inv"; } }
 
         // the value as the type; the empty-field marker (or DBNull) gives the type's empty value
         private static object Val(object Value, Type ValueType)

@@ -73,21 +73,21 @@ namespace ClinicOffice
             get {
                 // The column is looked up by its string name on every access. Renaming the column
                 // breaks this property at run time, not at compile time.
-                return eosFacet_getField<Int64?>(Row["clinic_id"]);
+                return DBValueTo<Int64?>(Row["clinic_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["clinic_id"] = eosFacet_setField<Int64?>(value);
+                Row["clinic_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? per_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["per_id"]);
+                return DBValueTo<Int64?>(Row["per_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["per_id"] = eosFacet_setField<Int64?>(value);
+                Row["per_id"] = ToDBValue<Int64?>(value);
             }
         }
         /// <summary>
@@ -97,21 +97,21 @@ namespace ClinicOffice
         public Int64? staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["staff_id"]);
+                return DBValueTo<Int64?>(Row["staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? apptype_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["apptype_id"]);
+                return DBValueTo<Int64?>(Row["apptype_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["apptype_id"] = eosFacet_setField<Int64?>(value);
+                Row["apptype_id"] = ToDBValue<Int64?>(value);
             }
         }
         /// <summary>
@@ -122,11 +122,11 @@ namespace ClinicOffice
         public DateTime? recalldate {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["recalldate"]);
+                return DBValueTo<DateTime?>(Row["recalldate"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["recalldate"] = eosFacet_setField<DateTime?>(value);
+                Row["recalldate"] = ToDBValue<DateTime?>(value);
             }
         }
         /// <summary>
@@ -136,21 +136,21 @@ namespace ClinicOffice
         public Int32? duration {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int32?>(Row["duration"]);
+                return DBValueTo<Int32?>(Row["duration"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["duration"] = eosFacet_setField<Int32?>(value);
+                Row["duration"] = ToDBValue<Int32?>(value);
             }
         }
         public DateTime? remindersent {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["remindersent"]);
+                return DBValueTo<DateTime?>(Row["remindersent"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["remindersent"] = eosFacet_setField<DateTime?>(value);
+                Row["remindersent"] = ToDBValue<DateTime?>(value);
             }
         }
         /// <summary>
@@ -159,21 +159,21 @@ namespace ClinicOffice
         public Int16? remindertype {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int16?>(Row["remindertype"]);
+                return DBValueTo<Int16?>(Row["remindertype"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["remindertype"] = eosFacet_setField<Int16?>(value);
+                Row["remindertype"] = ToDBValue<Int16?>(value);
             }
         }
         public string notes {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<string>(Row["notes"]);
+                return DBValueTo<string>(Row["notes"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["notes"] = eosFacet_setField<string>(value);
+                Row["notes"] = ToDBValue<string>(value);
             }
         }
         /// <summary>
@@ -183,41 +183,41 @@ namespace ClinicOffice
         public Int64? updatedby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["updatedby_staff_id"]);
+                return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["updatedon"]);
+                return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedon"] = eosFacet_setField<DateTime?>(value);
+                Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["createdby_staff_id"]);
+                return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["createdon"]);
+                return DBValueTo<DateTime?>(Row["createdon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdon"] = eosFacet_setField<DateTime?>(value);
+                Row["createdon"] = ToDBValue<DateTime?>(value);
             }
         }
     }

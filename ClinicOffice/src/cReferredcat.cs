@@ -72,11 +72,11 @@ namespace ClinicOffice
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 // name can be null as well as empty. string.IsNullOrEmpty covers both cases.
-                return eosFacet_getField<string>(Row["name"]);
+                return DBValueTo<string>(Row["name"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["name"] = eosFacet_setField<string>(value);
+                Row["name"] = ToDBValue<string>(value);
             }
         }
         /// <summary>
@@ -86,11 +86,11 @@ namespace ClinicOffice
         public bool? deleted {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<bool?>(Row["deleted"]);
+                return DBValueTo<bool?>(Row["deleted"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["deleted"] = eosFacet_setField<bool?>(value);
+                Row["deleted"] = ToDBValue<bool?>(value);
             }
         }
         /// <summary>
@@ -100,41 +100,41 @@ namespace ClinicOffice
         public Int64? updatedby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["updatedby_staff_id"]);
+                return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["updatedon"]);
+                return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedon"] = eosFacet_setField<DateTime?>(value);
+                Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["createdby_staff_id"]);
+                return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["createdon"]);
+                return DBValueTo<DateTime?>(Row["createdon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdon"] = eosFacet_setField<DateTime?>(value);
+                Row["createdon"] = ToDBValue<DateTime?>(value);
             }
         }
     }

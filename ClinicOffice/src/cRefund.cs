@@ -73,21 +73,21 @@ namespace ClinicOffice
             get {
                 // refundnum is Int32?, so values above 2147483647 do not fit. The column is looked
                 // up by its string name, so renaming it breaks this at run time.
-                return eosFacet_getField<Int32?>(Row["refundnum"]);
+                return DBValueTo<Int32?>(Row["refundnum"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["refundnum"] = eosFacet_setField<Int32?>(value);
+                Row["refundnum"] = ToDBValue<Int32?>(value);
             }
         }
         public DateTime? datetime {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["datetime"]);
+                return DBValueTo<DateTime?>(Row["datetime"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["datetime"] = eosFacet_setField<DateTime?>(value);
+                Row["datetime"] = ToDBValue<DateTime?>(value);
             }
         }
         /// <summary>
@@ -97,31 +97,31 @@ namespace ClinicOffice
         public Int64? per_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["per_id"]);
+                return DBValueTo<Int64?>(Row["per_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["per_id"] = eosFacet_setField<Int64?>(value);
+                Row["per_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? paymethod_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["paymethod_id"]);
+                return DBValueTo<Int64?>(Row["paymethod_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["paymethod_id"] = eosFacet_setField<Int64?>(value);
+                Row["paymethod_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? clinic_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["clinic_id"]);
+                return DBValueTo<Int64?>(Row["clinic_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["clinic_id"] = eosFacet_setField<Int64?>(value);
+                Row["clinic_id"] = ToDBValue<Int64?>(value);
             }
         }
         /// <summary>
@@ -131,11 +131,11 @@ namespace ClinicOffice
         public decimal? amount {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<decimal?>(Row["amount"]);
+                return DBValueTo<decimal?>(Row["amount"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["amount"] = eosFacet_setField<decimal?>(value);
+                Row["amount"] = ToDBValue<decimal?>(value);
             }
         }
         /// <summary>
@@ -144,11 +144,11 @@ namespace ClinicOffice
         public string notes {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<string>(Row["notes"]);
+                return DBValueTo<string>(Row["notes"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["notes"] = eosFacet_setField<string>(value);
+                Row["notes"] = ToDBValue<string>(value);
             }
         }
         /// <summary>
@@ -158,41 +158,41 @@ namespace ClinicOffice
         public Int64? updatedby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["updatedby_staff_id"]);
+                return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["updatedon"]);
+                return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["updatedon"] = eosFacet_setField<DateTime?>(value);
+                Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<Int64?>(Row["createdby_staff_id"]);
+                return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdby_staff_id"] = eosFacet_setField<Int64?>(value);
+                Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return eosFacet_getField<DateTime?>(Row["createdon"]);
+                return DBValueTo<DateTime?>(Row["createdon"]);
             } 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                Row["createdon"] = eosFacet_setField<DateTime?>(value);
+                Row["createdon"] = ToDBValue<DateTime?>(value);
             }
         }
     }
