@@ -1,4 +1,4 @@
-// Runs EdbDatabase's jobs on the ElevateDB stand-in (PostgreSQL from EDB_PG_HOST/PORT/USER/PASSWORD):
+// Runs EdbDatabase on the ElevateDB stand-in (PostgreSQL from EDB_PG_HOST/PORT/USER/PASSWORD):
 // create a database, run a statement and a script, read the schema, copy and rename a form table, drop it.
 using System;
 using System.Collections.Generic;
@@ -48,7 +48,7 @@ namespace ClinicOfficeExample
 
 			Records.Run();
 
-			ServerJobs.Run(db, folder);
+			ServerSchemaAndLocks.Run(db, folder);
 
 			db.DropDatabase(dbName, false);
 			Console.WriteLine("Dropped; databases: " + String.Join(", ", db.GetLocalCSDatabases()));

@@ -50,7 +50,7 @@ namespace Tests.ClinicOffice
 		}
 
 		// new record -> set -> Save (insert) -> load by id -> change -> Save (update) -> reload -> Delete
-		private static void Job<T>(Func<T> New, Func<long, T> Load, Action<T, string> Set, Func<T, string> Get) where T : cDBBaseRec
+		private static void SaveLoadChangeDelete<T>(Func<T> New, Func<long, T> Load, Action<T, string> Set, Func<T, string> Get) where T : cDBBaseRec
 		{
 			T rec = New();
 			Set(rec, "first");
@@ -71,34 +71,34 @@ namespace Tests.ClinicOffice
 		}
 
 		[Fact]
-		public void Job_through_Row_properties()
+		public void Saves_loads_changes_and_deletes_through_Row_properties()
 		{
-			Job(() => new cActlogtype(), id => new cActlogtype(id), (r, v) => r.name = v, r => r.name);
+			SaveLoadChangeDelete(() => new cActlogtype(), id => new cActlogtype(id), (r, v) => r.name = v, r => r.name);
 		}
 
 		[Fact]
-		public void Job_through_auto_properties_with_the_table_passed_and_from_the_class_name()
+		public void Saves_loads_changes_and_deletes_through_auto_properties_with_the_table_passed_and_from_the_class_name()
 		{
-			Job(() => new cOccupation(), id => new cOccupation(id), (r, v) => r.name = v, r => r.name);
-			Job(() => new cReport(), id => new cReport(id), (r, v) => r.sqlsource = v, r => r.sqlsource);
+			SaveLoadChangeDelete(() => new cOccupation(), id => new cOccupation(id), (r, v) => r.name = v, r => r.name);
+			SaveLoadChangeDelete(() => new cReport(), id => new cReport(id), (r, v) => r.sqlsource = v, r => r.sqlsource);
 		}
 
 		[Fact]
-		public void Job_through_DataItem_with_a_table_field()
+		public void Saves_loads_changes_and_deletes_through_DataItem_with_a_table_field()
 		{
-			Job(() => new CaseRecord(), id => new CaseRecord(id), (r, v) => r.notes = v, r => r.notes);
+			SaveLoadChangeDelete(() => new CaseRecord(), id => new CaseRecord(id), (r, v) => r.notes = v, r => r.notes);
 		}
 
 		[Fact]
-		public void Job_through__Row()
+		public void Saves_loads_changes_and_deletes_through__Row()
 		{
-			Job(() => new cEmailacc(), id => new cEmailacc(id), (r, v) => r.username = v, r => r.username);
+			SaveLoadChangeDelete(() => new cEmailacc(), id => new cEmailacc(id), (r, v) => r.username = v, r => r.username);
 		}
 
 		[Fact]
-		public void Job_through__row_and_its_extensions()
+		public void Saves_loads_changes_and_deletes_through__row_and_its_extensions()
 		{
-			Job(() => new EmailSmtpServer(), id => new EmailSmtpServer(id), (r, v) => { r.server = v; r.Port = null; }, r => r.server);
+			SaveLoadChangeDelete(() => new EmailSmtpServer(), id => new EmailSmtpServer(id), (r, v) => { r.server = v; r.Port = null; }, r => r.server);
 
 			cEmailtempatt att = new cEmailtempatt();
 			att.Data = new byte[] { 0, 255, 1 };
@@ -107,9 +107,9 @@ namespace Tests.ClinicOffice
 		}
 
 		[Fact]
-		public void Job_through_SharedCreator_tables_and_column_getters()
+		public void Saves_loads_changes_and_deletes_through_SharedCreator_tables_and_column_getters()
 		{
-			Job(() => new cFlag(), id => new cFlag(id), (r, v) => r.notes = v, r => r.notes);
+			SaveLoadChangeDelete(() => new cFlag(), id => new cFlag(id), (r, v) => r.notes = v, r => r.notes);
 
 			cFilestore f = new cFilestore();
 			f.data = new byte[] { 1, 2, 3 };

@@ -8,7 +8,7 @@ using DBCompare;
 
 namespace ClinicOfficeExample
 {
-	static class ServerJobs
+	static class ServerSchemaAndLocks
 	{
 		public static void Run(EdbDatabase db, string folder)
 		{
