@@ -377,8 +377,8 @@ namespace DraraTix
             {
                 btnNext.Visible = true;
                 btnPrev.Visible = true;
-                btnNext.Image = (enable_next) ? images16.Images[170] : this.getDisabledNextImg();
-                btnPrev.Image = (enable_prev) ? images16.Images[169] : this.getDisabledPrevImg();
+                btnNext.Image = (enable_next) ? images16.Images[(int)cImageManager.ImageIndex.GoBackRight] : this.getDisabledNextImg();
+                btnPrev.Image = (enable_prev) ? images16.Images[(int)cImageManager.ImageIndex.GoBackLeft] : this.getDisabledPrevImg();
                 RepositionNextPrev();
             }
 
@@ -467,7 +467,7 @@ namespace DraraTix
             // The grayed image is built once and reused for every later refresh.
             if (m_disabledPrevImg == null)
             {
-                m_disabledPrevImg = new Bitmap(this.images16.Images[169]);
+                m_disabledPrevImg = new Bitmap(this.images16.Images[(int)cImageManager.ImageIndex.GoBackLeft]);
                 cImages.GrayScale(m_disabledPrevImg);
                 // The pixel at (1,1) is taken as the background color and made transparent.
                 m_disabledPrevImg.MakeTransparent(m_disabledPrevImg.GetPixel(1, 1));
@@ -480,7 +480,7 @@ namespace DraraTix
         {
             if (m_disabledNextImg == null)
             {
-                m_disabledNextImg = new Bitmap(this.images16.Images[170]);
+                m_disabledNextImg = new Bitmap(this.images16.Images[(int)cImageManager.ImageIndex.GoBackRight]);
                 cImages.GrayScale(m_disabledNextImg);
                 m_disabledNextImg.MakeTransparent(m_disabledNextImg.GetPixel(1, 1));
             }

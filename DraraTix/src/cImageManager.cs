@@ -15,7 +15,7 @@ namespace DraraTix
 			Alarm,
 			FlagBlue,
 			Link_Message,
-			// cAlertManager also reads the Previous and Next images straight from images16[169] and [170].
+			// Also the images16 icons of the stack form's Previous and Next buttons, enabled and grayed.
 			GoBackLeft = 169,
 			GoBackRight = 170
 		}
