@@ -221,8 +221,7 @@ namespace DraraTix
         /// </summary>
         protected override int CalcCaptionContentHeight(GroupObjectInfoArgs info) 
         {
-            Rectangle r = info.Bounds;
-            return r.Height;
+            return info.Bounds.Height;
         }
 
         protected override void CalcCaptionNew(GroupObjectInfoArgs info)

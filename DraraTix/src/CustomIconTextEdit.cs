@@ -162,7 +162,7 @@ namespace DraraTix
             DevExpress.Skins.Skin LAFSkin = DevExpress.Skins.CommonSkins.GetSkin(LookAndFeelSource);
             // Setting ForeColor here means every font refresh also refreshes the color. GrayText
             // depends on this side effect.
-            this.ForeColor = LAFSkin.TranslateColor((Color)(this.m_grayText ? System.Drawing.SystemColors.GrayText : System.Drawing.SystemColors.ControlText));
+            this.ForeColor = LAFSkin.TranslateColor(this.m_grayText ? System.Drawing.SystemColors.GrayText : System.Drawing.SystemColors.ControlText);
 
             // A new 14-point Font is created on every style update.
             return new Font(DevExpress.Utils.AppearanceObject.DefaultFont.FontFamily, 14f);

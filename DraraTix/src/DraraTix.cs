@@ -563,7 +563,7 @@ namespace DraraTix
 
             if (m_fadein)
             {
-                Opacity = (float)(Math.Min(opacityX, opacityY) / 100.0f);
+                Opacity = Math.Min(opacityX, opacityY) / 100.0f;
             }
 
             Refresh();

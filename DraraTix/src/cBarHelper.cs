@@ -373,8 +373,7 @@ namespace DraraTix {
 		/// </summary>
 		private static RibbonViewInfo GetViewInfo( RibbonControl ribbon ) {
 			FieldInfo fi = typeof( RibbonControl ).GetField( "viewInfo", BindingFlags.Instance | BindingFlags.NonPublic );
-			RibbonViewInfo viewInfo = fi.GetValue( ribbon ) as RibbonViewInfo;
-			return viewInfo;
+			return fi.GetValue( ribbon ) as RibbonViewInfo;
 		}
 
 		/// <summary>

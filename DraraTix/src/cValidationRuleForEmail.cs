@@ -29,7 +29,7 @@ namespace DraraTix
 
         public override bool Validate(Control control, object value)
         {
-            TextEdit te = (TextEdit)(object)control;
+            TextEdit te = (TextEdit)control;
 
             // Only an exactly empty string counts as blank. Whitespace goes on to the pattern
             // check.
