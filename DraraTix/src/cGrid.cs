@@ -306,7 +306,7 @@ namespace DraraTix
             {
                 // Removals are collected first, because the column collection cannot change while
                 // it is being enumerated.
-                List<GridColumn> towRemove = new List<GridColumn>();
+                List<GridColumn> toRemove = new List<GridColumn>();
                 foreach (GridColumn col in gridView.Columns)
                 {
                     bool found = false;
@@ -318,9 +318,9 @@ namespace DraraTix
                             break;
                         }
                     }
-                    if (!found) { towRemove.Add(col); }
+                    if (!found) { toRemove.Add(col); }
                 }
-                foreach (GridColumn col in towRemove)
+                foreach (GridColumn col in toRemove)
                 {
                     gridView.Columns.Remove(col);
                 }
