@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using System.Windows.Forms;

@@ -1,8 +1,10 @@
 // Stand-in for DevExpress.Utils.Drawing.GraphicsCache: a Graphics with cached solid brushes and an
-// image painter that draws one image of an ImageList.
+// image painter (DevExpress.Utils.Paint.XPaint) that draws one image of an ImageList.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Paint;
 
 namespace DevExpress.Utils.Drawing
 {
@@ -10,10 +12,10 @@ namespace DevExpress.Utils.Drawing
 	{
 		readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
 
-		public GraphicsCache(Graphics g) { Graphics = g; Paint = new GraphicsPaint(); }
+		public GraphicsCache(Graphics g) { Graphics = g; Paint = new XPaint(); }
 
 		public Graphics Graphics { get; }
-		public GraphicsPaint Paint { get; }
+		public XPaint Paint { get; }
 
 		public Brush GetSolidBrush(Color color)
 		{
@@ -22,8 +24,11 @@ namespace DevExpress.Utils.Drawing
 			return b;
 		}
 	}
+}
 
-	public class GraphicsPaint
+namespace DevExpress.Utils.Paint
+{
+	public class XPaint
 	{
 		public void DrawImage(GraphicsCache cache, object images, int index, Rectangle bounds, bool enabled)
 		{
