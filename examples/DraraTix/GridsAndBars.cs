@@ -64,7 +64,7 @@ namespace DraraTixDemo
 			cBarHelper.AddBBI(group, "Refresh", "Reload the invoices", -1, (s, e) => Console.WriteLine("Ribbon: " + e.Item.Caption));
 
 			PopupMenu popup = null;
-			((Control)grid.Controls[0]).MouseUp += (s, e) =>
+			grid.Controls[0].MouseUp += (s, e) =>
 			{
 				if (e.Button != MouseButtons.Right) return;
 				cBarHelper.FreePopup(popup);
