@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Common;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using System.Runtime.CompilerServices;
 
 namespace ClinicOffice
 {
@@ -13,12 +12,7 @@ namespace ClinicOffice
     /// </summary>
     public class cCustom_staff_fields : cDBBaseRec
     {
-        /// <summary>
-        /// NoInlining keeps the JIT from inlining each constructor and accessor. Every one of them
-        /// therefore keeps its own frame in stack traces.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cCustom_staff_fields()
+        public cCustom_staff_fields()
             : base("custom_staff_fields")
         {
 
@@ -27,8 +21,7 @@ public cCustom_staff_fields()
         /// The id overload passes the table name and id to the base class. The table name must
         /// match the one used by the other two constructors.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cCustom_staff_fields(long id)
+        public cCustom_staff_fields(long id)
             : base("custom_staff_fields", id)
         {
         }
@@ -36,8 +29,7 @@ public cCustom_staff_fields(long id)
         /// The DataRow overload hands an existing row to the base class. Its columns must carry the
         /// names used by the properties below.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cCustom_staff_fields(DataRow Row)
+        public cCustom_staff_fields(DataRow Row)
             : base("custom_staff_fields", Row)
         {
 
@@ -47,8 +39,7 @@ public cCustom_staff_fields(DataRow Row)
         /// The override adds nothing beyond the base defaults. Per-table defaults belong after the
         /// base call, so the base values are in place first.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-protected override void PopulateRowDefaults()
+        protected override void PopulateRowDefaults()
         {
             base.PopulateRowDefaults();
             return;
@@ -58,13 +49,11 @@ protected override void PopulateRowDefaults()
         /// </summary>
         public long? staff_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("staff_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("staff_id", value);
             }
@@ -75,29 +64,25 @@ set
         /// </summary>
         public long? updatedby_staff_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("updatedby_staff_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("updatedby_staff_id", value);
             }
         }
         public DateTime? updatedon
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 // This getter does not convert the stored value back to local time. A caller that
                 // wrote 09:00 local reads back whatever GetColumnAsDT makes of the stored UTC
                 // value.
                 return GetColumnAsDT("updatedon");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 // ToUniversalTime treats a DateTime of Kind Local or Unspecified as local time and
@@ -109,26 +94,22 @@ set
         }
         public long? createdby_staff_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("createdby_staff_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("createdby_staff_id", value);
             }
         }
         public DateTime? createdon
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("createdon");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("createdon", value?.ToUniversalTime());
@@ -141,52 +122,44 @@ set
     /// </summary>
     public class cCustom_staff_fields_design : cDBBaseRec
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cCustom_staff_fields_design()
+        public cCustom_staff_fields_design()
             : base("custom_staff_fields_design")
         {
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cCustom_staff_fields_design(long id)
+        public cCustom_staff_fields_design(long id)
             : base("custom_staff_fields_design", id)
         {
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cCustom_staff_fields_design(DataRow Row)
+        public cCustom_staff_fields_design(DataRow Row)
             : base("custom_staff_fields_design", Row)
         {
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-protected override void PopulateRowDefaults()
+        protected override void PopulateRowDefaults()
         {
             base.PopulateRowDefaults();
             return;
         }
         public string fieldname
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("fieldname");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("fieldname", value);
             }
         }
         public string displayname
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("displayname");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("displayname", value);
             }
@@ -197,91 +170,77 @@ set
         /// </summary>
         public int? rowindex
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsInt("rowindex");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("rowindex", value);
             }
         }
         public int? colindex
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsInt("colindex");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("colindex", value);
             }
         }
         public long? formlist_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("formlist_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("formlist_id", value);
             }
         }
         public string notes
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("notes");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("notes", value);
             }
         }
         public short? options
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsSht("options");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("options", value);
             }
         }
         public long? updatedby_staff_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("updatedby_staff_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("updatedby_staff_id", value);
             }
         }
         public DateTime? updatedon
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("updatedon");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("updatedon", value?.ToUniversalTime());
@@ -289,26 +248,22 @@ set
         }
         public long? createdby_staff_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("createdby_staff_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("createdby_staff_id", value);
             }
         }
         public DateTime? createdon
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("createdon");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("createdon", value?.ToUniversalTime());
@@ -321,148 +276,126 @@ set
     /// </summary>
     public class cDoc : cDBBaseRec
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cDoc()
+        public cDoc()
             : base("doc")
         {
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cDoc(long id)
+        public cDoc(long id)
             : base("doc", id)
         {
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cDoc(DataRow Row)
+        public cDoc(DataRow Row)
             : base("doc", Row)
         {
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-protected override void PopulateRowDefaults()
+        protected override void PopulateRowDefaults()
         {
             base.PopulateRowDefaults();
             return;
         }
         public string Name
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 // Name is backed by the lower-case column "name".
                 return GetColumnAsStr("name");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("name", value);
             }
         }
         public string extension
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("extension");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("extension", value);
             }
         }
         public long? PersonId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 // PersonId is backed by column "per_id". Queries and DataRows built elsewhere must
                 // use the column name, not the property name.
                 return GetColumnAsLng("per_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("per_id", value);
             }
         }
         public long? filesize
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("filesize");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("filesize", value);
             }
         }
         public long? filesizec
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("filesizec");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("filesizec", value);
             }
         }
         public object Data
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 // Data is untyped like RawMessage on cEmail. It returns the raw object in column
                 // "data" and accepts any object on write.
                 return GetColumnValue("data");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("data", value);
             }
         }
         public long? folder_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("folder_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("folder_id", value);
             }
         }
         public long? updatedby_staff_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("updatedby_staff_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("updatedby_staff_id", value);
             }
         }
         public DateTime? updatedon
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("updatedon");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("updatedon", value?.ToUniversalTime());
@@ -470,26 +403,22 @@ set
         }
         public long? createdby_staff_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("createdby_staff_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("createdby_staff_id", value);
             }
         }
         public DateTime? createdon
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("createdon");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("createdon", value?.ToUniversalTime());
@@ -502,26 +431,22 @@ set
     /// </summary>
     public class cEmail : cDBBaseRec
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cEmail()
+        public cEmail()
             : base("email")
         {
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cEmail(long id)
+        public cEmail(long id)
             : base("email", id)
         {
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public cEmail(DataRow Row)
+        public cEmail(DataRow Row)
             : base("email", Row)
         {
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-protected override void PopulateRowDefaults()
+        protected override void PopulateRowDefaults()
         {
             base.PopulateRowDefaults();
             return;
@@ -532,13 +457,11 @@ protected override void PopulateRowDefaults()
         /// </summary>
         public DateTime? composeddt
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("composeddt");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("composeddt", value?.ToUniversalTime());
@@ -546,13 +469,11 @@ set
         }
         public DateTime? receiveddt
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("receiveddt");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("receiveddt", value?.ToUniversalTime());
@@ -560,13 +481,11 @@ set
         }
         public DateTime? sentdt
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("sentdt");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("sentdt", value?.ToUniversalTime());
@@ -574,273 +493,233 @@ set
         }
         public string from_name
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("from_name");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("from_name", value);
             }
         }
         public string from_addr
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("from_addr");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("from_addr", value);
             }
         }
         public string to_name
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("to_name");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("to_name", value);
             }
         }
         public string to_addr
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("to_addr");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("to_addr", value);
             }
         }
         public string cc_name
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("cc_name");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("cc_name", value);
             }
         }
         public string cc_addr
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("cc_addr");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("cc_addr", value);
             }
         }
         public string bcc_name
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("bcc_name");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("bcc_name", value);
             }
         }
         public string bcc_addr
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("bcc_addr");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("bcc_addr", value);
             }
         }
         public string subject
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("subject");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("subject", value);
             }
         }
         public short? importance
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 // importance is a short, so values outside -32,768 to 32,767 cannot be set through
                 // this property.
                 return GetColumnAsSht("importance");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("importance", value);
             }
         }
         public bool? IsRead
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 // The property is IsRead but the column is "read". Renaming the property leaves
                 // the column string unchanged, and that string is what reaches the row.
                 return GetColumnAsBln("read");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("read", value);
             }
         }
         public bool? replied
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsBln("replied");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("replied", value);
             }
         }
         public bool? forwarded
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsBln("forwarded");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("forwarded", value);
             }
         }
         public bool? has_attachments
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 // has_attachments is stored as given. Nothing here derives it from eml or checks
                 // it against the raw message.
                 return GetColumnAsBln("has_attachments");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("has_attachments", value);
             }
         }
         public int? Size
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 // Size is an int while cDoc.filesize is a long, so the largest value it can carry
                 // is 2,147,483,647.
                 return GetColumnAsInt("size");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("size", value);
             }
         }
         public string plainbody
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsStr("plainbody");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("plainbody", value);
             }
         }
         public object RawMessage
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 // RawMessage reads column "eml" untyped through GetColumnValue, so callers get
                 // whatever object the row holds and must cast it themselves. The setter takes any
                 // object with no type check here.
                 return GetColumnValue("eml");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("eml", value);
             }
         }
         public short? spam_score
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 // spam_score is a short with the same range as importance. Nothing here ties it to
                 // isspam; each is stored as given.
                 return GetColumnAsSht("spam_score");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("spam_score", value);
             }
         }
         public bool? isspam
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsBln("isspam");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("isspam", value);
             }
         }
         public bool? needs_training
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsBln("needs_training");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("needs_training", value);
             }
@@ -851,13 +730,11 @@ set
         /// </summary>
         public DateTime? followupflagdt
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("followupflagdt");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("followupflagdt", value?.ToUniversalTime());
@@ -865,13 +742,11 @@ set
         }
         public long? emailacc_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("emailacc_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("emailacc_id", value);
             }
@@ -881,39 +756,33 @@ set
         /// </summary>
         public long? emailfolder_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("emailfolder_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("emailfolder_id", value);
             }
         }
         public long? updatedby_staff_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("updatedby_staff_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("updatedby_staff_id", value);
             }
         }
         public DateTime? updatedon
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("updatedon");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("updatedon", value?.ToUniversalTime());
@@ -921,26 +790,22 @@ set
         }
         public long? createdby_staff_id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsLng("createdby_staff_id");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
                 SetColumnValue("createdby_staff_id", value);
             }
         }
         public DateTime? createdon
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-get
+            get
             {
                 return GetColumnAsDT("createdon");
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-set
+            set
             {
 
                 SetColumnValue("createdon", value?.ToUniversalTime());

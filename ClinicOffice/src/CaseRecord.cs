@@ -13,21 +13,17 @@ namespace ClinicOffice
 	public class CaseRecord : cDBBaseRec
 	{
 		public static string table = "cas";
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public CaseRecord( )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public CaseRecord( long id )
 			: base( id )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public CaseRecord( DataRow Row )
 			: base( Row )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults( )
 		{
 			base.PopulateRowDefaults( );

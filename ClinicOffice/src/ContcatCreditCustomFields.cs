@@ -11,10 +11,7 @@ public class cContcat : cDBBaseRec
 {
     /// <summary>
     /// Wraps one contcat row. Value columns are exposed as Nullable types so they can carry null.
-    /// NoInlining keeps this method from being inlined by the JIT, so it stays its own frame in
-    /// stack traces; every constructor and accessor here carries the same attribute.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cContcat() : base()
 	{
 	}
@@ -22,7 +19,6 @@ public class cContcat : cDBBaseRec
     /// <summary>
     /// Loads the contcat record with this id into the row prepared by the base constructor.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cContcat(long id) : base()
 	{
         // Loading by id either fills this.row or ends the process. When CheckDBID returns false,
@@ -47,7 +43,6 @@ public class cContcat : cDBBaseRec
     /// Wraps an existing row, for example one taken from a query result, without touching the
     /// database.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cContcat(System.Data.DataRow Row) : base()
 	{
 		// Stores the caller's DataRow reference, not a copy. The wrapper and the caller share one
@@ -58,7 +53,6 @@ public class cContcat : cDBBaseRec
     /// <summary>
     /// Left empty, so this table sets no default column values at this level.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	protected override void PopulateRowDefaults()
 	{
 	}
@@ -68,9 +62,7 @@ public class cContcat : cDBBaseRec
 	/// the table column exactly, and renaming only one of them splits reads from writes.
 	/// </summary>
 	public string name {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (string)this.GetValue("name", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueString("name", value); }
 	}
 	
@@ -80,37 +72,27 @@ public class cContcat : cDBBaseRec
 	/// The same holds for every typed getter in these classes.
 	/// </summary>
 	public System.Nullable<bool> deleted {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<bool>)this.GetValue("deleted", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueBoolean("deleted", value); }
 	}
 	
 	public System.Nullable<long> updatedby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("updatedby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("updatedby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> updatedon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("updatedon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("updatedon", value); }
 	}
 	
 	public System.Nullable<long> createdby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("createdby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("createdby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> createdon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("createdon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("createdon", value); }
 	}
 	
@@ -125,12 +107,10 @@ public class cCredit : cDBBaseRec
     /// Wraps one credit row. Its constructors behave as in cContcat: loading by id ends the process
     /// when the id check or the query fails.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCredit() : base()
 	{
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCredit(long id) : base()
 	{
         // As in cContcat, QuerySingleRecord runs only after CheckDBID succeeds, and a false result
@@ -143,14 +123,12 @@ public class cCredit : cDBBaseRec
         }
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCredit(System.Data.DataRow Row) : base()
 	{
 		// Shares the caller's row rather than copying it; no null check is made here.
 		this.row = Row;
 	}
 		
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	protected override void PopulateRowDefaults()
 	{
 	}
@@ -160,44 +138,32 @@ public class cCredit : cDBBaseRec
 	/// explicit cast.
 	/// </summary>
 	public System.Nullable<int> creditnum {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<int>)this.GetValue("creditnum", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueInteger("creditnum", value); }
 	}
 	
 	public System.Nullable<System.DateTime> datetime {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("datetime", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("datetime", value); }
 	}
 	
 	public System.Nullable<long> per_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("per_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("per_id", value, "person"); }
 	}
 	
 	public System.Nullable<long> staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<long> clinic_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("clinic_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("clinic_id", value, "clinic"); }
 	}
 	
 	public System.Nullable<long> room_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("room_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("room_id", value, "room"); }
 	}
 	
@@ -207,37 +173,27 @@ public class cCredit : cDBBaseRec
 	/// itself if they are to agree.
 	/// </summary>
 	public System.Nullable<decimal> nettotal {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<decimal>)this.GetValue("nettotal", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDecimal("nettotal", value); }
 	}
 	
 	public System.Nullable<decimal> taxtotal {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<decimal>)this.GetValue("taxtotal", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDecimal("taxtotal", value); }
 	}
 	
 	public System.Nullable<decimal> total {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<decimal>)this.GetValue("total", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDecimal("total", value); }
 	}
 	
 	public string address {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (string)this.GetValue("address", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueString("address", value); }
 	}
 	
 	public string notes {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (string)this.GetValue("notes", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueString("notes", value); }
 	}
 	
@@ -246,37 +202,27 @@ public class cCredit : cDBBaseRec
 	/// GetValueOrDefault(), because .Value throws InvalidOperationException when it is null.
 	/// </summary>
 	public System.Nullable<bool> printed {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<bool>)this.GetValue("printed", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueBoolean("printed", value); }
 	}
 	
 	public System.Nullable<long> updatedby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("updatedby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("updatedby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> updatedon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("updatedon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("updatedon", value); }
 	}
 	
 	public System.Nullable<long> createdby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("createdby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("createdby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> createdon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("createdon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("createdon", value); }
 	}
 	
@@ -291,12 +237,10 @@ public class cCreditline : cDBBaseRec
     /// Wraps one creditline row. Its constructors follow the same load-or-exit and shared-row rules
     /// as cContcat.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCreditline() : base()
 	{
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCreditline(long id) : base()
 	{
         if(!gDBW.CheckDBID("creditline", id) || !gDBW.QuerySingleRecord("creditline", id, this.row))
@@ -309,7 +253,6 @@ public class cCreditline : cDBBaseRec
         }
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCreditline(System.Data.DataRow Row) : base()
 	{
 		// Keeps the given row itself, so changes made through the setters land in the caller's
@@ -317,7 +260,6 @@ public class cCreditline : cDBBaseRec
 		this.row = Row;
 	}
 		
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	protected override void PopulateRowDefaults()
 	{
 	}
@@ -326,16 +268,12 @@ public class cCreditline : cDBBaseRec
 	/// The reference target is credit, the table wrapped by cCredit.
 	/// </summary>
 	public System.Nullable<long> credit_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("credit_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("credit_id", value, "credit"); }
 	}
 	
 	public System.Nullable<long> item_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("item_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("item_id", value, ""); }
 	}
 	
@@ -344,16 +282,12 @@ public class cCreditline : cDBBaseRec
 	/// explicit cast, for example (short)12, and an unchecked cast of 40,000 wraps to -25,536.
 	/// </summary>
 	public System.Nullable<short> linenum {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<short>)this.GetValue("linenum", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueSmallInteger("linenum", value); }
 	}
 	
 	public string description {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (string)this.GetValue("description", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueString("description", value); }
 	}
 	
@@ -361,16 +295,12 @@ public class cCreditline : cDBBaseRec
 	/// quantity is also a short, with the same range and the same explicit cast from int.
 	/// </summary>
 	public System.Nullable<short> quantity {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<short>)this.GetValue("quantity", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueSmallInteger("quantity", value); }
 	}
 	
 	public System.Nullable<decimal> unitcost {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<decimal>)this.GetValue("unitcost", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDecimal("unitcost", value); }
 	}
 	
@@ -380,9 +310,7 @@ public class cCreditline : cDBBaseRec
 	/// (decimal)taxpercent.Value.
 	/// </summary>
 	public System.Nullable<double> taxpercent {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<double>)this.GetValue("taxpercent", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDouble("taxpercent", value); }
 	}
 	
@@ -391,58 +319,42 @@ public class cCreditline : cDBBaseRec
 	/// recomputes them from quantity, unitcost or taxpercent.
 	/// </summary>
 	public System.Nullable<decimal> net {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<decimal>)this.GetValue("net", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDecimal("net", value); }
 	}
 	
 	public System.Nullable<decimal> tax {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<decimal>)this.GetValue("tax", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDecimal("tax", value); }
 	}
 	
 	public System.Nullable<decimal> total {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<decimal>)this.GetValue("total", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDecimal("total", value); }
 	}
 	
 	public System.Nullable<long> staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<long> updatedby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("updatedby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("updatedby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> updatedon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("updatedon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("updatedon", value); }
 	}
 	
 	public System.Nullable<long> createdby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("createdby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("createdby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> createdon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("createdon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("createdon", value); }
 	}
 	
@@ -456,12 +368,10 @@ public class cCustom_app_fields : cDBBaseRec
     /// <summary>
     /// Wraps one custom_app_fields row. Only app_id and the audit columns are typed here.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_app_fields() : base()
 	{
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_app_fields(long id) : base()
 	{
         // A failed id check or query ends the process with exit code 0; the constructor only
@@ -474,14 +384,12 @@ public class cCustom_app_fields : cDBBaseRec
         }
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_app_fields(System.Data.DataRow Row) : base()
 	{
 		// Shares the caller's row; no copy is made and null is not rejected.
 		this.row = Row;
 	}
 		
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	protected override void PopulateRowDefaults()
 	{
 	}
@@ -490,37 +398,27 @@ public class cCustom_app_fields : cDBBaseRec
 	/// The reference target is the app table.
 	/// </summary>
 	public System.Nullable<long> app_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("app_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("app_id", value, "app"); }
 	}
 	
 	public System.Nullable<long> updatedby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("updatedby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("updatedby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> updatedon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("updatedon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("updatedon", value); }
 	}
 	
 	public System.Nullable<long> createdby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("createdby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("createdby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> createdon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("createdon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("createdon", value); }
 	}
 	
@@ -535,12 +433,10 @@ public class cCustom_app_fields_design : cDBBaseRec
     /// Wraps one custom_app_fields_design row. Its properties match cCustom_case_fields_design
     /// column for column.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_app_fields_design() : base()
 	{
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_app_fields_design(long id) : base()
 	{
         // A failed id check or query ends the process; there is no error return or exception for
@@ -553,29 +449,23 @@ public class cCustom_app_fields_design : cDBBaseRec
         }
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_app_fields_design(System.Data.DataRow Row) : base()
 	{
 		// Shares the caller's row; no copy is made and null is not rejected.
 		this.row = Row;
 	}
 		
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	protected override void PopulateRowDefaults()
 	{
 	}
 	
 	public string fieldname {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (string)this.GetValue("fieldname", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueString("fieldname", value); }
 	}
 	
 	public string displayname {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (string)this.GetValue("displayname", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueString("displayname", value); }
 	}
 	
@@ -584,16 +474,12 @@ public class cCustom_app_fields_design : cDBBaseRec
 	/// has a value.
 	/// </summary>
 	public System.Nullable<int> rowindex {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<int>)this.GetValue("rowindex", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueInteger("rowindex", value); }
 	}
 	
 	public System.Nullable<int> colindex {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<int>)this.GetValue("colindex", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueInteger("colindex", value); }
 	}
 	
@@ -602,16 +488,12 @@ public class cCustom_app_fields_design : cDBBaseRec
 	/// cCustom_case_fields_design.
 	/// </summary>
 	public System.Nullable<long> formlist_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("formlist_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("formlist_id", value, "formlist"); }
 	}
 	
 	public string notes {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (string)this.GetValue("notes", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueString("notes", value); }
 	}
 	
@@ -620,37 +502,27 @@ public class cCustom_app_fields_design : cDBBaseRec
 	/// range.
 	/// </summary>
 	public System.Nullable<short> options {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<short>)this.GetValue("options", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueSmallInteger("options", value); }
 	}
 	
 	public System.Nullable<long> updatedby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("updatedby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("updatedby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> updatedon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("updatedon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("updatedon", value); }
 	}
 	
 	public System.Nullable<long> createdby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("createdby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("createdby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> createdon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("createdon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("createdon", value); }
 	}
 	
@@ -664,12 +536,10 @@ public class cCustom_case_fields : cDBBaseRec
     /// <summary>
     /// Wraps one custom_case_fields row. It has three typed references plus the audit columns.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_case_fields() : base()
 	{
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_case_fields(long id) : base()
 	{
         // QuerySingleRecord is reached only when CheckDBID succeeds; either one failing ends the
@@ -682,64 +552,48 @@ public class cCustom_case_fields : cDBBaseRec
         }
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_case_fields(System.Data.DataRow Row) : base()
 	{
 		// Shares the caller's row; no copy is made and null is not rejected.
 		this.row = Row;
 	}
 		
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	protected override void PopulateRowDefaults()
 	{
 	}
 	
 	public System.Nullable<long> per_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("per_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("per_id", value, ""); }
 	}
 	
 	public System.Nullable<long> cas_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("cas_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("cas_id", value, ""); }
 	}
 	
 	public System.Nullable<long> sess_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("sess_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("sess_id", value, ""); }
 	}
 	
 	public System.Nullable<long> updatedby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("updatedby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("updatedby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> updatedon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("updatedon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("updatedon", value); }
 	}
 	
 	public System.Nullable<long> createdby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("createdby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("createdby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> createdon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("createdon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("createdon", value); }
 	}
 	
@@ -754,12 +608,10 @@ public class cCustom_case_fields_design : cDBBaseRec
     /// Wraps one custom_case_fields_design row. Its columns and reference targets match
     /// cCustom_app_fields_design.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_case_fields_design() : base()
 	{
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_case_fields_design(long id) : base()
 	{
         // Either check failing ends the process with exit code 0, so code after this constructor
@@ -772,29 +624,23 @@ public class cCustom_case_fields_design : cDBBaseRec
         }
 	}
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public cCustom_case_fields_design(System.Data.DataRow Row) : base()
 	{
 		// Shares the caller's row; no copy is made and null is not rejected.
 		this.row = Row;
 	}
 		
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	protected override void PopulateRowDefaults()
 	{
 	}
 	
 	public string fieldname {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (string)this.GetValue("fieldname", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueString("fieldname", value); }
 	}
 	
 	public string displayname {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (string)this.GetValue("displayname", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueString("displayname", value); }
 	}
 	
@@ -803,30 +649,22 @@ public class cCustom_case_fields_design : cDBBaseRec
 	/// InvalidOperationException.
 	/// </summary>
 	public System.Nullable<int> rowindex {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<int>)this.GetValue("rowindex", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueInteger("rowindex", value); }
 	}
 	
 	public System.Nullable<int> colindex {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<int>)this.GetValue("colindex", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueInteger("colindex", value); }
 	}
 	
 	public System.Nullable<long> formlist_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("formlist_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("formlist_id", value, "formlist"); }
 	}
 	
 	public string notes {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (string)this.GetValue("notes", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueString("notes", value); }
 	}
 	
@@ -835,37 +673,27 @@ public class cCustom_case_fields_design : cDBBaseRec
 	/// here.
 	/// </summary>
 	public System.Nullable<short> options {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<short>)this.GetValue("options", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueSmallInteger("options", value); }
 	}
 	
 	public System.Nullable<long> updatedby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("updatedby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("updatedby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> updatedon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("updatedon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("updatedon", value); }
 	}
 	
 	public System.Nullable<long> createdby_staff_id {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<long>)this.GetValue("createdby_staff_id", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueReference("createdby_staff_id", value, "staff"); }
 	}
 	
 	public System.Nullable<System.DateTime> createdon {
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		get { return (System.Nullable<System.DateTime>)this.GetValue("createdon", true); }
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		set { this.SetValueDateTime("createdon", value); }
 	}
 	

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 using System.Data;
 using System.Data.Common;
@@ -10,7 +9,6 @@ namespace ClinicOffice
     public class PurchaseOrder : cDBBaseRec
     {
         /// <summary>Default constructor</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public PurchaseOrder()
         {
         }
@@ -22,7 +20,6 @@ namespace ClinicOffice
         /// the record was not found. It will exist quietly with a False return indicator.
         /// </remarks>
         /// <param name="id">Record id to load after initialization</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  PurchaseOrder(long id)
         {
             // -- Using the special constructor can also avoid the 
@@ -38,7 +35,6 @@ namespace ClinicOffice
         /// will result otherwise.
         /// </remarks>
         /// <param name="Row">DataRow from the same table layout</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  PurchaseOrder(DataRow Row)
         {
             // -- Using the special constructor can also avoid the 
@@ -57,7 +53,6 @@ namespace ClinicOffice
 
         /// <summary>Populate default values</summary>
         /// <remarks>This method is only called by the default constructor</remarks>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults()
         {
             // -- This method is only called when creating a brand
@@ -67,26 +62,20 @@ namespace ClinicOffice
 
         // -- Column wrapper properties
         public Int32? ponum {
-            // NoInlining keeps each accessor as its own call, so a failed column lookup shows this
-            // property in the stack trace.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 // ponum is Int32?, not Int64? like the id columns, so values above 2147483647 do
                 // not fit. The column is looked up by its string name, so renaming it breaks this
                 // at run time.
                 return DBValueTo<Int32?>(Row["ponum"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["ponum"] = ToDBValue<Int32?>(value);
             }
         }
         public DateTime? datetime {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["datetime"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["datetime"] = ToDBValue<DateTime?>(value);
             }
@@ -96,21 +85,17 @@ namespace ClinicOffice
         /// checked, since a null throws InvalidOperationException.
         /// </summary>
         public Int64? supplier_per_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["supplier_per_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["supplier_per_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? clinic_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["clinic_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["clinic_id"] = ToDBValue<Int64?>(value);
             }
@@ -120,21 +105,17 @@ namespace ClinicOffice
         /// the same double sum is 0.30000000000000004.
         /// </summary>
         public decimal? nettotal {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<decimal?>(Row["nettotal"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["nettotal"] = ToDBValue<decimal?>(value);
             }
         }
         public decimal? taxtotal {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<decimal?>(Row["taxtotal"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["taxtotal"] = ToDBValue<decimal?>(value);
             }
@@ -144,41 +125,33 @@ namespace ClinicOffice
         /// others, so a caller that changes one decides whether the rest follow.
         /// </summary>
         public decimal? total {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<decimal?>(Row["total"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["total"] = ToDBValue<decimal?>(value);
             }
         }
         public string reference {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<string>(Row["reference"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["reference"] = ToDBValue<string>(value);
             }
         }
         public string address {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<string>(Row["address"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["address"] = ToDBValue<string>(value);
             }
         }
         public string notes {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<string>(Row["notes"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["notes"] = ToDBValue<string>(value);
             }
@@ -188,11 +161,9 @@ namespace ClinicOffice
         /// .Value throws when the column is null.
         /// </summary>
         public bool? delivered {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<bool?>(Row["delivered"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["delivered"] = ToDBValue<bool?>(value);
             }
@@ -202,11 +173,9 @@ namespace ClinicOffice
         /// column.
         /// </summary>
         public bool? printed {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<bool?>(Row["printed"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["printed"] = ToDBValue<bool?>(value);
             }
@@ -216,41 +185,33 @@ namespace ClinicOffice
         /// what was loaded or assigned to it.
         /// </summary>
         public Int64? updatedby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["createdon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdon"] = ToDBValue<DateTime?>(value);
             }

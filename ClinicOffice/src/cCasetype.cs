@@ -11,21 +11,17 @@ namespace ClinicOffice
 	/// </summary>
 	public class cCasetype : cDBBaseRec
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cCasetype( )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cCasetype( long id )
 			: base( id )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cCasetype( DataRow Row )
 			: base( Row )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults( )
 		{
 			// Defaults added below this call run after the base ones, so they override them.

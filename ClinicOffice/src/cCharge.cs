@@ -12,21 +12,17 @@ namespace ClinicOffice
 	/// </summary>
 	public class cCharge : cDBBaseRec
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cCharge( )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cCharge( long id )
 			: base( id )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cCharge( DataRow Row )
 			: base( Row )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults( )
 		{
 			base.PopulateRowDefaults( );

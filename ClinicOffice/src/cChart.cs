@@ -13,21 +13,17 @@ namespace ClinicOffice
 	/// </summary>
 	public class cChart : cDBBaseRec
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cChart( )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cChart( long id )
 			: base( id )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cChart( DataRow Row )
 			: base( Row )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults( )
 		{
 			base.PopulateRowDefaults( );

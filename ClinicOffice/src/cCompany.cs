@@ -12,21 +12,17 @@ namespace ClinicOffice
 	/// </summary>
 	public class cCompany : cDBBaseRec
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cCompany( )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cCompany( long id )
 			: base( id )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public cCompany( DataRow Row )
 			: base( Row )
 		{ }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults( )
 		{
 			base.PopulateRowDefaults( );

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using PSLib;
-using System.Runtime.CompilerServices;
 
 namespace ClinicOffice
 {
@@ -18,7 +17,6 @@ namespace ClinicOffice
 		public string cfield;
 		public string Operator;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
 		public cRI_Item(string[] vals)
 		{
             mtable = vals[0];
@@ -43,7 +41,6 @@ namespace ClinicOffice
 
         public static cDB_RefInt RefInt
 		{
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
 			{
                 // The rules file ships beside the assembly: one rule a line, "#" starts a comment line.
@@ -58,7 +55,6 @@ namespace ClinicOffice
 
         public List<cRI_Item> Items
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return m_list;
@@ -68,7 +64,6 @@ namespace ClinicOffice
         #endregion
         #region cDB_RefInt
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public cDB_RefInt(string[] Lines)
 		{
             m_list = new List<cRI_Item>();
@@ -86,7 +81,6 @@ namespace ClinicOffice
 		#endregion
 
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private List<cRI_Item> GetListForTable(string MasterTable)
 		{
             List<cRI_Item> res = new List<cRI_Item>();
@@ -98,7 +92,6 @@ namespace ClinicOffice
             return res;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<string> GetAnyReferencesSQL(string MasterTable, long ID)
 		{
             List<string> res = new List<string>();
@@ -108,7 +101,6 @@ namespace ClinicOffice
         }
 
 		#region GetDeleteSQL
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void TestRestrictSQL(string TableName)
 		{
             if (m_SQLRestrict.Length == 0)
@@ -119,7 +111,6 @@ namespace ClinicOffice
                 throw new PSExc.ErrorException("The " + TableName + " record cannot be deleted, records in " + tbl.Rows[0][0].ToString() + " refer to it.");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<string> GetDeleteSQL(string TableName, string Where)
 		{
             return GetDeleteSQL(TableName, Where, false);
@@ -128,7 +119,6 @@ namespace ClinicOffice
         /// <summary>
         /// Kept private so outside callers reach only the overloads without the InRecursion flag.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private List<string> GetDeleteSQL(string TableName, string Where, bool InRecursion)
 		{
             List<string> res = new List<string>();
@@ -157,7 +147,6 @@ namespace ClinicOffice
             return res;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<string> GetDeleteSQLWhereID(string TableName, long id)
 		{
             return GetDeleteSQLWhereID(TableName, id, false);
@@ -166,7 +155,6 @@ namespace ClinicOffice
         /// <summary>
         /// Private for the same reason as the GetDeleteSQL overload with the flag.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private List<string> GetDeleteSQLWhereID(string TableName, long id, bool InRecursion)
 		{
             return GetDeleteSQL(TableName, "id=" + id, InRecursion);
@@ -174,7 +162,6 @@ namespace ClinicOffice
 
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<string> GetMergeSQL(string TableName, long MasterID, long SlaveID)
 		{
             // The slave's children are moved to the master, then the slave is deleted.
@@ -185,7 +172,6 @@ namespace ClinicOffice
             return res;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<string> GetCleanUpSQL()
 		{
             // Children whose master row is gone: cascading ones are deleted, set-null ones are cleared.

@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using Elevate.ElevateDB.Data;
-using System.Runtime.CompilerServices;
 
 namespace ClinicOffice
 {
@@ -56,7 +55,6 @@ namespace ClinicOffice
 
         #region GetLocalConString
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetLocalConString(string AConfigPath, string DBName, string User, string Passwd)
 		{
             return "Version=1.0;ConfigPath=" + AConfigPath + ";DatabaseName=" + DBName + ";UserID=" + User + ";Password=" + Passwd;
@@ -66,7 +64,6 @@ namespace ClinicOffice
 
         #region GetRemoteConString
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetRemoteConString(string Server, int Port, string DBName, string User, string Passwd)
 		{
             return "Version=1.0;Host=" + Server + ";Port=" + Port + ";DatabaseName=" + DBName + ";UserID=" + User + ";Password=" + Passwd + ";CryptKey=;Compress=false;AllowCleanup=true";
@@ -75,7 +72,6 @@ namespace ClinicOffice
         /// <summary>
         /// Same as the overload above, with an added Timeout value.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetRemoteConString(string Server, int Port, string DBName, string User, string Passwd, int Timeout)
 		{
             return GetRemoteConString(Server, Port, DBName, User, Passwd) + ";Timeout=" + Timeout;
@@ -89,7 +85,6 @@ namespace ClinicOffice
 
         #region InitEDBLocalConfig
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void InitEDBLocalConfig(string ConfigPath, bool ForceRecreate)
 		{
             // The local configuration is the server ini and the config database in ConfigPath.
@@ -108,7 +103,6 @@ namespace ClinicOffice
 
         #region InitEDBServer
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void InitEDBServer(string Server)
 		{
             // Server is "host" or "host:port"; without a port the local server's port is used.
@@ -125,7 +119,6 @@ namespace ClinicOffice
 
         #region CreateConfigDatabase
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void CreateConfigDatabase(string ConnectionString)
 		{
             // Step 1: the config database exists (it is created when missing)
@@ -137,7 +130,6 @@ namespace ClinicOffice
 
         #region CreateConfigTables
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void CreateConfigTables(string ConnectionString)
 		{
             // Step 2: the config database gets the ClinicOffice schema, unless it has its tables already
@@ -169,7 +161,6 @@ namespace ClinicOffice
 
         #region SetupEDBServerINI
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetupEDBServerINI(string ConfigPath)
 		{
             string IniFile = Path.Combine(ConfigPath, "ElevateDB.ini");
@@ -182,7 +173,6 @@ namespace ClinicOffice
 
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RegisterDatabase(string ConnectionStr, string DBName, string DBPath)
 		{
             bool AlreadyExists;
@@ -191,7 +181,6 @@ namespace ClinicOffice
         /// <summary>
         /// Overload for callers that need to know whether the name was already registered.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RegisterDatabase(string ConnectionStr, string DBName, string DBPath, out bool AlreadyExists)
 		{
             // An out parameter must be assigned on every return path, so it is set before anything
@@ -202,7 +191,6 @@ namespace ClinicOffice
                 EDBConnection.CreateDatabase(ConnectionStr + ";DatabaseName=" + DBName + ";DataPath=" + DBPath);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<string> GetDatabases(string ConnectionStr)
 		{
             List<string> res = new List<string>();
@@ -211,7 +199,6 @@ namespace ClinicOffice
             return res;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Dictionary<string, string> GetDatabasesAndPaths(string ConnectionStr)
         {
             Dictionary<string, string> res = new Dictionary<string, string>();
@@ -220,7 +207,6 @@ namespace ClinicOffice
             return res;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetDatabasePath(string ConnectionStr, string DBName)
 		{
             Dictionary<string, string> dbs = GetDatabasesAndPaths(ConnectionStr);
@@ -229,7 +215,6 @@ namespace ClinicOffice
 
         #region GenerateDBNameFromPath
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GenerateDBNameFromPath(string Path)
 		{
             // The last folder of the path, with every character that is not a letter or digit made "_"
@@ -249,7 +234,6 @@ namespace ClinicOffice
 
         public static eServiceState EDBServiceState
 		{
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
 		    {
                 foreach (ServiceController sc in ServiceController.GetServices())
@@ -263,7 +247,6 @@ namespace ClinicOffice
 
         #region InstallService
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void InstallService(string edbsrvr_exe)
 		{
             // The server program installs itself as the service
@@ -277,7 +260,6 @@ namespace ClinicOffice
 
         #region UnInstallService
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void UnInstallService(string edbsrvr_exe)
 		{
             Process p = Process.Start(edbsrvr_exe, "/uninstall \"" + SERVICE_NAME + "\"");
@@ -290,7 +272,6 @@ namespace ClinicOffice
 
         #region StartService
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void StartService()
 		{
             ServiceController sc = new ServiceController(SERVICE_NAME);
@@ -302,7 +283,6 @@ namespace ClinicOffice
 
         #region StopService
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void StopService()
 		{
             ServiceController sc = new ServiceController(SERVICE_NAME);

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 using System.Data;
 using System.Data.Common;
@@ -10,7 +9,6 @@ namespace ClinicOffice
     public class cPin : cDBBaseRec
     {
         /// <summary>Default constructor</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public cPin()
         {
         }
@@ -22,7 +20,6 @@ namespace ClinicOffice
         /// the record was not found. It will exist quietly with a False return indicator.
         /// </remarks>
         /// <param name="id">Record id to load after initialization</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  cPin(long id)
         {
             // -- Using the special constructor can also avoid the 
@@ -38,7 +35,6 @@ namespace ClinicOffice
         /// will result otherwise.
         /// </remarks>
         /// <param name="Row">DataRow from the same table layout</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  cPin(DataRow Row)
         {
             // -- Using the special constructor can also avoid the 
@@ -57,7 +53,6 @@ namespace ClinicOffice
 
         /// <summary>Populate default values</summary>
         /// <remarks>This method is only called by the default constructor</remarks>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults()
         {
             // -- This method is only called when creating a brand
@@ -67,15 +62,11 @@ namespace ClinicOffice
 
         // -- Column wrapper properties
         public Int64? staff_id {
-            // NoInlining keeps each accessor as its own call, so a failed column lookup shows this
-            // property in the stack trace.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 // The column is looked up by its string name on every access. Renaming the column
                 // breaks this property at run time, not at compile time.
                 return DBValueTo<Int64?>(Row["staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["staff_id"] = ToDBValue<Int64?>(value);
             }
@@ -85,11 +76,9 @@ namespace ClinicOffice
         /// wraps to -25536 in an unchecked context.
         /// </summary>
         public Int16? recordtype {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int16?>(Row["recordtype"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["recordtype"] = ToDBValue<Int16?>(value);
             }
@@ -98,21 +87,17 @@ namespace ClinicOffice
         /// recordtype and record_id are separate columns; setting one never changes the other.
         /// </summary>
         public Int64? record_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["record_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["record_id"] = ToDBValue<Int64?>(value);
             }
         }
         public string description {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<string>(Row["description"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["description"] = ToDBValue<string>(value);
             }
@@ -122,11 +107,9 @@ namespace ClinicOffice
         /// InvalidOperationException is thrown.
         /// </summary>
         public DateTime? datetime {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["datetime"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["datetime"] = ToDBValue<DateTime?>(value);
             }
@@ -136,41 +119,33 @@ namespace ClinicOffice
         /// what was loaded or assigned to it.
         /// </summary>
         public Int64? updatedby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["createdon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdon"] = ToDBValue<DateTime?>(value);
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 using System.Data;
 using System.Data.Common;
@@ -10,7 +9,6 @@ namespace ClinicOffice
     public class cPoline : cDBBaseRec
     {
         /// <summary>Default constructor</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public cPoline()
         {
         }
@@ -22,7 +20,6 @@ namespace ClinicOffice
         /// the record was not found. It will exist quietly with a False return indicator.
         /// </remarks>
         /// <param name="id">Record id to load after initialization</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  cPoline(long id)
         {
             // -- Using the special constructor can also avoid the 
@@ -38,7 +35,6 @@ namespace ClinicOffice
         /// will result otherwise.
         /// </remarks>
         /// <param name="Row">DataRow from the same table layout</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  cPoline(DataRow Row)
         {
             // -- Using the special constructor can also avoid the 
@@ -57,7 +53,6 @@ namespace ClinicOffice
 
         /// <summary>Populate default values</summary>
         /// <remarks>This method is only called by the default constructor</remarks>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults()
         {
             // -- This method is only called when creating a brand
@@ -67,25 +62,19 @@ namespace ClinicOffice
 
         // -- Column wrapper properties
         public Int64? po_id {
-            // NoInlining keeps each accessor as its own call, so a failed column lookup shows this
-            // property in the stack trace.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 // Int64? matches the long taken by the id constructors. The column is looked up by
                 // its string name, so renaming it breaks this at run time.
                 return DBValueTo<Int64?>(Row["po_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["po_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? item_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["item_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["item_id"] = ToDBValue<Int64?>(value);
             }
@@ -95,21 +84,17 @@ namespace ClinicOffice
         /// in sequence within one po_id.
         /// </summary>
         public Int16? linenum {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int16?>(Row["linenum"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["linenum"] = ToDBValue<Int16?>(value);
             }
         }
         public string description {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<string>(Row["description"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["description"] = ToDBValue<string>(value);
             }
@@ -119,21 +104,17 @@ namespace ClinicOffice
         /// unless the code runs in a checked context.
         /// </summary>
         public Int16? quantity {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int16?>(Row["quantity"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["quantity"] = ToDBValue<Int16?>(value);
             }
         }
         public decimal? unitcost {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<decimal?>(Row["unitcost"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["unitcost"] = ToDBValue<decimal?>(value);
             }
@@ -144,11 +125,9 @@ namespace ClinicOffice
         /// (decimal)taxpercent.Value.
         /// </summary>
         public double? taxpercent {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<double?>(Row["taxpercent"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["taxpercent"] = ToDBValue<double?>(value);
             }
@@ -158,31 +137,25 @@ namespace ClinicOffice
         /// caller that changes one must set the rest itself.
         /// </summary>
         public decimal? net {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<decimal?>(Row["net"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["net"] = ToDBValue<decimal?>(value);
             }
         }
         public decimal? tax {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<decimal?>(Row["tax"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["tax"] = ToDBValue<decimal?>(value);
             }
         }
         public decimal? total {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<decimal?>(Row["total"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["total"] = ToDBValue<decimal?>(value);
             }
@@ -192,41 +165,33 @@ namespace ClinicOffice
         /// what was loaded or assigned to it.
         /// </summary>
         public Int64? updatedby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["createdon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdon"] = ToDBValue<DateTime?>(value);
             }

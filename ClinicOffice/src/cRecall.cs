@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 using System.Data;
 using System.Data.Common;
@@ -10,7 +9,6 @@ namespace ClinicOffice
     public class cRecall : cDBBaseRec
     {
         /// <summary>Default constructor</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public cRecall()
         {
         }
@@ -22,7 +20,6 @@ namespace ClinicOffice
         /// the record was not found. It will exist quietly with a False return indicator.
         /// </remarks>
         /// <param name="id">Record id to load after initialization</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  cRecall(long id)
         {
             // -- Using the special constructor can also avoid the 
@@ -38,7 +35,6 @@ namespace ClinicOffice
         /// will result otherwise.
         /// </remarks>
         /// <param name="Row">DataRow from the same table layout</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  cRecall(DataRow Row)
         {
             // -- Using the special constructor can also avoid the 
@@ -57,7 +53,6 @@ namespace ClinicOffice
 
         /// <summary>Populate default values</summary>
         /// <remarks>This method is only called by the default constructor</remarks>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults()
         {
             // -- This method is only called when creating a brand
@@ -67,25 +62,19 @@ namespace ClinicOffice
 
         // -- Column wrapper properties
         public Int64? clinic_id {
-            // NoInlining keeps each accessor as its own call, so a failed column lookup shows this
-            // property in the stack trace.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 // The column is looked up by its string name on every access. Renaming the column
                 // breaks this property at run time, not at compile time.
                 return DBValueTo<Int64?>(Row["clinic_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["clinic_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? per_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["per_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["per_id"] = ToDBValue<Int64?>(value);
             }
@@ -95,21 +84,17 @@ namespace ClinicOffice
         /// before passing .Value on.
         /// </summary>
         public Int64? staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? apptype_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["apptype_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["apptype_id"] = ToDBValue<Int64?>(value);
             }
@@ -120,11 +105,9 @@ namespace ClinicOffice
         /// earlier".
         /// </summary>
         public DateTime? recalldate {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["recalldate"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["recalldate"] = ToDBValue<DateTime?>(value);
             }
@@ -134,21 +117,17 @@ namespace ClinicOffice
         /// nullable type, so an int passed to remindertype needs a cast.
         /// </summary>
         public Int32? duration {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int32?>(Row["duration"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["duration"] = ToDBValue<Int32?>(value);
             }
         }
         public DateTime? remindersent {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["remindersent"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["remindersent"] = ToDBValue<DateTime?>(value);
             }
@@ -157,21 +136,17 @@ namespace ClinicOffice
         /// Int16? holds -32768 to 32767; (short)40000 wraps to -25536 in an unchecked context.
         /// </summary>
         public Int16? remindertype {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int16?>(Row["remindertype"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["remindertype"] = ToDBValue<Int16?>(value);
             }
         }
         public string notes {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<string>(Row["notes"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["notes"] = ToDBValue<string>(value);
             }
@@ -181,41 +156,33 @@ namespace ClinicOffice
         /// what was loaded or assigned to it.
         /// </summary>
         public Int64? updatedby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["createdon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdon"] = ToDBValue<DateTime?>(value);
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 using System.Data;
 using System.Data.Common;
@@ -10,7 +9,6 @@ namespace ClinicOffice
     public class cReferredcat : cDBBaseRec
     {
         /// <summary>Default constructor</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public cReferredcat()
         {
         }
@@ -22,7 +20,6 @@ namespace ClinicOffice
         /// the record was not found. It will exist quietly with a False return indicator.
         /// </remarks>
         /// <param name="id">Record id to load after initialization</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  cReferredcat(long id)
         {
             // -- Using the special constructor can also avoid the 
@@ -38,7 +35,6 @@ namespace ClinicOffice
         /// will result otherwise.
         /// </remarks>
         /// <param name="Row">DataRow from the same table layout</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  cReferredcat(DataRow Row)
         {
             // -- Using the special constructor can also avoid the 
@@ -57,7 +53,6 @@ namespace ClinicOffice
 
         /// <summary>Populate default values</summary>
         /// <remarks>This method is only called by the default constructor</remarks>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults()
         {
             // -- This method is only called when creating a brand
@@ -67,14 +62,10 @@ namespace ClinicOffice
 
         // -- Column wrapper properties
         public string name {
-            // NoInlining keeps each accessor as its own call, so a failed column lookup shows this
-            // property in the stack trace.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 // name can be null as well as empty. string.IsNullOrEmpty covers both cases.
                 return DBValueTo<string>(Row["name"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["name"] = ToDBValue<string>(value);
             }
@@ -84,11 +75,9 @@ namespace ClinicOffice
         /// null, while deleted == false drops them.
         /// </summary>
         public bool? deleted {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<bool?>(Row["deleted"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["deleted"] = ToDBValue<bool?>(value);
             }
@@ -98,41 +87,33 @@ namespace ClinicOffice
         /// what was loaded or assigned to it.
         /// </summary>
         public Int64? updatedby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["createdon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdon"] = ToDBValue<DateTime?>(value);
             }

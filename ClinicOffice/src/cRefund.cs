@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 using System.Data;
 using System.Data.Common;
@@ -10,7 +9,6 @@ namespace ClinicOffice
     public class cRefund : cDBBaseRec
     {
         /// <summary>Default constructor</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public cRefund()
         {
         }
@@ -22,7 +20,6 @@ namespace ClinicOffice
         /// the record was not found. It will exist quietly with a False return indicator.
         /// </remarks>
         /// <param name="id">Record id to load after initialization</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  cRefund(long id)
         {
             // -- Using the special constructor can also avoid the 
@@ -38,7 +35,6 @@ namespace ClinicOffice
         /// will result otherwise.
         /// </remarks>
         /// <param name="Row">DataRow from the same table layout</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  cRefund(DataRow Row)
         {
             // -- Using the special constructor can also avoid the 
@@ -57,7 +53,6 @@ namespace ClinicOffice
 
         /// <summary>Populate default values</summary>
         /// <remarks>This method is only called by the default constructor</remarks>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void PopulateRowDefaults()
         {
             // -- This method is only called when creating a brand
@@ -67,25 +62,19 @@ namespace ClinicOffice
 
         // -- Column wrapper properties
         public Int32? refundnum {
-            // NoInlining keeps each accessor as its own call, so a failed column lookup shows this
-            // property in the stack trace.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 // refundnum is Int32?, so values above 2147483647 do not fit. The column is looked
                 // up by its string name, so renaming it breaks this at run time.
                 return DBValueTo<Int32?>(Row["refundnum"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["refundnum"] = ToDBValue<Int32?>(value);
             }
         }
         public DateTime? datetime {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["datetime"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["datetime"] = ToDBValue<DateTime?>(value);
             }
@@ -95,31 +84,25 @@ namespace ClinicOffice
         /// HasValue before passing .Value on.
         /// </summary>
         public Int64? per_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["per_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["per_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? paymethod_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["paymethod_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["paymethod_id"] = ToDBValue<Int64?>(value);
             }
         }
         public Int64? clinic_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["clinic_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["clinic_id"] = ToDBValue<Int64?>(value);
             }
@@ -129,11 +112,9 @@ namespace ClinicOffice
         /// sign or scale.
         /// </summary>
         public decimal? amount {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<decimal?>(Row["amount"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["amount"] = ToDBValue<decimal?>(value);
             }
@@ -142,11 +123,9 @@ namespace ClinicOffice
         /// notes can be null as well as empty; string.IsNullOrEmpty covers both.
         /// </summary>
         public string notes {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<string>(Row["notes"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["notes"] = ToDBValue<string>(value);
             }
@@ -156,41 +135,33 @@ namespace ClinicOffice
         /// what was loaded or assigned to it.
         /// </summary>
         public Int64? updatedby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["updatedby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? updatedon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["updatedon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["updatedon"] = ToDBValue<DateTime?>(value);
             }
         }
         public Int64? createdby_staff_id {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<Int64?>(Row["createdby_staff_id"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdby_staff_id"] = ToDBValue<Int64?>(value);
             }
         }
         public DateTime? createdon {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return DBValueTo<DateTime?>(Row["createdon"]);
             } 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 Row["createdon"] = ToDBValue<DateTime?>(value);
             }
