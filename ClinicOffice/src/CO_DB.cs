@@ -42,7 +42,6 @@ namespace ClinicOffice
         protected override void PopulateRowDefaults()
         {
             base.PopulateRowDefaults();
-            return;
         }
         /// <summary>
         /// staff_id is nullable. Nothing here requires a staff row to exist for it.
@@ -140,7 +139,6 @@ namespace ClinicOffice
         protected override void PopulateRowDefaults()
         {
             base.PopulateRowDefaults();
-            return;
         }
         public string fieldname
         {
@@ -294,7 +292,6 @@ namespace ClinicOffice
         protected override void PopulateRowDefaults()
         {
             base.PopulateRowDefaults();
-            return;
         }
         public string Name
         {
@@ -449,7 +446,6 @@ namespace ClinicOffice
         protected override void PopulateRowDefaults()
         {
             base.PopulateRowDefaults();
-            return;
         }
         /// <summary>
         /// composeddt, receiveddt and sentdt are each converted to UTC on their own. No order
