@@ -521,7 +521,7 @@ namespace ClinicOffice
             if (Convert.IsDBNull(obj1) || Convert.IsDBNull(obj2))//db is NULLable but we have an uninitialized string field
             {
                 // Should always call on sql NULL check 1st
-                if (CPSMasterDataSet.IsSqlDBNull_MasterFunc(obj1) || CPSMasterDataSet.IsSqlDBNull_MasterFunc(obj2))
+                if (CPSMasterDataSet.IsSqlDBNull(obj1) || CPSMasterDataSet.IsSqlDBNull(obj2))
                     return true; // we call these at diff times
             
                 // This is a fail but recover.
