@@ -28,7 +28,7 @@ namespace ClinicOffice
             return Value ?? DBNull.Value;
         }
 
-        // CO_DB.cs
+        // CustomStaffFields.cs
         protected long? GetColumnAsLng(string ColumnName) { return GetLongCol(ColumnName); }
         protected string GetColumnAsStr(string ColumnName) { return GetStringCol(ColumnName); }
         protected DateTime? GetColumnAsDT(string ColumnName) { return GetDateCol(ColumnName); }
